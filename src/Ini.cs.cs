@@ -1,0 +1,538 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ServerUeberwachungLight
+{
+    partial class Ini
+    {
+        private string applicationPath = Application.StartupPath;
+        private string INIpath1 = Application.StartupPath + "\\SUEL.INI";
+        private string StickINIpath = Application.StartupPath + "\\StickData\\Stick.INI";
+
+		private static byte[] IV = new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08 };
+
+        public Ini()
+        {
+        }
+
+        public void INI_neu_schreiben(ref string[] INI_Werte)
+        {
+            try
+            {
+                Info info = new Info();                
+                INIpath1 = Application.StartupPath + "\\SUEL.INI";
+                string INIpath2 = Application.StartupPath + "\\Config\\SUEL1.INI";
+                string Str = Application.StartupPath + "\\Config\\SUEL2.INI";
+                info.Ordner_Check(applicationPath + "\\Config");
+                string Nachricht;
+
+                try
+                {
+                    if (File.Exists(Str))
+                    {
+                        File.Delete(Str);
+                    }
+                    if (File.Exists(INIpath2))
+                    {
+                        File.Copy(INIpath2, Str);
+                        File.Delete(INIpath2);
+                        if (File.Exists(INIpath1))
+                        {
+                            File.Copy(INIpath1, INIpath2);
+                            File.Delete(INIpath1);
+                        }
+                    }
+                }
+                catch
+                {
+                    Nachricht = "Fehlende Berechtigung zum Schreiben! Es wird nichts gespeichert.";
+                    MessageBox.Show(Nachricht, "Problem", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+
+
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show((ex.InnerException ?? ex).Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+            
+        	DateTime time = DateTime.Now;
+			string Datum = time.ToString("dd.MM.yyyy");
+            string Zeit = time.ToString("HH:mm:ss");
+
+            try   // wir verschlüsseln bestimmte stellen !
+            {
+                if (INI_Werte[4] != "" && INI_Werte[4] != null)
+                {
+                    string Welcome_Strcrypted_Name = EncryptString(INI_Werte[4], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[4] = Welcome_Strcrypted_Name;     
+                }
+                if (INI_Werte[7] != "" && INI_Werte[7] != null)
+                {
+                    string Darkness_Strcrypted_Zusatz1 = EncryptString(INI_Werte[7], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[7] = Darkness_Strcrypted_Zusatz1;
+                }
+                if (INI_Werte[16] != "" && INI_Werte[16] != null)
+                {
+                    string Bilder_Strcrypted_Adresse = EncryptString(INI_Werte[16], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[16] = Bilder_Strcrypted_Adresse;
+                }
+
+		        if (INI_Werte[52] != "" && INI_Werte[52] != null)
+                {
+                    string Mail_Absenderadresse = EncryptString(INI_Werte[52], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[52] = Mail_Absenderadresse;     
+                }
+                if (INI_Werte[55] != "" && INI_Werte[55] != null)
+                {
+                    string Mail_Absendepasswort = EncryptString(INI_Werte[55], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[55] = Mail_Absendepasswort;
+                }
+                if (INI_Werte[64] != "" && INI_Werte[64] != null)
+                {
+                    string Websrvr_Loginpasswort = EncryptString(INI_Werte[64], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[64] = Websrvr_Loginpasswort;
+                }
+
+		        if (INI_Werte[85] != "" && INI_Werte[85] != null)
+                {
+                    string Allieswlan1 = EncryptString(INI_Werte[85], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[85] = Allieswlan1;     
+                }
+                if (INI_Werte[88] != "" && INI_Werte[88] != null)
+                {
+                    string Allieswlan2 = EncryptString(INI_Werte[88], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[88] = Allieswlan2;
+                }
+                if (INI_Werte[94] != "" && INI_Werte[94] != null)
+                {
+                    string EnemieWlan1 = EncryptString(INI_Werte[94], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[94] = EnemieWlan1;
+                }
+
+                if (INI_Werte[115] != "" && INI_Werte[115] != null)
+                {
+                    string Smbahn10 = EncryptString(INI_Werte[115], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[115] = Smbahn10;
+                }
+                if (INI_Werte[118] != "" && INI_Werte[118] != null)
+                {
+                    string Smbahn20 = EncryptString(INI_Werte[118], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[118] = Smbahn20;
+                }
+                if (INI_Werte[121] != "" && INI_Werte[121] != null)
+                {
+                    string Smbahn30 = EncryptString(INI_Werte[121], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[121] = Smbahn30;
+                }
+                if (INI_Werte[124] != "" && INI_Werte[124] != null)
+                {
+                    string Smbahn40 = EncryptString(INI_Werte[124], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[124] = Smbahn40;
+                }
+
+                if (INI_Werte[151] != "" && INI_Werte[151] != null)
+                {
+                    string Smpark13 = EncryptString(INI_Werte[151], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[151] = Smpark13;
+                }
+                if (INI_Werte[154] != "" && INI_Werte[154] != null)
+                {
+                    string Smpark14 = EncryptString(INI_Werte[154], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[154] = Smpark14;
+                }
+                if (INI_Werte[157] != "" && INI_Werte[157] != null)
+                {
+                    string Smpark15 = EncryptString(INI_Werte[157], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[157] = Smpark15;
+                }
+                if (INI_Werte[160] != "" && INI_Werte[160] != null)
+                {
+                    string Smpark16 = EncryptString(INI_Werte[160], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[160] = Smpark16;
+                }
+                if (INI_Werte[163] != "" && INI_Werte[163] != null)
+                {
+                    string Smpark17 = EncryptString(INI_Werte[163], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[163] = Smpark17;
+                }
+                if (INI_Werte[166] != "" && INI_Werte[166] != null)
+                {
+                    string Smpark18 = EncryptString(INI_Werte[166], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[166] = Smpark18;
+                }
+
+                if (INI_Werte[202] != "" && INI_Werte[202] != null)
+                {
+                    string Airport1 = EncryptString(INI_Werte[202], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[202] = Airport1;
+                }
+                if (INI_Werte[205] != "" && INI_Werte[205] != null)
+                {
+                    string Airport2 = EncryptString(INI_Werte[205], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[205] = Airport2;
+                }
+                if (INI_Werte[208] != "" && INI_Werte[208] != null)
+                {
+                    string Airport3 = EncryptString(INI_Werte[208], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[208] = Airport3;
+                }
+                if (INI_Werte[211] != "" && INI_Werte[211] != null)
+                {
+                    string Airport4 = EncryptString(INI_Werte[211], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[211] = Airport4;
+                }
+                if (INI_Werte[214] != "" && INI_Werte[214] != null)
+                {
+                    string Airport5 = EncryptString(INI_Werte[214], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[214] = Airport5;
+                }
+                if (INI_Werte[232] != "" && INI_Werte[232] != null)
+                {
+                    string Hotel1 = EncryptString(INI_Werte[232], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[232] = Hotel1;
+                }
+                if (INI_Werte[235] != "" && INI_Werte[235] != null)
+                {
+                    string Hotel2 = EncryptString(INI_Werte[235], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[235] = Hotel2;
+                }
+                if (INI_Werte[238] != "" && INI_Werte[238] != null)
+                {
+                    string Hotel3 = EncryptString(INI_Werte[238], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[238] = Hotel3;
+                }
+                if (INI_Werte[241] != "" && INI_Werte[241] != null)
+                {
+                    string Hotel4 = EncryptString(INI_Werte[241], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[241] = Hotel4;
+                }
+                if (INI_Werte[244] != "" && INI_Werte[244] != null)
+                {
+                    string Hotel5 = EncryptString(INI_Werte[244], "ENCRYPTION_KEY_PLACEHOLDER");
+                    INI_Werte[244] = Hotel5;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show((ex.InnerException ?? ex).Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+
+            string INIneu = "";
+            StreamWriter sw = new StreamWriter(INIpath1);
+            sw.WriteLine("Diese Datei wurde mittels elvenor.EXE zuletzt erstellt oder geändert am " + Datum + " um " + Zeit + ".");
+            sw.WriteLine("(WARNUNG: Veränderungen dieser Datei durch Editieren können zum Nichtfunktionieren des Programmes führen.)");
+            sw.WriteLine("");
+            sw.WriteLine("[001]");
+            sw.WriteLine("\"" + INI_Werte[4] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[002]");
+            sw.WriteLine("\"" + INI_Werte[7] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[003]");
+            INIneu = PW(22) + "==";
+            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[004]");
+            INIneu = PW1(22) + "==";
+            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[005]");
+            if (INI_Werte[16] != "")
+            {
+                sw.WriteLine("\"" + INI_Werte[16] + "\"");
+            }
+            sw.WriteLine("");
+            sw.WriteLine("[006]");
+            INIneu = PW2(22) + "==";
+            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[007]");
+            INIneu = PW3(22) + "==";
+            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[008]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[009]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[010]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[011]");
+            sw.WriteLine("\"" + INI_Werte[34] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[012]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[013]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[014]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[015]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[016]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[017]");
+            sw.WriteLine("\"" + INI_Werte[52] + "\""); // Mail_Absender verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[018]");
+            sw.WriteLine("\"" + INI_Werte[55] + "\"");  // Mail_passwort verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[019]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[020]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[021]");
+            sw.WriteLine("\"" + INI_Werte[64] + "\""); // Websrvr_Log_Passwort
+            sw.WriteLine("");
+            sw.WriteLine("[022]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[023]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[024]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[025]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[026]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[027]");
+            sw.WriteLine("\"" + INI_Werte[82] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[028]");
+            sw.WriteLine("\"" + INI_Werte[85] + "\""); // Allieswlan1 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[029]");
+            sw.WriteLine("\"" + INI_Werte[88] + "\""); // Allieswlan2 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[030]");
+            INIneu = PW4(22) + "==";
+            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[031]");
+            sw.WriteLine("\"" + INI_Werte[94] + "\""); // EnemieWlan1 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[032]");
+            INIneu = PW5(22) + "==";
+            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[033]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[034]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[035]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[036]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[037]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[038]");
+            sw.WriteLine("\"" + INI_Werte[115] + "\""); // Smb10 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[039]");
+            sw.WriteLine("\"" + INI_Werte[118] + "\""); // Smb20 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[040]");
+            sw.WriteLine("\"" + INI_Werte[121] + "\""); // Smb30 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[041]");
+            sw.WriteLine("\"" + INI_Werte[124] + "\""); // Smb40 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[042]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[043]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[044]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[045]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[046]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[047]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[048]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[049]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[050]");
+            sw.WriteLine("\"" + INI_Werte[151] + "\""); // smb KW1/3 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[051]");
+            sw.WriteLine("\"" + INI_Werte[154] + "\""); // smb KW1/4 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[052]");
+            sw.WriteLine("\"" + INI_Werte[157] + "\""); // smb KW1/5 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[053]");
+            sw.WriteLine("\"" + INI_Werte[160] + "\""); // smb KW1/6 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[054]");
+            sw.WriteLine("\"" + INI_Werte[163] + "\""); // smb KW1/7 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[055]");
+            sw.WriteLine("\"" + INI_Werte[166] + "\""); // smb KW1/8 verschlüsselt
+            sw.WriteLine("");
+            sw.WriteLine("[056]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[057]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[058]");
+            sw.WriteLine("\"" + INI_Werte[175] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[059]");
+            sw.WriteLine("\"" + INI_Werte[178] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[060]");
+            sw.WriteLine("\"" + INI_Werte[181] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[061]");
+            sw.WriteLine("\"" + INI_Werte[184] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[062]");
+            sw.WriteLine("\"" + INI_Werte[187] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[063]");
+            sw.WriteLine("\"" + INI_Werte[190] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[064]");
+            sw.WriteLine("\"" + INI_Werte[193] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[065]");
+            sw.WriteLine("\"" + INI_Werte[196] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[066]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[067]");
+            sw.WriteLine("\"" + INI_Werte[202] + "\""); // Airport1
+            sw.WriteLine("");
+            sw.WriteLine("[068]");
+            sw.WriteLine("\"" + INI_Werte[205] + "\""); // Airport2
+            sw.WriteLine("");
+            sw.WriteLine("[069]");
+            sw.WriteLine("\"" + INI_Werte[208] + "\""); // Airport 3
+            sw.WriteLine("");
+            sw.WriteLine("[070]");
+            sw.WriteLine("\"" + INI_Werte[211] + "\""); // Airport 4
+            sw.WriteLine("");
+            sw.WriteLine("[071]");
+            sw.WriteLine("\"" + INI_Werte[214] + "\""); // Airport 5
+            sw.WriteLine("");
+            sw.WriteLine("[072]");
+            sw.WriteLine("\"" + INI_Werte[217] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[073]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[074]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[075]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[076]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[077]");
+            sw.WriteLine("\"" + INI_Werte[232] + "\""); // Hotel 1
+            sw.WriteLine("");
+            sw.WriteLine("[078]");
+            sw.WriteLine("\"" + INI_Werte[235] + "\""); // Hotel 2
+            sw.WriteLine("");
+            sw.WriteLine("[079]");
+            sw.WriteLine("\"" + INI_Werte[238] + "\""); // Hotel 3
+            sw.WriteLine("");
+            sw.WriteLine("[080]");
+            sw.WriteLine("\"" + INI_Werte[241] + "\""); // Hotel 4
+            sw.WriteLine("");
+            sw.WriteLine("[081]");
+            sw.WriteLine("\"" + INI_Werte[244] + "\""); // Hotel 5
+            sw.WriteLine("");
+            sw.WriteLine("[082]");
+            sw.WriteLine("\"" + INI_Werte[247] + "\"");
+            sw.WriteLine("");
+            sw.WriteLine("[083]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[084]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[085]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[086]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[087]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[088]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[089]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[090]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[091]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[092]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[093]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[094]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[095]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[096]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[097]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[098]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.WriteLine("[099]");
+            sw.WriteLine("\"\"");
+            sw.WriteLine("");
+            sw.Close();
+        }
+    }
+}
