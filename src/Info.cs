@@ -1668,7 +1668,7 @@ namespace ServerUeberwachungLight
 
             string DateiVBSkript = BatPath + @"\neueLehreranlegen_evvovan.vbs";
 
-            string AddOnPath = appPath + @"\Addons";
+            string AddOnPath = appPath + @"\AddOns";
 
             string DateiVBScriptVORLAGE = AddOnPath + @"\Win7\neueLehreranlegen_evvovan.vbs";
 
@@ -1783,7 +1783,7 @@ namespace ServerUeberwachungLight
 
             string DateiVBSkript = BatPath + @"\neueSchueleranlegen_evvovan.vbs";
 
-            string AddOnPath = appPath + @"\Addons";
+            string AddOnPath = appPath + @"\AddOns";
 
 
             string DateiVBScriptVORLAGE = AddOnPath + @"\Win7\neueSchueleranlegen_evvovan.vbs";
@@ -1879,7 +1879,7 @@ namespace ServerUeberwachungLight
             string BatFileName = "cleanwipeStart.bat";
 
 
-            string BatPath = applicationPath + @"\Addons\CleanWipe";
+            string BatPath = applicationPath + @"\AddOns\CleanWipe";
 
             string BatPfad = BatPath + @"\" + BatFileName;
 

@@ -15,7 +15,6 @@ using System.Net;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using SystemInfo;
 
 namespace ServerUeberwachungLight
 {

@@ -15,10 +15,11 @@ namespace ServerUeberwachungLight
 	/// <summary>
 	/// Beschreibung von cmdMail.
 	/// </summary>
-	class cmdMail
+	partial class cmdMail
 	{
 		// globale Variablen
-		private string AktZeit ,AktZeitLang,AktDate,applicationPath;
+		private string AktZeit ,AktZeitLang,AktDate,applicationPath = System.Windows.Forms.Application.StartupPath;
+		private string LogPath = System.Windows.Forms.Application.StartupPath + "\\LogProt";
 
 		/********* aktuelleZeit********/
 		public void aktuelleZeit()
