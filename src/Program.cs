@@ -83,7 +83,7 @@ namespace ServerUeberwachungLight
                         Ergebnis[p.Position] = Enum.Parse(t, Werte[j]);
                     else if (t == typeof(string) || t == typeof(object))
                         Ergebnis[p.Position] = Werte[j];
-                    else if (t == typeof(int) || t == typeof(long) || t == typeof(bool))
+                    else if (t == typeof(int) || t == typeof(long) || t == typeof(bool) || t == typeof(double))
                         Ergebnis[p.Position] = Convert.ChangeType(Werte[j], t);
                     else
                         return null;
