@@ -489,7 +489,7 @@ namespace ServerUeberwachungLight
                 string webfile2 = Convert.ToString(StickIni[34]);
                 dataIni[3106] = webfile2;
 
-                string webfile3 = Convert.ToString(StickIni[64]);
+                string webfile3 = Convert.ToString(StickIni[37]);
                 dataIni[3109] = webfile3;
 
                 string cmd1 = Convert.ToString(StickIni[40]);
@@ -683,7 +683,7 @@ namespace ServerUeberwachungLight
                 StickIni[34] = webfile2;
 
                 string webfile3 = Convert.ToString(dataIni[3109]);
-                StickIni[64] = webfile3;
+                StickIni[37] = webfile3;
 
                 string cmd1 = Convert.ToString(dataIni[3112]);
                 StickIni[40] = cmd1;

@@ -74,10 +74,10 @@ namespace ServerUeberwachungLight
             // The system name and location default to the neutral words TestSystem and
             // TestStandort. Each is written with its quotes as part of the value line.
             INI.WriteLine("[SystemName]");// 1
-            INI.WriteLine("\"TestSystem\"");// 2
+            INI.WriteLine("\"" + EncryptString("TestSystem", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0            
             INI.WriteLine("[SystemStandort]");// 1
-            INI.WriteLine("\"TestStandort\"");// 2
+            INI.WriteLine("\"" + EncryptString("TestStandort", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0            
             // The version entry gets no value: its value line is just two quote characters. That
             // keeps the value line non-blank, so it differs from the empty separator line that
@@ -233,12 +233,12 @@ namespace ServerUeberwachungLight
             INI.WriteLine("");// 0
             // Extern1 is a dotted numeric address.
             INI.WriteLine("[Extern1-IP]");// 1
-            INI.WriteLine("\"74.125.230.84\"");// 2
+            INI.WriteLine("\"" + EncryptString("74.125.230.84", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // Extern2, unlike the other five targets, is a host name and not a numeric address;
             // the value line holds either form as plain text.
             INI.WriteLine("[Extern2-IP]");// 1
-            INI.WriteLine("\"www.vol.at\"");// 2
+            INI.WriteLine("\"" + EncryptString("www.vol.at", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // One placeholder closes the list of targets before the scanner settings.
             INI.WriteLine("[]");// 1
@@ -248,7 +248,7 @@ namespace ServerUeberwachungLight
             // 100, which are the first three parts of the server and gateway defaults. Each part
             // is its own entry, not one dotted string.
             INI.WriteLine("[Scanner StartAdresse]");// 1
-            INI.WriteLine("\"1\"");// 2
+            INI.WriteLine("\"" + EncryptString("1", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // The end value 255 is written as text, the same way as the start value 1.
             INI.WriteLine("[Scanner EndAdresse]");// 1
@@ -290,7 +290,7 @@ namespace ServerUeberwachungLight
             // The default timeout for pings is 1000. It is ten times the Ping-Timeout given in
             // each of the three groups at the end of the file.
             INI.WriteLine("[Default-TimeOut bei Pings]");// 1
-            INI.WriteLine("\"1000\"");// 2
+            INI.WriteLine("\"" + EncryptString("1000", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // One placeholder leads into the current state of the six targets.
             INI.WriteLine("[]");// 1
@@ -299,18 +299,18 @@ namespace ServerUeberwachungLight
             // Current state of the six targets: each OK flag starts at J and each Error count at
             // 0. A fresh file thus shows every target as fine with no errors counted.
             INI.WriteLine("[ServerOK]");// 1
-            INI.WriteLine("\"J\"");// 2
+            INI.WriteLine("\"" + EncryptString("J", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // DNS1OK through Extern2OK repeat the order of the target addresses above, all set to
             // J.
             INI.WriteLine("[DNS1OK]");// 1
-            INI.WriteLine("\"J\"");// 2
+            INI.WriteLine("\"" + EncryptString("J", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[DNS2OK]");// 1
-            INI.WriteLine("\"J\"");// 2
+            INI.WriteLine("\"" + EncryptString("J", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[GatewayOK]");// 1
-            INI.WriteLine("\"J\"");// 2
+            INI.WriteLine("\"" + EncryptString("J", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[Extern1OK]");// 1
             INI.WriteLine("\"J\"");// 2
@@ -357,21 +357,21 @@ namespace ServerUeberwachungLight
             // is not empty. The storage limits, the 31 SpeicherStatus blocks and the Erweiterte
             // Datensätze entries all run through the same numbers 1 to 8 in this order.
             INI.WriteLine("[LW1]");// 1
-            INI.WriteLine("\"C:\"");// 2
+            INI.WriteLine("\"" + EncryptString("C:", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // LW2 gets ---, the marker used for an unset LW in every LW list of the file.
             INI.WriteLine("[LW2]");// 1
-            INI.WriteLine("\"---\"");// 2
+            INI.WriteLine("\"" + EncryptString("---", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[LW3]");// 1
-            INI.WriteLine("\"---\"");// 2
+            INI.WriteLine("\"" + EncryptString("---", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[LW4]");// 1
-            INI.WriteLine("\"---\"");// 2
+            INI.WriteLine("\"" + EncryptString("---", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // LW5 to LW8 continue with the same --- marker.
             INI.WriteLine("[LW5]");// 1
-            INI.WriteLine("\"---\"");// 2
+            INI.WriteLine("\"" + EncryptString("---", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[LW6]");// 1
             INI.WriteLine("\"---\"");// 2
@@ -392,20 +392,20 @@ namespace ServerUeberwachungLight
             // SpeicherUntergrenze is 5 for each of LW1 to LW8 and 500 for RAM. No unit is written.
             // The only unit in the file is the comment that marks Freier Speicher LWC as GByte.
             INI.WriteLine("[SpeicherUntergrenze LW1]");// 1
-            INI.WriteLine("\"5\"");// 2
+            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // The limit for LW2 is 5 like the others, even though LW2 itself starts as ---.
             INI.WriteLine("[SpeicherUntergrenze LW2]");// 1
-            INI.WriteLine("\"5\"");// 2
+            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[SpeicherUntergrenze LW3]");// 1
-            INI.WriteLine("\"5\"");// 2
+            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[SpeicherUntergrenze LW4]");// 1
-            INI.WriteLine("\"5\"");// 2
+            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[SpeicherUntergrenze LW5]");// 1
-            INI.WriteLine("\"5\"");// 2
+            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[SpeicherUntergrenze LW6]");// 1
             INI.WriteLine("\"5\"");// 2
@@ -1817,6 +1817,9 @@ namespace ServerUeberwachungLight
             INI.WriteLine("");// 0
             // The 50 for stored temperature readings is a separate entry from Protokolllänge
             // further down, which is also 50.
+            INI.WriteLine("[]");// 1
+            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("");// 0
             INI.WriteLine("[Max. Anzahl Temperaturmessdaten]");// 1
             INI.WriteLine("\"50\"");// 2
             INI.WriteLine("");// 0
@@ -1864,6 +1867,18 @@ namespace ServerUeberwachungLight
             INI.WriteLine("\"0\"");// 2
             INI.WriteLine("");// 0
             // A run of 17 placeholders separates the running figures from the temperature blocks.
+            INI.WriteLine("[]");// 1
+            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("");// 0
+            INI.WriteLine("[]");// 1
+            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("");// 0
+            INI.WriteLine("[]");// 1
+            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("");// 0
+            INI.WriteLine("[]");// 1
+            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("");// 0
             INI.WriteLine("[]");// 1
             INI.WriteLine("\"\"");// 2
             INI.WriteLine("");// 0
@@ -2792,9 +2807,6 @@ namespace ServerUeberwachungLight
             // address.
             INI.WriteLine("[Routercheck Mailadresse]");// 1
             INI.WriteLine("\"IT-Betreuer\"");// 2
-            INI.WriteLine("");// 0
-            INI.WriteLine("[]");// 1
-            INI.WriteLine("\"\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[]");// 1
             INI.WriteLine("\"\"");// 2

@@ -1,5 +1,5 @@
 /*
- * Writes the program's settings array to Stick.INI in the Stickdata folder as a fixed sequence of
+ * Writes the program's settings array to Stick.INI in the StickData folder as a fixed sequence of
  * entries, each a bracketed name followed by a quoted value, and supplies random password
  * generators. StickINI_neu_schreiben first encrypts the three password slots of the caller's array
  * in place with EncryptString. It then copies the existing file to Copy1_of_Stick.INI, and only
@@ -53,7 +53,7 @@ namespace ServerUeberwachungLight
             // All three passwords use the same key string. Whatever EncryptString returns is
             // written verbatim between quotes, so it must not contain a quote or a line break if
             // the file is to keep one value per line.
-            EncryptedPW =  EncryptString(StickINI_Werte[13], "ENCRYPTION_KEY_PLACEHOLDER");
+            EncryptedPW =  EncryptString(StickINI_Werte[13], "PLACEHOLDER_KEY_24_BYTES");
             StickINI_Werte[13] = EncryptedPW;
         }
 
@@ -65,7 +65,7 @@ namespace ServerUeberwachungLight
         // Same rule for the mail password in element 43, which is later written under [SMTP_KW 1].
         if (StickINI_Werte[43] != PW_Input_Klar)
         {
-            EncryptedPW =  EncryptString(StickINI_Werte[43], "ENCRYPTION_KEY_PLACEHOLDER");
+            EncryptedPW =  EncryptString(StickINI_Werte[43], "PLACEHOLDER_KEY_24_BYTES");
             StickINI_Werte[43] = EncryptedPW;
         }
 
@@ -78,7 +78,7 @@ namespace ServerUeberwachungLight
         // [SOS116_Archiv_PW].
         if (StickINI_Werte[358] != PW_Input_Klar)
         {
-            EncryptedPW = EncryptString(StickINI_Werte[358], "ENCRYPTION_KEY_PLACEHOLDER");
+            EncryptedPW = EncryptString(StickINI_Werte[358], "PLACEHOLDER_KEY_24_BYTES");
             StickINI_Werte[358] = EncryptedPW;
         }
 
@@ -89,9 +89,9 @@ namespace ServerUeberwachungLight
         string path;
 
         // applicationPath is a field of the class. Both the settings file and its backup live in
-        // its Stickdata subfolder, and the writer below fails with DirectoryNotFoundException if
+        // its StickData subfolder, and the writer below fails with DirectoryNotFoundException if
         // that folder is missing.
-        path = applicationPath + "\\Stickdata";   
+        path = applicationPath + "\\StickData";   
         string strStickIni = path + "\\Stick.INI";
 
         // A single backup slot: each save replaces the previous backup with the file as it was
@@ -173,8 +173,8 @@ namespace ServerUeberwachungLight
         sw.WriteLine("\"\"");
 
         sw.WriteLine("");
-        // Mail block for one account. The elements are not in array order: the authentication flag
-        // comes from element 64 and sits between the server (34) and the user (40).
+        // Mail block for one account: sender (31), server (34), authentication flag (37), user (40),
+        // password (43) and recipient (46).
         sw.WriteLine("[Absender 1]");
         sw.WriteLine("\"" + StickINI_Werte[31] + "\"");   
     
@@ -184,7 +184,7 @@ namespace ServerUeberwachungLight
         
         sw.WriteLine("");        
         sw.WriteLine("[SMTP_AuthJN 1]");
-        sw.WriteLine("\"" + StickINI_Werte[64] + "\"");   
+        sw.WriteLine("\"" + StickINI_Werte[37] + "\"");   
     
         sw.WriteLine("");        
         sw.WriteLine("[SMTP_User 1]");

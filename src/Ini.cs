@@ -75,7 +75,7 @@ namespace ServerUeberwachungLight
         /// </summary>
         public void StickINI_einlesen(ref string[] StickINI_Werte)
         {
-            string appVerzeichnis = applicationPath + @"\Stickdata";
+            string appVerzeichnis = applicationPath + @"\StickData";
             string stickINIDatei = appVerzeichnis + @"\Stick.INI";
 
             // erzeuge Stick.INI wenn keine vorhanden ist
@@ -177,7 +177,7 @@ namespace ServerUeberwachungLight
                     return;
                 }
 
-                string[] INIpath = new string[300];
+                string[] INIpath = new string[6000];
                 int i = 0;
                 using (StreamReader SR = new StreamReader(INIpath1))
                 {
@@ -215,7 +215,7 @@ namespace ServerUeberwachungLight
                 }
 
                 //eigenes Passwort_Teilbereich
-                if (INI_Werte[4] == "") INI_Werte[4] = "Default";
+                if (INI_Werte[4] == "") INI_Werte[4] = "Default"; else
                 try
                 {
                     INI_Werte[4] = DecryptString(INI_Werte[4], "PLACEHOLDER_KEY_24_BYTES");
@@ -226,7 +226,7 @@ namespace ServerUeberwachungLight
                 }
 
                 //NeueSchulnummer freischalten
-                if (INI_Werte[7] == "") INI_Werte[7] = "Testschule";
+                if (INI_Werte[7] == "") INI_Werte[7] = "Testschule"; else
                     try
                     {
                         INI_Werte[7] = DecryptString(INI_Werte[7], "PLACEHOLDER_KEY_24_BYTES");
@@ -239,7 +239,7 @@ namespace ServerUeberwachungLight
 
 
                 // eigenes Passwort SUEL_PC_Ordner
-                if (INI_Werte[94] == "") INI_Werte[94] = "Default";
+                if (INI_Werte[94] == "") INI_Werte[94] = "Default"; else
                 {
                     try
                     {
@@ -252,7 +252,7 @@ namespace ServerUeberwachungLight
                 }
 
                 // eigenes Passwort_Neuen_Schulleiter_eintragen
-                if (INI_Werte[16] == "") INI_Werte[16] = "Default";
+                if (INI_Werte[16] == "") INI_Werte[16] = "Default"; else
                 {
                     try
                     {
@@ -265,7 +265,7 @@ namespace ServerUeberwachungLight
                 }
 
                 //Absenderadresse
-                if (INI_Werte[52] == "") INI_Werte[52] = "absender@schulkuerzel.schulnetz.example";
+                if (INI_Werte[52] == "") INI_Werte[52] = "absender@schulkuerzel.schulnetz.example"; else
                 {
                     try
                     {
@@ -278,7 +278,7 @@ namespace ServerUeberwachungLight
                 }
 
                 //Mailserver
-                if (INI_Werte[55] == "") INI_Werte[55] = "mail.schulnetz.example";
+                if (INI_Werte[55] == "") INI_Werte[55] = "mail.schulnetz.example"; else
                 {
                     try
                     {
@@ -290,7 +290,7 @@ namespace ServerUeberwachungLight
                     }
                 }
                 // Empfaengeradresse
-                if (INI_Werte[64] == "") INI_Werte[64] = "empfaenger@schulkuerzel.schulnetz.example";
+                if (INI_Werte[64] == "") INI_Werte[64] = "empfaenger@schulkuerzel.schulnetz.example"; else
                 {
                     try
                     {
@@ -306,7 +306,7 @@ namespace ServerUeberwachungLight
                 if (INI_Werte[82] == "J")  // Mailverteiler aktivieren = J
                 {
    
-                    if (INI_Werte[85] == "") INI_Werte[85] = "Default";
+                    if (INI_Werte[85] == "") INI_Werte[85] = "Default"; else
 
                     // Absenderadresse2
                     try
@@ -318,7 +318,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show(ex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    if (INI_Werte[88] == "") INI_Werte[88] = "Default";
+                    if (INI_Werte[88] == "") INI_Werte[88] = "Default"; else
 
                     // Empfaengeradresse2
                     try
@@ -335,7 +335,7 @@ namespace ServerUeberwachungLight
                 }
 
 
-                if (INI_Werte[115] == "") INI_Werte[115] = "AA:BB:CC:DD:EE:FF";
+                if (INI_Werte[115] == "") INI_Werte[115] = "AA:BB:CC:DD:EE:FF"; else
                
                         try
                         {
@@ -349,7 +349,7 @@ namespace ServerUeberwachungLight
 
 
 
-                if (INI_Werte[118] == "") INI_Werte[118] = "192.168.100.255";
+                if (INI_Werte[118] == "") INI_Werte[118] = "192.168.100.255"; else
 
                     try
                     {
@@ -361,7 +361,7 @@ namespace ServerUeberwachungLight
                     }
                 
 
-                if (INI_Werte[121] == "") INI_Werte[121] = "7";
+                if (INI_Werte[121] == "") INI_Werte[121] = "7"; else
              
                         try
                         {
@@ -373,7 +373,7 @@ namespace ServerUeberwachungLight
                         }
                    
 
-                if (INI_Werte[124] == "") INI_Werte[124] = "N";
+                if (INI_Werte[124] == "") INI_Werte[124] = "N"; else
 
                     try
                     {
@@ -385,7 +385,7 @@ namespace ServerUeberwachungLight
                     }
                 
 
-                if (INI_Werte[151] == "") INI_Werte[151] = "Default";
+                if (INI_Werte[151] == "") INI_Werte[151] = "Default"; else
 
                     try
                     {
@@ -397,7 +397,7 @@ namespace ServerUeberwachungLight
                     }
                 
 
-                if (INI_Werte[154] == "") INI_Werte[154] = "Default";
+                if (INI_Werte[154] == "") INI_Werte[154] = "Default"; else
                
                         try
                         {
@@ -409,7 +409,7 @@ namespace ServerUeberwachungLight
                         }
                    
 
-                if (INI_Werte[157] == "") INI_Werte[157] = "Default";
+                if (INI_Werte[157] == "") INI_Werte[157] = "Default"; else
 
                     try
                     {
@@ -421,7 +421,7 @@ namespace ServerUeberwachungLight
                     }
 
 
-                if (INI_Werte[160] == "") INI_Werte[160] = "Default";
+                if (INI_Werte[160] == "") INI_Werte[160] = "Default"; else
 
                         try
                         {
@@ -432,7 +432,7 @@ namespace ServerUeberwachungLight
                             MessageBox.Show(ex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
 
-                if (INI_Werte[163] == "") INI_Werte[163] = "Default";
+                if (INI_Werte[163] == "") INI_Werte[163] = "Default"; else
                    
                         try
                         {
@@ -444,7 +444,7 @@ namespace ServerUeberwachungLight
                         }
                 
 
-                if (INI_Werte[166] == "") INI_Werte[166] = "Default";
+                if (INI_Werte[166] == "") INI_Werte[166] = "Default"; else
 
                         try
                         {

@@ -62,156 +62,157 @@ namespace ServerUeberwachungLight
 			string Datum = time.ToString("dd.MM.yyyy");
             string Zeit = time.ToString("HH:mm:ss");
 
+            string[] Klartext = (string[])INI_Werte.Clone();
             try   // wir verschlüsseln bestimmte stellen !
             {
                 if (INI_Werte[4] != "" && INI_Werte[4] != null)
                 {
-                    string Welcome_Strcrypted_Name = EncryptString(INI_Werte[4], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Welcome_Strcrypted_Name = EncryptString(INI_Werte[4], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[4] = Welcome_Strcrypted_Name;     
                 }
                 if (INI_Werte[7] != "" && INI_Werte[7] != null)
                 {
-                    string Darkness_Strcrypted_Zusatz1 = EncryptString(INI_Werte[7], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Darkness_Strcrypted_Zusatz1 = EncryptString(INI_Werte[7], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[7] = Darkness_Strcrypted_Zusatz1;
                 }
                 if (INI_Werte[16] != "" && INI_Werte[16] != null)
                 {
-                    string Bilder_Strcrypted_Adresse = EncryptString(INI_Werte[16], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Bilder_Strcrypted_Adresse = EncryptString(INI_Werte[16], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[16] = Bilder_Strcrypted_Adresse;
                 }
 
 		        if (INI_Werte[52] != "" && INI_Werte[52] != null)
                 {
-                    string Mail_Absenderadresse = EncryptString(INI_Werte[52], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Mail_Absenderadresse = EncryptString(INI_Werte[52], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[52] = Mail_Absenderadresse;     
                 }
                 if (INI_Werte[55] != "" && INI_Werte[55] != null)
                 {
-                    string Mail_Absendepasswort = EncryptString(INI_Werte[55], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Mail_Absendepasswort = EncryptString(INI_Werte[55], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[55] = Mail_Absendepasswort;
                 }
                 if (INI_Werte[64] != "" && INI_Werte[64] != null)
                 {
-                    string Websrvr_Loginpasswort = EncryptString(INI_Werte[64], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Websrvr_Loginpasswort = EncryptString(INI_Werte[64], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[64] = Websrvr_Loginpasswort;
                 }
 
-		        if (INI_Werte[85] != "" && INI_Werte[85] != null)
+		        if (INI_Werte[85] != "" && INI_Werte[85] != null && INI_Werte[82] == "J")
                 {
-                    string Allieswlan1 = EncryptString(INI_Werte[85], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Allieswlan1 = EncryptString(INI_Werte[85], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[85] = Allieswlan1;     
                 }
-                if (INI_Werte[88] != "" && INI_Werte[88] != null)
+                if (INI_Werte[88] != "" && INI_Werte[88] != null && INI_Werte[82] == "J")
                 {
-                    string Allieswlan2 = EncryptString(INI_Werte[88], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Allieswlan2 = EncryptString(INI_Werte[88], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[88] = Allieswlan2;
                 }
                 if (INI_Werte[94] != "" && INI_Werte[94] != null)
                 {
-                    string EnemieWlan1 = EncryptString(INI_Werte[94], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string EnemieWlan1 = EncryptString(INI_Werte[94], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[94] = EnemieWlan1;
                 }
 
                 if (INI_Werte[115] != "" && INI_Werte[115] != null)
                 {
-                    string Smbahn10 = EncryptString(INI_Werte[115], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smbahn10 = EncryptString(INI_Werte[115], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[115] = Smbahn10;
                 }
                 if (INI_Werte[118] != "" && INI_Werte[118] != null)
                 {
-                    string Smbahn20 = EncryptString(INI_Werte[118], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smbahn20 = EncryptString(INI_Werte[118], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[118] = Smbahn20;
                 }
                 if (INI_Werte[121] != "" && INI_Werte[121] != null)
                 {
-                    string Smbahn30 = EncryptString(INI_Werte[121], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smbahn30 = EncryptString(INI_Werte[121], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[121] = Smbahn30;
                 }
                 if (INI_Werte[124] != "" && INI_Werte[124] != null)
                 {
-                    string Smbahn40 = EncryptString(INI_Werte[124], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smbahn40 = EncryptString(INI_Werte[124], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[124] = Smbahn40;
                 }
 
                 if (INI_Werte[151] != "" && INI_Werte[151] != null)
                 {
-                    string Smpark13 = EncryptString(INI_Werte[151], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smpark13 = EncryptString(INI_Werte[151], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[151] = Smpark13;
                 }
                 if (INI_Werte[154] != "" && INI_Werte[154] != null)
                 {
-                    string Smpark14 = EncryptString(INI_Werte[154], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smpark14 = EncryptString(INI_Werte[154], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[154] = Smpark14;
                 }
                 if (INI_Werte[157] != "" && INI_Werte[157] != null)
                 {
-                    string Smpark15 = EncryptString(INI_Werte[157], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smpark15 = EncryptString(INI_Werte[157], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[157] = Smpark15;
                 }
                 if (INI_Werte[160] != "" && INI_Werte[160] != null)
                 {
-                    string Smpark16 = EncryptString(INI_Werte[160], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smpark16 = EncryptString(INI_Werte[160], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[160] = Smpark16;
                 }
                 if (INI_Werte[163] != "" && INI_Werte[163] != null)
                 {
-                    string Smpark17 = EncryptString(INI_Werte[163], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smpark17 = EncryptString(INI_Werte[163], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[163] = Smpark17;
                 }
                 if (INI_Werte[166] != "" && INI_Werte[166] != null)
                 {
-                    string Smpark18 = EncryptString(INI_Werte[166], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Smpark18 = EncryptString(INI_Werte[166], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[166] = Smpark18;
                 }
 
                 if (INI_Werte[202] != "" && INI_Werte[202] != null)
                 {
-                    string Airport1 = EncryptString(INI_Werte[202], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Airport1 = EncryptString(INI_Werte[202], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[202] = Airport1;
                 }
                 if (INI_Werte[205] != "" && INI_Werte[205] != null)
                 {
-                    string Airport2 = EncryptString(INI_Werte[205], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Airport2 = EncryptString(INI_Werte[205], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[205] = Airport2;
                 }
                 if (INI_Werte[208] != "" && INI_Werte[208] != null)
                 {
-                    string Airport3 = EncryptString(INI_Werte[208], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Airport3 = EncryptString(INI_Werte[208], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[208] = Airport3;
                 }
                 if (INI_Werte[211] != "" && INI_Werte[211] != null)
                 {
-                    string Airport4 = EncryptString(INI_Werte[211], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Airport4 = EncryptString(INI_Werte[211], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[211] = Airport4;
                 }
                 if (INI_Werte[214] != "" && INI_Werte[214] != null)
                 {
-                    string Airport5 = EncryptString(INI_Werte[214], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Airport5 = EncryptString(INI_Werte[214], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[214] = Airport5;
                 }
                 if (INI_Werte[232] != "" && INI_Werte[232] != null)
                 {
-                    string Hotel1 = EncryptString(INI_Werte[232], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Hotel1 = EncryptString(INI_Werte[232], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[232] = Hotel1;
                 }
                 if (INI_Werte[235] != "" && INI_Werte[235] != null)
                 {
-                    string Hotel2 = EncryptString(INI_Werte[235], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Hotel2 = EncryptString(INI_Werte[235], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[235] = Hotel2;
                 }
                 if (INI_Werte[238] != "" && INI_Werte[238] != null)
                 {
-                    string Hotel3 = EncryptString(INI_Werte[238], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Hotel3 = EncryptString(INI_Werte[238], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[238] = Hotel3;
                 }
                 if (INI_Werte[241] != "" && INI_Werte[241] != null)
                 {
-                    string Hotel4 = EncryptString(INI_Werte[241], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Hotel4 = EncryptString(INI_Werte[241], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[241] = Hotel4;
                 }
                 if (INI_Werte[244] != "" && INI_Werte[244] != null)
                 {
-                    string Hotel5 = EncryptString(INI_Werte[244], "ENCRYPTION_KEY_PLACEHOLDER");
+                    string Hotel5 = EncryptString(INI_Werte[244], "PLACEHOLDER_KEY_24_BYTES");
                     INI_Werte[244] = Hotel5;
                 }
             }
@@ -237,14 +238,10 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INIneu + "\"");
             sw.WriteLine("");
             sw.WriteLine("[004]");
-            INIneu = PW1(22) + "==";
-            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("\"" + INI_Werte[13] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[005]");
-            if (INI_Werte[16] != "")
-            {
-                sw.WriteLine("\"" + INI_Werte[16] + "\"");
-            }
+            sw.WriteLine("\"" + INI_Werte[16] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[006]");
             INIneu = PW2(22) + "==";
@@ -255,31 +252,31 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INIneu + "\"");
             sw.WriteLine("");
             sw.WriteLine("[008]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[25] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[009]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[28] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[010]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[31] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[011]");
             sw.WriteLine("\"" + INI_Werte[34] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[012]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[37] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[013]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[40] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[014]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[43] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[015]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[46] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[016]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[49] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[017]");
             sw.WriteLine("\"" + INI_Werte[52] + "\""); // Mail_Absender verschlüsselt
@@ -288,28 +285,28 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[55] + "\"");  // Mail_passwort verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[019]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[58] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[020]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[61] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[021]");
             sw.WriteLine("\"" + INI_Werte[64] + "\""); // Websrvr_Log_Passwort
             sw.WriteLine("");
             sw.WriteLine("[022]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[67] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[023]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[70] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[024]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[73] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[025]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[76] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[026]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[79] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[027]");
             sw.WriteLine("\"" + INI_Werte[82] + "\"");
@@ -332,19 +329,19 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INIneu + "\"");
             sw.WriteLine("");
             sw.WriteLine("[033]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[100] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[034]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[103] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[035]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[106] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[036]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[109] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[037]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[112] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[038]");
             sw.WriteLine("\"" + INI_Werte[115] + "\""); // Smb10 verschlüsselt
@@ -359,28 +356,28 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[124] + "\""); // Smb40 verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[042]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[127] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[043]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[130] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[044]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[133] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[045]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[136] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[046]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[139] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[047]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[142] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[048]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[145] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[049]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[148] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[050]");
             sw.WriteLine("\"" + INI_Werte[151] + "\""); // smb KW1/3 verschlüsselt
@@ -401,10 +398,10 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[166] + "\""); // smb KW1/8 verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[056]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[169] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[057]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[172] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[058]");
             sw.WriteLine("\"" + INI_Werte[175] + "\"");
@@ -431,7 +428,7 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[196] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[066]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[199] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[067]");
             sw.WriteLine("\"" + INI_Werte[202] + "\""); // Airport1
@@ -452,16 +449,16 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[217] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[073]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[220] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[074]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[223] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[075]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[226] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[076]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[229] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[077]");
             sw.WriteLine("\"" + INI_Werte[232] + "\""); // Hotel 1
@@ -482,57 +479,66 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[247] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[083]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[250] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[084]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[253] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[085]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[256] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[086]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[259] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[087]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[262] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[088]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[265] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[089]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[268] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[090]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[271] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[091]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[274] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[092]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[277] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[093]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[280] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[094]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[283] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[095]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[286] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[096]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[289] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[097]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[292] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[098]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[295] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[099]");
-            sw.WriteLine("\"\"");
+            sw.WriteLine("\"" + INI_Werte[298] + "\"");
             sw.WriteLine("");
+            // alle weiteren Eintraege so zurueckschreiben, wie sie eingelesen wurden
+            for (int i = 300; i < INI_Werte.Length; i++)
+            {
+                if (i % 3 == 1)
+                    sw.WriteLine("\"" + INI_Werte[i] + "\"");
+                else
+                    sw.WriteLine(INI_Werte[i]);
+            }
             sw.Close();
+            Array.Copy(Klartext, INI_Werte, Klartext.Length);   // der Aufrufer behaelt die Klartexte
         }
     }
 }

@@ -15,7 +15,7 @@ namespace ServerUeberwachungLight.Tests
             string Ausgabe;
             Assert.Equal(0, Prog.Prozess(Ordner, out Ausgabe, "Info.aktuellerMonat"));
             Assert.Equal(new CultureInfo("de-DE").DateTimeFormat.GetMonthName(DateTime.Now.Month), Ausgabe.Trim());
-            Assert.Equal(4809, File.ReadAllLines(Path.Combine(Ordner, "SUEL.INI")).Length);
+            Assert.Equal(4821, File.ReadAllLines(Path.Combine(Ordner, "SUEL.INI")).Length);
             foreach (string d in new[] { "LogProt/LogProtArchiv", "Config", "StickData", "AddOns/cmd", "AddOns/iperf", "AddOns/CleanWipe", "AddOns/Win7" })
                 Assert.True(Directory.Exists(Path.Combine(Ordner, d)), d);
 
