@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
+using System.Net.Mail;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -133,16 +135,43 @@ namespace ServerUeberwachungLight.Tests
         }
     }
 
-    /// <summary>netDumbster auf 127.0.0.1:25, dem Port, den das Programm immer nimmt.</summary>
+    /// <summary>
+    /// Debians aiosmtpd auf 127.0.0.1:25, dem Port, den das Programm immer nimmt; jede Mail landet in
+    /// einem Maildir und wird mit dem MIME-Parser von netDumbster gelesen (dessen eigener Server nimmt
+    /// unter Mono keine Mail mit Anhang an: Mono liefert fuer AttachmentBase.ContentId null).
+    /// </summary>
     sealed class SmtpServer : IDisposable
     {
-        public readonly SimpleSmtpServer Server = (Configuration.Configure().WithAddress(IPAddress.Loopback).WithPort(25)).Build();
+        readonly string Maildir = Path.Combine(Path.GetTempPath(), "SUEL_Mails_" + Guid.NewGuid().ToString("N"));
+        readonly Process Server;
 
-        public SmtpMessage[] Mails { get { return Server.ReceivedEmail; } }
+        public SmtpServer()
+        {
+            foreach (string d in new[] { "tmp", "new", "cur" })
+                Directory.CreateDirectory(Path.Combine(Maildir, d));
+            Server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:25 -c aiosmtpd.handlers.Mailbox " + Maildir) { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try { new TcpClient("127.0.0.1", 25).Close(); return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new TimeoutException("aiosmtpd");
+        }
+
+        /// <summary>Die Mails in der Reihenfolge ihres Eingangs.</summary>
+        public MailMessage[] Mails
+        {
+            get
+            {
+                return Directory.GetFiles(Path.Combine(Maildir, "new"))
+                    .OrderBy(f => int.Parse(Regex.Match(Path.GetFileName(f), @"Q(\d+)").Groups[1].Value))
+                    .Select(f => MailMessageMimeParser.ParseMessage(File.ReadAllText(f))).ToArray();
+            }
+        }
 
         public void Dispose()
         {
-            Server.Stop();
+            if (!Server.HasExited) { Server.Kill(); Server.WaitForExit(); }
         }
     }
 }
