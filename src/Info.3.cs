@@ -895,13 +895,13 @@ namespace ServerUeberwachungLight
 
   /// <summary>
   /// Keeps LogProt\TemperaturProt.txt as an append log. The current file is first backed up as
-  /// Copy_of_TemperaturProt.txt, its lines are counted and rotated above 100, and one line stamped
-  /// with AktDate and AktZeit is appended. aktuelleZeit() is not called in this method, so the
-  /// stamp holds whatever values those members already have.
+  /// Copy_of_TemperaturProt.txt, its lines are counted and rotated above 100, and one line with
+  /// Daten, stamped with the current AktDate and AktZeit, is appended.
   /// </summary>
   public void Temperaturprotokoll_erstellen(string Daten)
   {
     //Logfile-Eintrag erstellen
+    aktuelleZeit();
     string Temperaturlog = "TemperaturProt.txt";
     string Temperaturlog_Copy = "Copy_of_TemperaturProt.txt";
 
@@ -957,7 +957,7 @@ namespace ServerUeberwachungLight
         File.Copy(Temp_Protokoll, TempRecordlog_ArchDatei);
         File.Delete(Temp_Protokoll);
     } // Ende Zähle Protokollinhalt
-    string Inhalt = "";
+    string Inhalt = Daten;
 
     try
     {

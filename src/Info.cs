@@ -1586,7 +1586,7 @@ namespace ServerUeberwachungLight
 
             try
             {
-                System.IO.StreamWriter objWriter = new System.IO.StreamWriter(fileName, false);
+                System.IO.StreamWriter objWriter = new System.IO.StreamWriter(fullPath, false);
                  objWriter.Close();
 
             }

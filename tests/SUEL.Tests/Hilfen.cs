@@ -96,17 +96,22 @@ namespace ServerUeberwachungLight.Tests
             }
         }
 
+        /// <summary>Umgebungsvariablen fuer SUEL.exe als eigener Prozess.</summary>
+        public static readonly Dictionary<string, string> ProzessUmgebung = new Dictionary<string, string>();
+
         /// <summary>SUEL.exe als eigener Prozess in seinem eigenen Ordner.</summary>
         public static int Prozess(string ordner, out string Ausgabe, params string[] args)
         {
             Directory.CreateDirectory(ordner);
             File.Copy(typeof(Info).Assembly.Location, Path.Combine(ordner, "SUEL.exe"), true);
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "SUEL.exe " + string.Join(" ", args))
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "SUEL.exe " + string.Join(" ", args.Select(a => "\"" + a.Replace("\\", "\\\\") + "\"")))
             {
                 WorkingDirectory = ordner,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             };
+            foreach (var u in ProzessUmgebung)
+                psi.EnvironmentVariables[u.Key] = u.Value;
             using (Process p = Process.Start(psi))
             {
                 Ausgabe = p.StandardOutput.ReadToEnd();
