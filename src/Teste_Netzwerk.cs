@@ -362,8 +362,8 @@ namespace ServerUeberwachungLight
             // Runs NetDetect.vbs from the program folder and reads its output file Netzinfo.txt,
             // deleting that file first so an old copy is not parsed. Each value is taken from a
             // fixed line of that file, from column 22 to the end: zero-based entry 4 for IP_Maske,
-            // 8 for Gateway, 9 for DNS1 and 6 for DNS2. Every non-empty address and the two fixed
-            // external targets are pinged with the four-ping overload, and any single failure
+            // 8 for Gateway, 9 for DNS1 and 6 for DNS2. Every non-empty address and the two
+            // external targets from the settings are pinged with the four-ping overload, and any single failure
             // makes the result false.
             bool erfolg = true;
             int Error = 0;
@@ -428,10 +428,12 @@ namespace ServerUeberwachungLight
                             Gateway = textzeilen[8].Substring(22, textzeilen[8].Length - 22);
                             DNS1 = textzeilen[9].Substring(22, textzeilen[9].Length - 22);
                             DNS2 = textzeilen[6].Substring(22, textzeilen[6].Length - 22);
-                            // The two external targets are fixed literals rather than values from
-                            // the file. They are set only when parsing gets this far.
-                            IPadresse1 = "74.125.39.104";
-                            IPadresse2 = "www.google.com";
+                            // The two external targets are the test addresses Extern1 and Extern2
+                            // from the settings. They are set only when parsing gets this far.
+                            string[] IniDaten = new string[6000];
+                            new Ini().INI_einlesen(ref IniDaten);
+                            IPadresse1 = IniDaten[115];
+                            IPadresse2 = IniDaten[118];
                             SR1.Close();
                         }
                         catch { };
@@ -852,7 +854,7 @@ namespace ServerUeberwachungLight
             catch (Exception ex)
             {
                 Info infoanzeige = new Info();
-                Fehlertext = ex.InnerException.Message.ToString();
+                Fehlertext = (ex.InnerException ?? ex).Message.ToString();
                 infoanzeige.NetzwerkFehlerprotokollEintrag_erstellen(Fehlertext + " bei IP " +  IP);
                 Error = Error + 1;
             }
@@ -1012,7 +1014,7 @@ namespace ServerUeberwachungLight
             Info infoanzeige = new Info();
             DateTime jetzt = System.DateTime.Now;
             string datumsangabe = jetzt.ToShortDateString();
-            string GesamtpfadProtokollNetzfehler = @Application.StartupPath + "\\LogProt" + "\\Netzwerkfehlerprot.txt";
+            string GesamtpfadProtokollNetzfehler = @Application.StartupPath + "\\LogProt" + "\\NetzwerkFehlerProt.txt";
 
             // Each flag receives the return value of testeIP, so true means reachable despite the
             // name. The flags start false. If the server entry is empty or '---', or no network is
