@@ -263,7 +263,7 @@ namespace ServerUeberwachungLight
             // OSVersion.ToString() begins with "Microsoft Windows ", so the six characters from
             // offset 18 hold the "NT x.y" kernel version; any version not listed leaves OSversion
             // empty in the body text.
-            switch (VersionString.Substring(18, 6))
+            switch (VersionString.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1": OSversion = "Windows 7"; break;
                 case "NT 6.2": OSversion = "Windows 8 / Windows Server 2012"; break;
@@ -408,12 +408,11 @@ namespace ServerUeberwachungLight
             string macAddress = null;
             // **** MAC erkennen für Mail-Text
             NetworkInterface[] interfaces = NetworkInterface.GetAllNetworkInterfaces();
-            // Only the first interface that GetAllNetworkInterfaces returns is used, whatever its
-            // type.
+            // The first interface that has a MAC address is used.
             foreach (NetworkInterface adapter in interfaces)
             {
                 macAddress = (adapter.GetPhysicalAddress().ToString());
-                break;
+                if (macAddress != "") break;
             }
             // Twelve hex digits get a colon after every pair; each insert shifts the later
             // positions by one, so the pairs end up at offsets 0, 3, 6, 9, 12 and 15. Offsets 12
@@ -656,7 +655,7 @@ namespace ServerUeberwachungLight
             string VersionString = System.Environment.OSVersion.ToString();
             string OSversion = "";
             // Only NT 6.1 and 6.2 are named here; any other version leaves OSversion empty.
-            switch (VersionString.Substring(18, 6))
+            switch (VersionString.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1": OSversion = "Windows 7"; break;
                 case "NT 6.2": OSversion = "Windows 8"; break;

@@ -44,7 +44,7 @@ namespace ServerUeberwachungLight
             // 6.1", give "Windows 7". Any other version leaves OS empty, so the body then reads
             // "unter  generiert". A version string shorter than 24 characters would throw here,
             // before any try block.
-            switch (OSVers.Substring(18, 6))
+            switch (OSVers.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1":
                     OS = "Windows 7";
@@ -264,7 +264,7 @@ namespace ServerUeberwachungLight
             string OSVers = System.Environment.OSVersion.ToString();
             // Same version test as in the backup sender: "NT 6.1" and "NT 6.2" are named, and any
             // other version leaves OS empty.
-            switch (OSVers.Substring(18, 6))
+            switch (OSVers.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1":
                     OS = "Windows 7";

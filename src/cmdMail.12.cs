@@ -406,11 +406,11 @@ namespace ServerUeberwachungLight
 
 
 			String MACAdresse = null;
-			// Only the first interface reported is used; the loop breaks after one pass.
+			// The first interface that has a MAC address is used.
 			foreach (System.Net.NetworkInformation.NetworkInterface ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
 			{
 				MACAdresse = ni.GetPhysicalAddress().ToString();
-				break;
+				if (MACAdresse != "") break;
 			}
 			// Each insert shifts later positions by one, turning "001A2B3C4D5E" into
 			// "00:1A:2B:3C:4D:5E".

@@ -238,13 +238,12 @@ namespace ServerUeberwachungLight
             }
 
             string PCMacAdresse = null;
-            // Only the first interface returned is read, because the loop breaks after its first
-            // pass.
+            // The first interface that has a MAC address is used.
             System.Net.NetworkInformation.NetworkInterface[] networkInterfaces = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
             foreach (System.Net.NetworkInformation.NetworkInterface networkInterface in networkInterfaces)
             {
                 PCMacAdresse = networkInterface.GetPhysicalAddress().ToString();
-                break;
+                if (PCMacAdresse != "") break;
             }
             // This expects the 12-digit hex form that PhysicalAddress.ToString returns, for
             // example "001A2B3C4D5E". Each Insert position counts the colons already added, which

@@ -325,14 +325,13 @@ namespace ServerUeberwachungLight
 
             // Ermittle die MAC-Adresse des Rechners im Netzwerk
             string MAC_Adresse = null;
-            // Because of the break, only the first adapter that GetAllNetworkInterfaces returns is
-            // used, whatever its type or state.
+            // The first interface that has a MAC address is used.
             NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
 
             foreach (NetworkInterface adapter in nics)
             {
                 MAC_Adresse = adapter.GetPhysicalAddress().ToString();
-                break;
+                if (MAC_Adresse != "") break;
             }
             // The inserts assume a 12-digit hexadecimal string, as PhysicalAddress.ToString
             // produces without separators. Afterwards it has the form XX:XX:XX:XX:XX:XX with 17

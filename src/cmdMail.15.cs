@@ -185,12 +185,11 @@ namespace ServerUeberwachungLight
 
             //MAC-Adresse ermitteln
             string MACAdress = null;
-            // Only the first interface that GetAllNetworkInterfaces returns is read; the loop
-            // breaks right after it.
+            // The first interface that has a MAC address is used.
             foreach (NetworkInterface iface in NetworkInterface.GetAllNetworkInterfaces())
             {
                 MACAdress = iface.GetPhysicalAddress().ToString();
-                break;
+                if (MACAdress != "") break;
             }
             // PhysicalAddress.ToString returns twelve hex digits with no separators. Each Insert
             // places a colon after the next pair, and its index counts the colons already added.
@@ -525,11 +524,11 @@ namespace ServerUeberwachungLight
 
             //MAC-Adresse ermitteln
             string MACAdress = null;
-            // Only the first interface in the list is used, whatever its kind.
+            // The first interface that has a MAC address is used.
             foreach (NetworkInterface iface in NetworkInterface.GetAllNetworkInterfaces())
             {
                 MACAdress = iface.GetPhysicalAddress().ToString();
-                break;
+                if (MACAdress != "") break;
             }
             // Each colon is inserted after the next two hex digits, counting the colons already
             // added, which gives the usual six-pair form.

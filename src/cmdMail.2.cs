@@ -58,7 +58,7 @@ namespace ServerUeberwachungLight
             // generiert".
             String OSInfo = System.Environment.OSVersion.ToString();
             String OSName = "";
-            switch (OSInfo.Substring(18, 6))
+            switch (OSInfo.PadRight(24).Substring(18, 6))
             {
                 
                 case "NT 6.1": OSName = "Windows 7"; break;
@@ -107,10 +107,10 @@ namespace ServerUeberwachungLight
                 if (drive.DriveType.ToString() == "Fixed" && LW_Anzahl < 8)
                 {
                     LW_Anzahl++;
-                    // The first two characters of the root are kept. For example, "D:\" becomes
+                    // The root without its trailing backslash is kept. For example, "D:\" becomes
                     // "D:", which is the form passed to the free-space query and printed in the
                     // body.
-                    LW[LW_Anzahl] = drive.Name.Substring(0, 2);
+                    LW[LW_Anzahl] = drive.Name.TrimEnd('\\');
                 }
 
             }
@@ -273,7 +273,7 @@ namespace ServerUeberwachungLight
             // With computer "SRV1", sender "PC7" and Windows 7, the first line reads "Backup an
             // SRV1 wurde durchgeführt!". The second reads "Dieses Mail wurde von PC7 unter Windows
             // 7 generiert und versandt!", followed by the date line.
-            string Mail_Informationstext = LW[0] + LW[1] + LW[2] + LW[3] + LW[4] + LW[5] + LW[6] + LW[7] + LW[8] + LW[9] + LW[10] + LW[11] + LW[12];
+            string Mail_Informationstext = LW[0] + LW[1] + LW[2] + LW[3] + LW[4] + LW[5] + LW[6] + LW[7] + LW[8] + LW[9] + LW[10] + LW[11];
 
             // One line is appended per flagged drive, in drive order. The value is printed exactly
             // as returned and is followed by the literal " GB", with no conversion here.

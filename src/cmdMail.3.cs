@@ -64,7 +64,7 @@ namespace ServerUeberwachungLight
             // This takes six characters from offset 18 of the OSVersion text. For a text like
             // "Microsoft Windows NT 6.1.7601 Service Pack 1" that is "NT 6.1", giving "Windows 7".
             // Any other version leaves windows empty in the mail text.
-            switch (windowsversion.Substring(18, 6))
+            switch (windowsversion.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1":
                     windows = "Windows 7";
@@ -97,11 +97,11 @@ namespace ServerUeberwachungLight
             foreach (System.IO.DriveInfo d in drive)
             {              
                 // The drive type is compared by its enum name, and at most eight fixed drives are
-                // taken. Substring(0, 2) turns a root like "C:\" into "C:".
+                // taken. TrimEnd turns a root like "C:\" into "C:".
                 if (d.DriveType.ToString() == "Fixed" && lw_zaehler < 8)
                 {
                     lw_zaehler++;
-                    Laufwerke[lw_zaehler] =  d.Name.Substring(0, 2);  
+                    Laufwerke[lw_zaehler] =  d.Name.TrimEnd('\\');  
                 }
             }
             int haeufigkeit = lw_zaehler;
@@ -207,12 +207,11 @@ namespace ServerUeberwachungLight
             catch { eigene_IP = LAdressen.AddressList[0].ToString(); }
             string MAC_adresse = null;
             NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
-            // Only the first adapter in the list is used, whatever its type, so the loop body runs
-            // at most once.
+            // The first interface that has a MAC address is used.
             foreach (NetworkInterface adapter in nics)
             {
                 MAC_adresse = adapter.GetPhysicalAddress().ToString();
-                break;
+                if (MAC_adresse != "") break;
             }
             // The colons turn twelve hex digits into pairs. Example: "001122334455" becomes
             // "00:11:22:33:44:55". Then Substring(12, 2) is "44" and Substring(15, 2) is "55".

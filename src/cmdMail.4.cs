@@ -55,7 +55,7 @@ namespace ServerUeberwachungLight
             // Takes six characters from index 18 of the OS version string. For "Microsoft Windows
             // NT 6.1.7601 Service Pack 1" that is "NT 6.1", which gives "Windows 7". Any other
             // version leaves ForN empty in the mail text.
-            switch (WindowsVersion.Substring(18, 6))
+            switch (WindowsVersion.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1":
                     ForN = "Windows 7";
@@ -106,7 +106,7 @@ namespace ServerUeberwachungLight
                 {
                     Integer++;
                     // Keeps only the drive letter and colon, so "C:\" becomes "C:".
-                    DriveL[Integer] = LWInfo.Name.Substring(0, 2);
+                    DriveL[Integer] = LWInfo.Name.TrimEnd('\\');
                 }
             }
 
@@ -475,14 +475,13 @@ namespace ServerUeberwachungLight
 
             string MACAdr = null;
 
-            // Only the first adapter that GetAllNetworkInterfaces returns is used, because the
-            // loop breaks after one pass.
+            // The first interface that has a MAC address is used.
             NetworkInterface[] NetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
 
             foreach (NetworkInterface adapter in NetworkInterfaces)
             {
                 MACAdr = adapter.GetPhysicalAddress().ToString();
-                break;
+                if (MACAdr != "") break;
             }
 
             // Turns the 12 hex digits into colon-separated pairs. Each insert shifts later

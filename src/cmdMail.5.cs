@@ -77,7 +77,7 @@ namespace ServerUeberwachungLight
             // "Microsoft " and "Windows " take indexes 0 to 17, so Substring(18,6) is "NT 6.2".
             // Any other version leaves Betriebssystem empty, and the mail then reads "unter
             // generiert".
-            switch (OSVersion.Substring(18,6))
+            switch (OSVersion.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1": Betriebssystem = "Windows 7";
                     break;
@@ -145,10 +145,10 @@ namespace ServerUeberwachungLight
                     if (i < 8)
                     {
                         i = i + 1;
-                        // Name is the root path, for example "C:\", and the first two characters
-                        // give "C:". That form is passed to the free-space lookup and shown in the
+                        // Name is the root path, for example "C:\", and without its backslash it
+                        // gives "C:". That form is passed to the free-space lookup and shown in the
                         // mail.
-                        Laufwerk[i] = d.Name.Substring(0,2);
+                        Laufwerk[i] = d.Name.TrimEnd('\\');
                     }
                 }
             }
@@ -513,13 +513,12 @@ namespace ServerUeberwachungLight
 
                 // MAC ermitteln
                 string localMAC = null;
-                // Only the first adapter that GetAllNetworkInterfaces returns is used; the loop
-                // stops after one pass.
+                // The first interface that has a MAC address is used.
                 NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
                 foreach (NetworkInterface adapter in nics)
                 {
                     localMAC = adapter.GetPhysicalAddress().ToString();
-                    break;
+                    if (localMAC != "") break;
                 }
 
                 // The inserts assume the 12 hex digits of a six-byte address. Example:

@@ -65,7 +65,7 @@ namespace ServerUeberwachungLight
             // other version leaves OS empty in the mail text.
             string OS1 = Environment.OSVersion.ToString();
             String OS = "";
-            switch (OS1.Substring(18, 6))
+            switch (OS1.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1":
                     OS = "Windows 7";
@@ -111,9 +111,9 @@ namespace ServerUeberwachungLight
                 if (((object)lw.DriveType).ToString() == "Fixed" && counter < 8)
                 {
                     counter++;
-                    // Name is like "C:\", so the first two characters give the drive letter with
+                    // Name is like "C:\", so without its backslash it gives the drive letter with
                     // colon, e.g. "C:".
-                    LW[counter] = (lw.Name).Substring(0, 2);
+                    LW[counter] = (lw.Name).TrimEnd('\\');
                 }
 
             }
@@ -458,12 +458,11 @@ namespace ServerUeberwachungLight
                 string MACAddresse = null;
                 NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
 
-                // Only the first interface that GetAllNetworkInterfaces returns is used, whatever
-                // its type or state.
+                // The first interface that has a MAC address is used.
                 foreach (NetworkInterface networkInterface in networkInterfaces)
                 {
                     MACAddresse = networkInterface.GetPhysicalAddress().ToString();
-                    break; //obiges foreach schleife nach erstem Treffer beenden 
+                    if (MACAddresse != "") break; //obiges foreach schleife nach erstem Treffer beenden
                 }
 
                 // The five inserts need a physical address of at least 12 characters:

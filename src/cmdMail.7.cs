@@ -111,7 +111,7 @@ namespace ServerUeberwachungLight
             // OSVersion.ToString() starts with "Microsoft Windows " (18 characters), so the six
             // characters from index 18 give for example "NT 6.1". Any version other than the two
             // listed leaves CorrWindowsVersion empty in the mail text.
-            switch (WindowsVersion.Substring(18, 6))
+            switch (WindowsVersion.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1":
                     CorrWindowsVersion = "Windows 7";
@@ -136,15 +136,10 @@ namespace ServerUeberwachungLight
 
             // The script is started only after the configuration is read, so its output is not
             // affected by anything below.
-            System.Diagnostics.Process.Start(RoboFile);
+            System.Diagnostics.Process Skript = System.Diagnostics.Process.Start(RoboFile);
 
-            // Loops continuously while GetProcessesByName finds a process with the name held in
-            // RoboCopySkript, which by now includes the extension added above. The method does not
-            // continue until that lookup returns nothing.
-            do
-            {
-            }
-            while (System.Diagnostics.Process.GetProcessesByName(RoboCopySkript).Length > 0);
+            // The method does not continue until the started script has ended.
+            Skript.WaitForExit();
 
             aktuelleZeit();
             // Modus is fixed to "/I", so every interactive branch below, with its message boxes
@@ -166,12 +161,12 @@ namespace ServerUeberwachungLight
             int LWS_Anzahl = 0;
             foreach (DriveInfo LW in DriveInfo.GetDrives())
             {
-                // Only fixed drives are counted, and at most eight. Name.Substring(0, 2) turns
+                // Only fixed drives are counted, and at most eight. Name.TrimEnd turns
                 // "C:\" into "C:".
                 if (LW.DriveType.ToString() == "Fixed" && LWS_Anzahl < 8)
                 {
                     LWS_Anzahl = LWS_Anzahl + 1;
-                    LW_Liste[LWS_Anzahl] = LW.Name.Substring(0, 2);
+                    LW_Liste[LWS_Anzahl] = LW.Name.TrimEnd('\\');
                 }
             }
 
@@ -456,12 +451,11 @@ namespace ServerUeberwachungLight
             // Rechner-MAC-Adresse ermitteln
             String macAdressen = null;
             NetworkInterface[] Netzwerkkarten = NetworkInterface.GetAllNetworkInterfaces();
-            // Only the first interface in the list is used, whatever its type, because of the
-            // break.
+            // The first interface that has a MAC address is used.
             foreach (NetworkInterface netzwerkkarte in Netzwerkkarten)
             {
                 macAdressen = netzwerkkarte.GetPhysicalAddress().ToString();
-                break;
+                if (macAdressen != "") break;
             }
             // PhysicalAddress.ToString() gives twelve hex digits with no separators. The five
             // inserts turn "001A2B3C4D5E" into "00:1A:2B:3C:4D:5E". An address shorter than that

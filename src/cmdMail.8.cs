@@ -46,7 +46,7 @@ namespace ServerUeberwachungLight
 			// For an OSVersion text such as "Microsoft Windows NT 6.1.7601 Service Pack 1",
 			// characters 18 to 23 are "NT 6.1", which gives "Windows 7"; any version not listed
 			// leaves OS empty in the body.
-			switch (vers.Substring(18,6))
+			switch (vers.PadRight(24).Substring(18, 6))
 			{
 				case "NT 6.1": OS = "Windows 7"; break;
 				case "NT 6.2": OS = "Windows 8 / Windows Server 2012"; break;
@@ -287,7 +287,7 @@ namespace ServerUeberwachungLight
 			String vers = System.Environment.OSVersion.ToString();
 			String OS = "";
 			
-			switch (vers.Substring(18,6))
+			switch (vers.PadRight(24).Substring(18, 6))
 			{
 				case "NT 6.1": OS = "Windows 7"; break;
 				case "NT 6.2": OS = "Windows 8 / Windows Server 2012"; break;
@@ -454,11 +454,11 @@ namespace ServerUeberwachungLight
 
 			String MAC = null;	
 			
-			// Only the first interface returned is used, because the loop breaks after one pass.
+			// The first interface that has a MAC address is used.
 			foreach (NetworkInterface netif in NetworkInterface.GetAllNetworkInterfaces())
 			{
 				MAC = netif.GetPhysicalAddress().ToString();
-				break;
+				if (MAC != "") break;
 			}
 			
 			// PhysicalAddress.ToString gives twelve hex digits with no separators, so

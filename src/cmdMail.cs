@@ -453,6 +453,7 @@ namespace ServerUeberwachungLight
 
 				}while(file1.Peek() != -1);
 				file1.Close();
+				SkriptZeilen = scanArray;
 			}
 			catch
 			{}

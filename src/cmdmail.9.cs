@@ -72,7 +72,7 @@ namespace ServerUeberwachungLight
             // characters long, so offset 0x12 takes the six characters such as "NT 6.1". A version
             // not listed in the switch leaves Betriebssystem empty, so the body then reads "unter
             // generiert".
-            string prgArgument = versionString.Substring(0x12, 6);
+            string prgArgument = versionString.PadRight(24).Substring(0x12, 6);
             switch (prgArgument)
             {
                 case "NT 6.1":
@@ -211,13 +211,13 @@ namespace ServerUeberwachungLight
                 string MACAdr = null;
                 NetworkInterface[] allNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
                 int index = 0;
-                // The loop always breaks on its first pass, so only the first interface returned
-                // is used, whatever its type.
+                // The first interface that has a MAC address is used.
                 while (index < allNetworkInterfaces.Length)
                 {
                     NetworkInterface networkInterface = allNetworkInterfaces[index];
                     MACAdr = networkInterface.GetPhysicalAddress().ToString();
-                    break;
+                    if (MACAdr != "") break;
+                    index++;
                 }
                 // The five inserts turn a 12-hex-digit address into colon form, which needs at
                 // least 12 characters and a non-null value. For example, "001122334455" becomes
@@ -565,7 +565,7 @@ namespace ServerUeberwachungLight
             }
             string versionString = Environment.OSVersion.ToString();
             string Betriebssystem = "";
-            string prgArgument = versionString.Substring(0x12, 6);
+            string prgArgument = versionString.PadRight(24).Substring(0x12, 6);
             switch (prgArgument)
             {
                 case "NT 6.1":
