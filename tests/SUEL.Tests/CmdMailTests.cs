@@ -163,7 +163,8 @@ namespace ServerUeberwachungLight.Tests
             Prog.Einstellungen(157, DateTime.Now.AddDays(-1).Day);
             Prog.Start("cmdMail.cmd_Mail_Subj_versenden", "Fuenf", "---");
             Assert.Equal("Fuenf", Smtp.Mails.Last().Subject);
-            Assert.Equal(new[] { "1", "1" }, new[] { Prog.Lesen()[154], Prog.Lesen()[160] });
+            string[] w = Prog.Lesen();
+            Assert.Equal(new[] { "1", "1" }, new[] { w[154], w[160] });
         }
 
         [Fact]
