@@ -271,11 +271,11 @@ namespace ServerUeberwachungLight
         NetzwerkLog.WriteLine("");
 
         // Block for the address in slot 103: its heading row pairs the label in slot 193 with the
-        // value in slot 157, and its rows take values from 2800 + i*30.
+        // value in slot 196, and its rows take values from 2800 + i*30.
         if (Rb_Inhalt[103] != "?")
         {
         NetzwerkLog.WriteLine("Status der Tests auf IP " + Rb_Inhalt[103]);
-        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[157]);
+        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[196]);
         for (int i = 0; i < IpAnzahl; i++)
         {
          // Row labels come from 2818 + i*30 and are shared by all four blocks; a row with an empty
@@ -288,12 +288,12 @@ namespace ServerUeberwachungLight
         NetzwerkLog.WriteLine("");
         }
                 
-        // Same layout for the address in slot 106, with value slots shifted by 3: heading 160,
+        // Same layout for the address in slot 106, with value slots shifted by 3: heading 199,
         // rows 2803 + i*30.
         if (Rb_Inhalt[106] != "?")
         {
         NetzwerkLog.WriteLine("Status der Tests auf IP " + Rb_Inhalt[106]);
-        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[160]);
+        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[199]);
         for (int i = 0; i < IpAnzahl; i++)
         {
          if (Rb_Inhalt[2818 + (i * 30)] != "")
@@ -304,11 +304,11 @@ namespace ServerUeberwachungLight
         NetzwerkLog.WriteLine("");
         }
 
-        // Address in slot 109: heading value 163, rows 2806 + i*30.
+        // Address in slot 109: heading value 226, rows 2806 + i*30.
         if (Rb_Inhalt[109] != "?")
         {
         NetzwerkLog.WriteLine("Status der Tests auf IP " + Rb_Inhalt[109]);
-        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[163]);
+        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[226]);
         for (int i = 0; i < IpAnzahl; i++)
         {
          if (Rb_Inhalt[2818 + (i * 30)] != "")
@@ -319,11 +319,11 @@ namespace ServerUeberwachungLight
         NetzwerkLog.WriteLine("");
         }
 
-        // Address in slot 112: heading value 166, rows 2809 + i*30.
+        // Address in slot 112: heading value 229, rows 2809 + i*30.
         if (Rb_Inhalt[112] != "?")
         {
         NetzwerkLog.WriteLine("Status der Tests auf IP " + Rb_Inhalt[112]);
-        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[166]);
+        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[229]);
         for (int i = 0; i < IpAnzahl; i++)
         {
          if (Rb_Inhalt[2818 + (i * 30)] != "")

@@ -3,8 +3,9 @@
  * one already there, as one long fixed run of three-line entries: a blank line, a name in square
  * brackets and a value in double quotes. Before writing, it reads the type of the drive the
  * executable started from, and that result picks the value of the portable flag. The current date
- * and time go into a two-line header. Every other name and value is literal text, so two runs
- * differ only in those spots. The writer is opened at the start and closed at the end, and nothing
+ * and time go into a two-line header. Every other name and value is literal text, the entries
+ * that INI_einlesen decrypts written encrypted with EncryptString, so two runs differ only in
+ * those spots. The writer is opened at the start and closed at the end, and nothing
  * here reads the file back.
  */
 using System;
@@ -236,7 +237,7 @@ namespace ServerUeberwachungLight
             INI.WriteLine("\"" + EncryptString("74.125.230.84", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // Extern2, unlike the other five targets, is a host name and not a numeric address;
-            // the value line holds either form as plain text.
+            // the value line holds either form, encrypted like Extern1.
             INI.WriteLine("[Extern2-IP]");// 1
             INI.WriteLine("\"" + EncryptString("www.vol.at", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
@@ -250,7 +251,7 @@ namespace ServerUeberwachungLight
             INI.WriteLine("[Scanner StartAdresse]");// 1
             INI.WriteLine("\"" + EncryptString("1", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
-            // The end value 255 is written as text, the same way as the start value 1.
+            // The end value 255 is written as plain text, the start value 1 encrypted.
             INI.WriteLine("[Scanner EndAdresse]");// 1
             INI.WriteLine("\"255\"");// 2
             INI.WriteLine("");// 0
@@ -268,12 +269,13 @@ namespace ServerUeberwachungLight
             INI.WriteLine("[Scanner NetzOktett 3]");// 1
             INI.WriteLine("\"100\"");// 2
             INI.WriteLine("");// 0
-            // A single placeholder separates the scanner values from the ping settings.
-            INI.WriteLine("[]"); // 1
-            INI.WriteLine("\"\"");// 2
+            // The default timeout for pings is 1000. It is ten times the Ping-Timeout given in
+            // each of the three groups at the end of the file.
+            INI.WriteLine("[Default-TimeOut bei Pings]");// 1
+            INI.WriteLine("\"1000\"");// 2
             INI.WriteLine("");// 0
-            // Ping settings: 4 pings per pass, 1 pass, a pause length of 1 and a default timeout
-            // of 1000. The three shutdown groups at the end carry their own Ping-Timeout of 100 as
+            // Ping settings: 4 pings per pass, 1 pass, a pause length of 1 and the default timeout
+            // above. The three shutdown groups at the end carry their own Ping-Timeout of 100 as
             // separate entries.
             INI.WriteLine("[Anzahl Pings/Durchgang]");// 1
             INI.WriteLine("\"4\"");// 2
@@ -287,31 +289,29 @@ namespace ServerUeberwachungLight
             INI.WriteLine("[Pausenlänge]");// 1
             INI.WriteLine("\"1\"");// 2
             INI.WriteLine("");// 0
-            // The default timeout for pings is 1000. It is ten times the Ping-Timeout given in
-            // each of the three groups at the end of the file.
-            INI.WriteLine("[Default-TimeOut bei Pings]");// 1
-            INI.WriteLine("\"" + EncryptString("1000", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            // The mail limit of the cmd program: hour, count this hour, day and count today of the
+            // last mail, then the limits per hour and per day, encrypted like every value it reads.
+            INI.WriteLine("[Letzte Mail Stunde]");// 1
+            INI.WriteLine("\"" + EncryptString("0", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
-            // One placeholder leads into the current state of the six targets.
-            INI.WriteLine("[]");// 1
-            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("[Mails in dieser Stunde]");// 1
+            INI.WriteLine("\"" + EncryptString("0", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("");// 0
+            INI.WriteLine("[Letzte Mail Tag]");// 1
+            INI.WriteLine("\"" + EncryptString("0", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("");// 0
+            INI.WriteLine("[Mails an diesem Tag]");// 1
+            INI.WriteLine("\"" + EncryptString("0", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("");// 0
+            INI.WriteLine("[Max. Mails pro Stunde]");// 1
+            INI.WriteLine("\"" + EncryptString("20", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("");// 0
+            INI.WriteLine("[Max. Mails pro Tag]");// 1
+            INI.WriteLine("\"" + EncryptString("100", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
             INI.WriteLine("");// 0
             // Current state of the six targets: each OK flag starts at J and each Error count at
-            // 0. A fresh file thus shows every target as fine with no errors counted.
-            INI.WriteLine("[ServerOK]");// 1
-            INI.WriteLine("\"" + EncryptString("J", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
-            INI.WriteLine("");// 0
-            // DNS1OK through Extern2OK repeat the order of the target addresses above, all set to
-            // J.
-            INI.WriteLine("[DNS1OK]");// 1
-            INI.WriteLine("\"" + EncryptString("J", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
-            INI.WriteLine("");// 0
-            INI.WriteLine("[DNS2OK]");// 1
-            INI.WriteLine("\"" + EncryptString("J", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
-            INI.WriteLine("");// 0
-            INI.WriteLine("[GatewayOK]");// 1
-            INI.WriteLine("\"" + EncryptString("J", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
-            INI.WriteLine("");// 0
+            // 0. A fresh file thus shows every target as fine with no errors counted. The OK flags
+            // of Server to Gateway stand after Datum und Zeit and LW8.
             INI.WriteLine("[Extern1OK]");// 1
             INI.WriteLine("\"J\"");// 2
             INI.WriteLine("");// 0
@@ -346,32 +346,31 @@ namespace ServerUeberwachungLight
             INI.WriteLine("[Datum und Zeit]");// 1
             INI.WriteLine("\"?\"");// 2
             INI.WriteLine("");// 0
-            // Two placeholders separate the target state from the LW list.
-            INI.WriteLine("[]");// 1
-            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("[ServerOK]");// 1
+            INI.WriteLine("\"J\"");// 2
             INI.WriteLine("");// 0
-            INI.WriteLine("[]");// 1
-            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("[DNS1OK]");// 1
+            INI.WriteLine("\"J\"");// 2
             INI.WriteLine("");// 0
             // LW1 to LW8: only LW1 gets a real value, C:, while LW2 to LW8 get ---, a marker that
             // is not empty. The storage limits, the 31 SpeicherStatus blocks and the Erweiterte
             // Datensätze entries all run through the same numbers 1 to 8 in this order.
             INI.WriteLine("[LW1]");// 1
-            INI.WriteLine("\"" + EncryptString("C:", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"C:\"");// 2
             INI.WriteLine("");// 0
             // LW2 gets ---, the marker used for an unset LW in every LW list of the file.
             INI.WriteLine("[LW2]");// 1
-            INI.WriteLine("\"" + EncryptString("---", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"---\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[LW3]");// 1
-            INI.WriteLine("\"" + EncryptString("---", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"---\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[LW4]");// 1
-            INI.WriteLine("\"" + EncryptString("---", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"---\"");// 2
             INI.WriteLine("");// 0
             // LW5 to LW8 continue with the same --- marker.
             INI.WriteLine("[LW5]");// 1
-            INI.WriteLine("\"" + EncryptString("---", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"---\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[LW6]");// 1
             INI.WriteLine("\"---\"");// 2
@@ -379,33 +378,34 @@ namespace ServerUeberwachungLight
             INI.WriteLine("[LW7]");// 1
             INI.WriteLine("\"---\"");// 2
             INI.WriteLine("");// 0
-            // LW8 is the last of the eight; two placeholders follow before the storage limits.
+            // LW8 is the last of the eight; the OK flags of DNS2 and Gateway follow before the
+            // storage limits.
             INI.WriteLine("[LW8]");// 1
             INI.WriteLine("\"---\"");// 2
             INI.WriteLine("");// 0
-            INI.WriteLine("[]");// 1
-            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("[DNS2OK]");// 1
+            INI.WriteLine("\"J\"");// 2
             INI.WriteLine("");// 0
-            INI.WriteLine("[]");// 1
-            INI.WriteLine("\"\"");// 2
+            INI.WriteLine("[GatewayOK]");// 1
+            INI.WriteLine("\"J\"");// 2
             INI.WriteLine("");// 0
             // SpeicherUntergrenze is 5 for each of LW1 to LW8 and 500 for RAM. No unit is written.
             // The only unit in the file is the comment that marks Freier Speicher LWC as GByte.
             INI.WriteLine("[SpeicherUntergrenze LW1]");// 1
-            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"5\"");// 2
             INI.WriteLine("");// 0
             // The limit for LW2 is 5 like the others, even though LW2 itself starts as ---.
             INI.WriteLine("[SpeicherUntergrenze LW2]");// 1
-            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"5\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[SpeicherUntergrenze LW3]");// 1
-            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"5\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[SpeicherUntergrenze LW4]");// 1
-            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"5\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[SpeicherUntergrenze LW5]");// 1
-            INI.WriteLine("\"" + EncryptString("5", "PLACEHOLDER_KEY_24_BYTES") + "\"");// 2
+            INI.WriteLine("\"5\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[SpeicherUntergrenze LW6]");// 1
             INI.WriteLine("\"5\"");// 2

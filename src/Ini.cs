@@ -455,11 +455,11 @@ namespace ServerUeberwachungLight
                             MessageBox.Show(ex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                 
-                if (INI_Werte[202] != "")
+                if (INI_Werte[3124] != "")
                 {
                     try
                     {
-                        INI_Werte[202] = DecryptString(INI_Werte[202], "PLACEHOLDER_KEY_24_BYTES");
+                        INI_Werte[3124] = DecryptString(INI_Werte[3124], "PLACEHOLDER_KEY_24_BYTES");
                     }
                     catch (System.Exception ex)
                     {
@@ -467,24 +467,11 @@ namespace ServerUeberwachungLight
                     }
 
                 }
-                if (INI_Werte[205] != "")
+                if (INI_Werte[3127] != "")
                 {
                     try
                     {
-                        INI_Werte[205] = DecryptString(INI_Werte[205], "PLACEHOLDER_KEY_24_BYTES");
-                    }
-                    catch (System.Exception ex)
-                    {
-                        MessageBox.Show(ex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-
-                }
-
-                if (INI_Werte[208] != "")
-                {
-                    try
-                    {
-                        INI_Werte[208] = DecryptString(INI_Werte[208], "PLACEHOLDER_KEY_24_BYTES");
+                        INI_Werte[3127] = DecryptString(INI_Werte[3127], "PLACEHOLDER_KEY_24_BYTES");
                     }
                     catch (System.Exception ex)
                     {
@@ -493,11 +480,11 @@ namespace ServerUeberwachungLight
 
                 }
 
-                if (INI_Werte[211] != "")
+                if (INI_Werte[3130] != "")
                 {
                     try
                     {
-                        INI_Werte[211] = DecryptString(INI_Werte[211], "PLACEHOLDER_KEY_24_BYTES");
+                        INI_Werte[3130] = DecryptString(INI_Werte[3130], "PLACEHOLDER_KEY_24_BYTES");
                     }
                     catch (System.Exception ex)
                     {
@@ -506,11 +493,11 @@ namespace ServerUeberwachungLight
 
                 }
 
-                if (INI_Werte[214] != "")
+                if (INI_Werte[3133] != "")
                 {
                     try
                     {
-                        INI_Werte[214] = DecryptString(INI_Werte[214], "PLACEHOLDER_KEY_24_BYTES");
+                        INI_Werte[3133] = DecryptString(INI_Werte[3133], "PLACEHOLDER_KEY_24_BYTES");
                     }
                     catch (System.Exception ex)
                     {
@@ -519,11 +506,11 @@ namespace ServerUeberwachungLight
 
                 }
 
-                if (INI_Werte[232] != "")
+                if (INI_Werte[3136] != "")
                 {
                     try
                     {
-                        INI_Werte[232] = DecryptString(INI_Werte[232], "PLACEHOLDER_KEY_24_BYTES");
+                        INI_Werte[3136] = DecryptString(INI_Werte[3136], "PLACEHOLDER_KEY_24_BYTES");
                     }
                     catch (System.Exception ex)
                     {
@@ -531,11 +518,12 @@ namespace ServerUeberwachungLight
                     }
 
                 }
-                if (INI_Werte[235] != "")
+
+                if (INI_Werte[3145] != "")
                 {
                     try
                     {
-                        INI_Werte[235] = DecryptString(INI_Werte[235], "PLACEHOLDER_KEY_24_BYTES");
+                        INI_Werte[3145] = DecryptString(INI_Werte[3145], "PLACEHOLDER_KEY_24_BYTES");
                     }
                     catch (System.Exception ex)
                     {
@@ -543,11 +531,11 @@ namespace ServerUeberwachungLight
                     }
 
                 }
-                if (INI_Werte[238] != "")
+                if (INI_Werte[3148] != "")
                 {
                     try
                     {
-                        INI_Werte[238] = DecryptString(INI_Werte[238], "PLACEHOLDER_KEY_24_BYTES");
+                        INI_Werte[3148] = DecryptString(INI_Werte[3148], "PLACEHOLDER_KEY_24_BYTES");
                     }
                     catch (System.Exception ex)
                     {
@@ -555,11 +543,11 @@ namespace ServerUeberwachungLight
                     }
 
                 }
-                if (INI_Werte[241] != "")
+                if (INI_Werte[3151] != "")
                 {
                     try
                     {
-                        INI_Werte[241] = DecryptString(INI_Werte[241], "PLACEHOLDER_KEY_24_BYTES");
+                        INI_Werte[3151] = DecryptString(INI_Werte[3151], "PLACEHOLDER_KEY_24_BYTES");
                     }
                     catch (System.Exception ex)
                     {
@@ -567,11 +555,23 @@ namespace ServerUeberwachungLight
                     }
 
                 }
-                if (INI_Werte[244] != "")
+                if (INI_Werte[3154] != "")
                 {
                     try
                     {
-                        INI_Werte[244] = DecryptString(INI_Werte[244], "PLACEHOLDER_KEY_24_BYTES");
+                        INI_Werte[3154] = DecryptString(INI_Werte[3154], "PLACEHOLDER_KEY_24_BYTES");
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+
+                }
+                if (INI_Werte[3157] != "")
+                {
+                    try
+                    {
+                        INI_Werte[3157] = DecryptString(INI_Werte[3157], "PLACEHOLDER_KEY_24_BYTES");
                     }
                     catch (System.Exception ex)
                     {

@@ -165,55 +165,55 @@ namespace ServerUeberwachungLight
                     INI_Werte[166] = Smpark18;
                 }
 
-                if (INI_Werte[202] != "" && INI_Werte[202] != null)
+                if (INI_Werte[3124] != "" && INI_Werte[3124] != null)
                 {
-                    string Airport1 = EncryptString(INI_Werte[202], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[202] = Airport1;
+                    string Airport1 = EncryptString(INI_Werte[3124], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3124] = Airport1;
                 }
-                if (INI_Werte[205] != "" && INI_Werte[205] != null)
+                if (INI_Werte[3127] != "" && INI_Werte[3127] != null)
                 {
-                    string Airport2 = EncryptString(INI_Werte[205], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[205] = Airport2;
+                    string Airport2 = EncryptString(INI_Werte[3127], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3127] = Airport2;
                 }
-                if (INI_Werte[208] != "" && INI_Werte[208] != null)
+                if (INI_Werte[3130] != "" && INI_Werte[3130] != null)
                 {
-                    string Airport3 = EncryptString(INI_Werte[208], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[208] = Airport3;
+                    string Airport3 = EncryptString(INI_Werte[3130], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3130] = Airport3;
                 }
-                if (INI_Werte[211] != "" && INI_Werte[211] != null)
+                if (INI_Werte[3133] != "" && INI_Werte[3133] != null)
                 {
-                    string Airport4 = EncryptString(INI_Werte[211], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[211] = Airport4;
+                    string Airport4 = EncryptString(INI_Werte[3133], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3133] = Airport4;
                 }
-                if (INI_Werte[214] != "" && INI_Werte[214] != null)
+                if (INI_Werte[3136] != "" && INI_Werte[3136] != null)
                 {
-                    string Airport5 = EncryptString(INI_Werte[214], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[214] = Airport5;
+                    string Airport5 = EncryptString(INI_Werte[3136], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3136] = Airport5;
                 }
-                if (INI_Werte[232] != "" && INI_Werte[232] != null)
+                if (INI_Werte[3145] != "" && INI_Werte[3145] != null)
                 {
-                    string Hotel1 = EncryptString(INI_Werte[232], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[232] = Hotel1;
+                    string Hotel1 = EncryptString(INI_Werte[3145], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3145] = Hotel1;
                 }
-                if (INI_Werte[235] != "" && INI_Werte[235] != null)
+                if (INI_Werte[3148] != "" && INI_Werte[3148] != null)
                 {
-                    string Hotel2 = EncryptString(INI_Werte[235], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[235] = Hotel2;
+                    string Hotel2 = EncryptString(INI_Werte[3148], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3148] = Hotel2;
                 }
-                if (INI_Werte[238] != "" && INI_Werte[238] != null)
+                if (INI_Werte[3151] != "" && INI_Werte[3151] != null)
                 {
-                    string Hotel3 = EncryptString(INI_Werte[238], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[238] = Hotel3;
+                    string Hotel3 = EncryptString(INI_Werte[3151], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3151] = Hotel3;
                 }
-                if (INI_Werte[241] != "" && INI_Werte[241] != null)
+                if (INI_Werte[3154] != "" && INI_Werte[3154] != null)
                 {
-                    string Hotel4 = EncryptString(INI_Werte[241], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[241] = Hotel4;
+                    string Hotel4 = EncryptString(INI_Werte[3154], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3154] = Hotel4;
                 }
-                if (INI_Werte[244] != "" && INI_Werte[244] != null)
+                if (INI_Werte[3157] != "" && INI_Werte[3157] != null)
                 {
-                    string Hotel5 = EncryptString(INI_Werte[244], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[244] = Hotel5;
+                    string Hotel5 = EncryptString(INI_Werte[3157], "PLACEHOLDER_KEY_24_BYTES");
+                    INI_Werte[3157] = Hotel5;
                 }
             }
             catch (Exception ex)

@@ -665,7 +665,7 @@ namespace ServerUeberwachungLight
         public bool testeIP(string IP, ref int Error, int AnzDurchgaenge, int iPause, int MaxPingAnzahl, int FehlerToleranzWert, ref string FehlerText)
         {
             // testeNetzwerk calls this overload. The first timeout comes from configuration entry
-            // 151, which is read anew on every call. An empty or non-numeric entry makes
+            // 139, which is read anew on every call. An empty or non-numeric entry makes
             // Convert.ToInt16 throw before the try block. A failed ping is retried at 5000 ms, and
             // that timeout stays in force for the rest of the round. Unlike the other overloads, a
             // failure clears the result only once Error exceeds FehlerToleranzWert.
@@ -678,7 +678,7 @@ namespace ServerUeberwachungLight
             IniStdDat_beim_Laden.INI_einlesen(ref StDaten_beim_Laden);
 
             Ping pingtest = new Ping();
-            int aktuellerTimeout = System.Convert.ToInt16(StDaten_beim_Laden[151]);
+            int aktuellerTimeout = System.Convert.ToInt16(StDaten_beim_Laden[139]);
             bool Erstmeldung = false;
 
             try
@@ -721,7 +721,7 @@ namespace ServerUeberwachungLight
                             FehlerText = "OK";
                         }
                     }
-                    // This resets to 120 ms, not to the value from entry 151, so rounds after the
+                    // This resets to 120 ms, not to the value from entry 139, so rounds after the
                     // first start at 120 ms.
                     aktuellerTimeout = 120;
                     Pause(iPause);
@@ -908,8 +908,9 @@ namespace ServerUeberwachungLight
         /// <summary>
         /// Runs the main test. The configuration is read into a 6000-entry array, the history slots
         /// are shifted, the addresses in entries 103 to 118 are pinged, the results go to entries
-        /// 157 to 193, and the array is written back. TestModus then decides about mail: '/ALL'
-        /// sends none, '/I' asks the user, and other values follow the standby mode in entry 3016.
+        /// 196, 199, 226, 229 and 169 to 193, and the array is written back. TestModus then
+        /// decides about mail: '/ALL' sends none, '/I' asks the user, and other values follow the
+        /// standby mode in entry 3016.
         /// The restart-warning check at the end runs unless '/I' has returned early.
         /// </summary>
         public void testeNetzwerk(string TestModus)
@@ -928,10 +929,10 @@ namespace ServerUeberwachungLight
             IniDaten[2980] = IniDaten[2950];
             // This block moves seven history entries, spaced three apart, one generation back: the
             // group at 2950 goes to 2980, 2920 to 2950, and so on down to 2800 to 2830. The newest
-            // group at 2800 then receives the previous run's results from 157 to 172 and its
-            // timestamp from 193. The oldest group is copied first so that nothing is overwritten
-            // before it has been copied; the reverse order would copy one value into every
-            // generation. The group at 2980 is dropped, so seven generations are kept.
+            // group at 2800 then receives the previous run's results from 196, 199, 226, 229, 169
+            // and 172 and its timestamp from 193. The oldest group is copied first so that nothing
+            // is overwritten before it has been copied; the reverse order would copy one value into
+            // every generation. The group at 2980 is dropped, so seven generations are kept.
             IniDaten[2983] = IniDaten[2953];
             IniDaten[2986] = IniDaten[2956];
             IniDaten[2989] = IniDaten[2959];
@@ -980,12 +981,12 @@ namespace ServerUeberwachungLight
             IniDaten[2848] = IniDaten[2818];
 
 
-            // Entries 157 to 172 and 193 still hold the last run's values here, because this run's
-            // tests have not written them yet.
-            IniDaten[2800] = IniDaten[157];
-            IniDaten[2803] = IniDaten[160];
-            IniDaten[2806] = IniDaten[163];
-            IniDaten[2809] = IniDaten[166];
+            // Entries 196, 199, 226, 229, 169, 172 and 193 still hold the last run's values here,
+            // because this run's tests have not written them yet.
+            IniDaten[2800] = IniDaten[196];
+            IniDaten[2803] = IniDaten[199];
+            IniDaten[2806] = IniDaten[226];
+            IniDaten[2809] = IniDaten[229];
             IniDaten[2812] = IniDaten[169];
             IniDaten[2815] = IniDaten[172];
             IniDaten[2818] = IniDaten[193];
@@ -1185,9 +1186,9 @@ namespace ServerUeberwachungLight
                         // The planned ping total is PauschalePause × maxTimeout, which matches
                         // pings per round × rounds as passed to testeIP. For 4 pings in 3 rounds
                         // with 2 failures, the text reads 'Fehler bei 2 von 12 Pings!' and entry
-                        // 157 gets '2/12'. Entries 175 to 190 hold the bare error count.
+                        // 196 gets '2/12'. Entries 175 to 190 hold the bare error count.
                         ErgebnisServer = "Fehler bei " + AnzFehlerServer + " von " + PauschalePause * maxTimeout + " Pings!";
-                        IniDaten[157] = AnzFehlerServer + "/" + (PauschalePause * maxTimeout);
+                        IniDaten[196] = AnzFehlerServer + "/" + (PauschalePause * maxTimeout);
                         IniDaten[175] = AnzFehlerServer.ToString();
             }
             else
@@ -1197,65 +1198,65 @@ namespace ServerUeberwachungLight
                 // in this case.
                 if( ErgebnisServer == "?" )
                 {
-                    IniDaten[157] = "?";
+                    IniDaten[196] = "?";
                 }
                 else
                 {
-                    IniDaten[157] = "OK";
+                    IniDaten[196] = "OK";
                 }
             }
 
             if (fehlerDNS1 == false)
             {
                         ErgebnisDNS1 = "Fehler bei " + AnzFehlerDNS1 + " von " + PauschalePause * maxTimeout + " Pings!";
-                        IniDaten[160] = AnzFehlerDNS1 + "/" + (PauschalePause * maxTimeout);
+                        IniDaten[199] = AnzFehlerDNS1 + "/" + (PauschalePause * maxTimeout);
                         IniDaten[178] = AnzFehlerDNS1.ToString();
             }
             else
             {
                 if( ErgebnisDNS1 == "?")
                 {
-                    IniDaten[160] = "?";
+                    IniDaten[199] = "?";
                 }
                 else
                 {
-                    IniDaten[160] = "OK";
+                    IniDaten[199] = "OK";
                 }
             }
 
             if (fehlerDNS2 == false)
             {
                         ErgebnisDNS2 = "Fehler bei " + AnzFehlerDNS2 + " von " + PauschalePause * maxTimeout + " Pings!";
-                        IniDaten[163] = AnzFehlerDNS2 + "/" + (PauschalePause * maxTimeout);
+                        IniDaten[226] = AnzFehlerDNS2 + "/" + (PauschalePause * maxTimeout);
                         IniDaten[181] = AnzFehlerDNS2.ToString();
             }
             else
             {
                 if( ErgebnisDNS2 == "?" )
                 {
-                    IniDaten[163] = "?";
+                    IniDaten[226] = "?";
                 }
                 else
                 {
-                    IniDaten[163] = "OK";
+                    IniDaten[226] = "OK";
                 }
             }
 
             if (fehlerGateway == false)
             {
                         ErgebnisGateway = "Fehler bei " + Fehlerzaehler_Gateway + " von " + PauschalePause * maxTimeout + " Pings!";
-                        IniDaten[166] = Fehlerzaehler_Gateway + "/" + (PauschalePause * maxTimeout);
+                        IniDaten[229] = Fehlerzaehler_Gateway + "/" + (PauschalePause * maxTimeout);
                         IniDaten[184] = Fehlerzaehler_Gateway.ToString();
             }
             else
             {
                 if(ErgebnisGateway == "?")
                 {
-                    IniDaten[166] = "?";
+                    IniDaten[229] = "?";
                 }
                 else
                 {
-                    IniDaten[166] = "OK";
+                    IniDaten[229] = "OK";
                 }
             }
 

@@ -25,9 +25,9 @@ namespace ServerUeberwachungLight
         /// </summary>
         public void cmd_TestMail_3SMTP_versenden(string Empfaenger1)
         {
-            // The array is sized above the highest settings index read below (244); INI_einlesen
+            // The array is sized above the highest settings index read below (3157); INI_einlesen
             // fills it by reference, and the same array is later passed to INI_neu_schreiben.
-            string[] strIniEinstellungen = new string[300];
+            string[] strIniEinstellungen = new string[6000];
             Ini ini = new Ini();
             ini.INI_einlesen(ref strIniEinstellungen);
 
@@ -74,34 +74,34 @@ namespace ServerUeberwachungLight
                 NetwUserKennwort1 = strIniEinstellungen[88];
             }
 
-            // Server 2 uses indices 202 to 214 in the same layout as server 1; an empty 202 or 205
+            // Server 2 uses indices 3124 to 3136 in the same layout as server 1; an empty 3124 or 3127
             // skips server 2 entirely.
-            string Rechner1_2 = strIniEinstellungen[202];
-            string SMTPServer1_2 = strIniEinstellungen[205];
+            string Rechner1_2 = strIniEinstellungen[3124];
+            string SMTPServer1_2 = strIniEinstellungen[3127];
 
             bool NetwSmtpServerAuthentifizierung2 = false;
             string NetwUserName2 = "";
             string NetwUserKennwort2 = "";
-            if (strIniEinstellungen[208] == "J")
+            if (strIniEinstellungen[3130] == "J")
             {
                 NetwSmtpServerAuthentifizierung2 = true;
-                NetwUserName2 = strIniEinstellungen[211];
-                NetwUserKennwort2 = strIniEinstellungen[214];
+                NetwUserName2 = strIniEinstellungen[3133];
+                NetwUserKennwort2 = strIniEinstellungen[3136];
             }
 
-            // Server 3 uses indices 232 to 244 in the same layout and is checked independently of
+            // Server 3 uses indices 3145 to 3157 in the same layout and is checked independently of
             // server 2.
-            string Rechner1_3 = strIniEinstellungen[232];
-            string SMTPServer1_3 = strIniEinstellungen[235];
+            string Rechner1_3 = strIniEinstellungen[3145];
+            string SMTPServer1_3 = strIniEinstellungen[3148];
 
             bool NetwSmtpServerAuthentifizierung3 = false;
             string NetwUserName3 = "";
             string NetwUserKennwort3 = "";
-            if (strIniEinstellungen[238] == "J")
+            if (strIniEinstellungen[3151] == "J")
             {
                 NetwSmtpServerAuthentifizierung3 = true;
-                NetwUserName3 = strIniEinstellungen[241];
-                NetwUserKennwort3 = strIniEinstellungen[244];
+                NetwUserName3 = strIniEinstellungen[3154];
+                NetwUserKennwort3 = strIniEinstellungen[3157];
             }
 
             // This is called before AktDate is read in the mail bodies and log lines below.
@@ -480,7 +480,7 @@ namespace ServerUeberwachungLight
                     System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient(VersandMailSMTPServer);
                     try
                     {
-                        // Server 2 sends from its own address at index 202 to the same
+                        // Server 2 sends from its own address at index 3124 to the same
                         // Empfaenger1.
                         message.From = new System.Net.Mail.MailAddress(Rechner1_2, Rechner2 + " an " + Rechner2Kurz);
                         message.To.Add(Empfaenger1);
@@ -595,8 +595,8 @@ namespace ServerUeberwachungLight
                 Info inf = new Info();                                      // Warten, um das PopUp vorher anzuzeigen:
                 inf.Pause(5);
 
-                // The body for server 3 is built the same way, from the host at index 235 and the
-                // user at index 241.
+                // The body for server 3 is built the same way, from the host at index 3148 and the
+                // user at index 3154.
                 string NachrichtMailBody3 = "";
                 if (NetwSmtpServerAuthentifizierung3 == true)
                 {
@@ -630,7 +630,7 @@ namespace ServerUeberwachungLight
                     System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient(VersandMailSMTPServer);
                     try
                     {
-                        // Server 3 sends from its own address at index 232.
+                        // Server 3 sends from its own address at index 3145.
                         message.From = new System.Net.Mail.MailAddress(Rechner1_3, Rechner2 + " an " + Rechner2Kurz);
                         message.To.Add(Empfaenger1);
                         message.Subject = "TestMail";

@@ -30,7 +30,7 @@ namespace ServerUeberwachungLight
             // Subroutine zum Versand von Standardmails via 3 mögl. SMTP-Server
             
             // Parameter
-            string[] Parameter_ini = new string[300];
+            string[] Parameter_ini = new string[6000];
             
             // Parameter einlesen
             Ini INI1 = new Ini();
@@ -87,35 +87,35 @@ namespace ServerUeberwachungLight
             }
 
             // Aufbau des Mails für Fehlerfall1 
-            string Absender_2 = Parameter_ini[202]; //SMTP2
+            string Absender_2 = Parameter_ini[3124]; //SMTP2
 
-            // Server 2 uses the same layout as server 1, shifted to entries 202 to 214, and uses
-            // its credentials only when entry 208 is "J".
-            string Ziel_SMTP_2 = Parameter_ini[205];
+            // Server 2 uses the same layout as server 1, shifted to entries 3124 to 3136, and uses
+            // its credentials only when entry 3130 is "J".
+            string Ziel_SMTP_2 = Parameter_ini[3127];
             bool Authentifiziert_2 = false;
             string Mail_login2 = "";
             string Passwort2 = "";
-            if (Parameter_ini[208] == "J")
+            if (Parameter_ini[3130] == "J")
             {
                 Authentifiziert_2 = true;
-                Mail_login2 = Parameter_ini[211];
-                Passwort2 = Parameter_ini[214];
+                Mail_login2 = Parameter_ini[3133];
+                Passwort2 = Parameter_ini[3136];
             }
 
             //Aufbau des Mails für Fehlerfall2 
-            string Absender_3 = Parameter_ini[232]; //SMTP3
+            string Absender_3 = Parameter_ini[3145]; //SMTP3
 
-            // Server 3 follows the same layout in entries 232 to 244, with entry 238 as its "J"
+            // Server 3 follows the same layout in entries 3145 to 3157, with entry 3151 as its "J"
             // switch.
-            string Ziel_SMTP_3 = Parameter_ini[235];
+            string Ziel_SMTP_3 = Parameter_ini[3148];
             bool Authentifiziert_3 = false;
             string Mail_login3 = "";
             string Passwort3 = "";
-            if (Parameter_ini[238] == "J")
+            if (Parameter_ini[3151] == "J")
             {
                 Authentifiziert_3 = true;
-                Mail_login3 = Parameter_ini[241];
-                Passwort3 = Parameter_ini[244];
+                Mail_login3 = Parameter_ini[3154];
+                Passwort3 = Parameter_ini[3157];
             }
 
             // aktuelleZeit is called here, before AktDate appears in any mail body or log line
@@ -723,7 +723,7 @@ namespace ServerUeberwachungLight
                     }
 
                     // The success entry for the second server uses Absender_2, Ziel_SMTP_2 and
-                    // Mail_login2. Mail_login2 is empty when entry 208 is not "J".
+                    // Mail_login2. Mail_login2 is empty when entry 3130 is not "J".
                     Testergebnis2 = "OK";
                     Protokolleintrag2 = AktDate + "/" + Uhrzeit + " Uhr: " + Absender_2 + ", " + Empfaenger1 + ", " + Ziel_SMTP_2 + ", " + Mail_login2 + ", " + Testergebnis2;
                     cmdMail_ProtokollEintrag_erstellen(Protokolleintrag2);

@@ -25,14 +25,14 @@ namespace ServerUeberwachungLight
             // Each setting sits at a fixed index in this array. INI_einlesen fills it by
             // reference, and INI_neu_schreiben later writes the whole array back, so every index
             // read or written here must stay where it is.
-            string[] ZeileINI = new string[300];
+            string[] ZeileINI = new string[6000];
             Ini rini = new Ini();
             rini.INI_einlesen(ref ZeileINI);
 
             //Basiseinstellungen
-            if (ZeileINI[202] == "")
+            if (ZeileINI[3124] == "")
             {
-                // Without a sender address in slot 202 the method stops here, before any counter
+                // Without a sender address in slot 3124 the method stops here, before any counter
                 // is changed or any log entry is written.
                 MessageBox.Show("Die alternative Absenderadresse wurde nicht konfiguriert. Das Mail kann daher nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -56,27 +56,27 @@ namespace ServerUeberwachungLight
             string quelle = HostName;             //Sender/Absender
             string ziel = ZeileINI[7];            //Empfänger --> Alert 4.0
             
-            string from = ZeileINI[202];          //Absenderadresse --> Alert 4.0
+            string from = ZeileINI[3124];          //Absenderadresse --> Alert 4.0
             // The literal "---" means no recipient was passed in, and it is replaced by the
             // default recipient from slot 64; any other value is used as the recipient exactly as
             // given.
             if (Empfaenger1 == "---")             //kein Empfänger übergeben --> voreingestellter Empfänger
                 Empfaenger1 = ZeileINI[64];
             string body;                          //Text des eMails
-            string smtpclient = ZeileINI[205];    //alternativer SMTP-Server --> Alert 4.0
+            string smtpclient = ZeileINI[3127];    //alternativer SMTP-Server --> Alert 4.0
             string alarmtyp = "Normal";
 
             string authUser = "";
             string authPass = "";
             bool mitAuth = false;
-            // Authentication is used only when slot 208 holds exactly "J". Any other value,
+            // Authentication is used only when slot 3130 holds exactly "J". Any other value,
             // including an empty one, sends without credentials, and authUser then stays empty in
             // the body and in the log line.
-            if (ZeileINI[208] == "J")
+            if (ZeileINI[3130] == "J")
             {
                 mitAuth = true;
-                authUser = ZeileINI[211];
-                authPass = ZeileINI[214];
+                authUser = ZeileINI[3133];
+                authPass = ZeileINI[3136];
             }
 
             //Mailanzahl der aktuellen Stunde und des aktuellen Tages ermitteln
@@ -240,7 +240,7 @@ namespace ServerUeberwachungLight
                 //Kommunikation mit dem Mailserver herstellen
                 //SMTPClient-Infos übermitteln
                 string servername = smtpclient;
-                // The client gets only the host name from slot 205; no port or encryption is set
+                // The client gets only the host name from slot 3127; no port or encryption is set
                 // here, so SmtpClient uses its own settings for those.
                 SmtpClient serverUnterVerbindung = new SmtpClient(servername);
 
@@ -371,7 +371,7 @@ namespace ServerUeberwachungLight
         }
         /// <summary>
         /// Same flow as the second-account method, but the sender address, SMTP server,
-        /// authentication flag, user and password come from slots 232, 235, 238, 241 and 244. The
+        /// authentication flag, user and password come from slots 3145, 3148, 3151, 3154 and 3157. The
         /// default recipient and the counter slots 151 to 166 are shared, so mails from both
         /// accounts count against one limit.
         /// </summary>
@@ -379,14 +379,14 @@ namespace ServerUeberwachungLight
         {
             //Falls für den abweichenden Empfänger aus der Console kein Empfänger übergeben wird, wird der voreingestellte aus den Einstellungen verwendet.
 
-            string[] ZeileINI = new string[300];
+            string[] ZeileINI = new string[6000];
             Ini rini = new Ini();
             rini.INI_einlesen(ref ZeileINI);
 
             //Basiseinstellungen
-            if (ZeileINI[232] == "")
+            if (ZeileINI[3145] == "")
             {
-                // An empty slot 232 stops the method before any counter or log change.
+                // An empty slot 3145 stops the method before any counter or log change.
                 MessageBox.Show("Die alternative Absenderadresse wurde nicht konfiguriert. Das Mail kann daher nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -408,25 +408,25 @@ namespace ServerUeberwachungLight
             string quelle = HostName;             //Sender/Absender
             string ziel = ZeileINI[7];            //Empfänger --> Alert 4.0
 
-            string from = ZeileINI[232];          //Absenderadresse --> Alert 4.0
+            string from = ZeileINI[3145];          //Absenderadresse --> Alert 4.0
             // Only the exact literal "---" triggers the default recipient; any other value is
             // passed to To.Add unchanged.
             if (Empfaenger1 == "---")
                 Empfaenger1 = ZeileINI[64];
             string body;                          //Text des eMails
-            string smtpclient = ZeileINI[235];    //alternativer SMTP-Server --> Alert 4.0
+            string smtpclient = ZeileINI[3148];    //alternativer SMTP-Server --> Alert 4.0
             string alarmtyp = "Normal";
 
             string authUser = "";
             string authPass = "";
             bool mitAuth = false;
-            // Only an exact "J" in slot 238 turns authentication on; otherwise the user and
+            // Only an exact "J" in slot 3151 turns authentication on; otherwise the user and
             // password slots are never read.
-            if (ZeileINI[238] == "J")
+            if (ZeileINI[3151] == "J")
             {
                 mitAuth = true;
-                authUser = ZeileINI[241];
-                authPass = ZeileINI[244];
+                authUser = ZeileINI[3154];
+                authPass = ZeileINI[3157];
             }
 
             //Mailanzahl der aktuellen Stunde und des aktuellen Tages ermitteln
@@ -574,7 +574,7 @@ namespace ServerUeberwachungLight
                 //Kommunikation mit dem Mailserver herstellen
                 //SMTPClient-Infos übermitteln
                 string servername = smtpclient;
-                // Only the host from slot 235 is given; port and encryption are left to
+                // Only the host from slot 3148 is given; port and encryption are left to
                 // SmtpClient's own settings.
                 SmtpClient serverUnterVerbindung = new SmtpClient(servername);
 

@@ -18,7 +18,7 @@ namespace ServerUeberwachungLight.Tests
             DateTime Jetzt = DateTime.Now;
             Prog.Einstellungen(52, "cmd@example.invalid", 55, "127.0.0.1", 64, "default@example.invalid", 82, "N",
                 151, Jetzt.Hour, 154, "0", 157, Jetzt.Day, 160, "0", 163, "100", 166, "500", 2716, "Normal",
-                202, "abs2@example.invalid", 205, "127.0.0.1", 232, "abs3@example.invalid", 235, "127.0.0.1",
+                3124, "abs2@example.invalid", 3127, "127.0.0.1", 3145, "abs3@example.invalid", 3148, "127.0.0.1",
                 3103, "backup@example.invalid", 3106, "127.0.0.1", 3109, "N", 3166, "it@example.invalid");
         }
 
@@ -142,6 +142,10 @@ namespace ServerUeberwachungLight.Tests
             Assert.Equal(new[] { "cmd@example.invalid", "abs2@example.invalid", "abs3@example.invalid" }, Smtp.Mails.Select(x => x.From.Address));
             string[] w = Prog.Lesen();
             Assert.Equal(new[] { "1", "1" }, new[] { w[154], w[160] });
+            // die Laufwerke der Muster-INI bleiben neben den Konten 2 und 3 erhalten
+            string HDs = Prog.Start("Info.Testergebnisse_HDs_erzeugen", "Text", "Betreff", "OK");
+            Assert.Contains("Freier Speicherplatz auf LW C: ", HDs);
+            Assert.DoesNotContain("example", HDs);
         }
 
         [Fact]

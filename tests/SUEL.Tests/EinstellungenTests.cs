@@ -20,13 +20,12 @@ namespace ServerUeberwachungLight.Tests
             Assert.Equal("TestSystem", w[4]);
             Assert.Equal("TestStandort", w[7]);
             Assert.Equal("74.125.230.84", w[115]);
-            Assert.Equal("1000", w[151]);
-            Assert.Equal("J", w[157]);
-            Assert.Equal("C:", w[202]);
-            Assert.Equal("5", w[232]);
+            Assert.Equal(new[] { "1000", "0", "20", "100", "J", "C:", "5" }, new[] { w[139], w[151], w[163], w[166], w[196], w[202], w[232] });
             var Namen = new[]
             {
-                new object[] { 103, "[Server-IP]" }, new object[] { 118, "[Extern2-IP]" }, new object[] { 142, "[Anzahl Pings/Durchgang]" },
+                new object[] { 103, "[Server-IP]" }, new object[] { 118, "[Extern2-IP]" }, new object[] { 139, "[Default-TimeOut bei Pings]" },
+                new object[] { 142, "[Anzahl Pings/Durchgang]" }, new object[] { 151, "[Letzte Mail Stunde]" },
+                new object[] { 166, "[Max. Mails pro Tag]" }, new object[] { 196, "[ServerOK]" }, new object[] { 229, "[GatewayOK]" },
                 new object[] { 1471, "[Anzahl anzuzeigende Datensätze]" }, new object[] { 1513, "[Max. Netzwerkalarme pro Tag]" },
                 new object[] { 1603, "[Max. Anzahl Temperaturmessdaten]" }, new object[] { 1702, "[Sensor 1 Temperatur 1]" },
                 new object[] { 1714, "[Datum Temperatur 1]" }, new object[] { 1726, "[Sensor 1 Temperatur 2]" },
@@ -37,7 +36,8 @@ namespace ServerUeberwachungLight.Tests
                 new object[] { 3001, "[Protokolllänge]" }, new object[] { 3016, "[NetzwerkStatusMail versenden JN]" },
                 new object[] { 3019, "[Versende Netzwerkfehlerprotokoll JN]" }, new object[] { 3022, "[WeiteresNeustartWarnmailJN]" },
                 new object[] { 3103, "[Absender 1]" }, new object[] { 3106, "[Mailserver 1]" }, new object[] { 3109, "[SMTP_AuthJN 1]" },
-                new object[] { 3112, "[SMTP_User 1]" }, new object[] { 3115, "[SMTP_KW 1]" }, new object[] { 3166, "[Empfänger 1]" },
+                new object[] { 3112, "[SMTP_User 1]" }, new object[] { 3115, "[SMTP_KW 1]" },
+                new object[] { 3124, "[Absender 2]" }, new object[] { 3157, "[SMTP_KW 3]" }, new object[] { 3166, "[Empfänger 1]" },
                 new object[] { 3172, "[Empfänger 3]" }, new object[] { 3181, "[Quick-Absender]" }, new object[] { 3190, "[Quick-Empfänger3]" },
                 new object[] { 3502, "[RDPAdr1]" }, new object[] { 3781, "[Update-Web-Adresse]" },
             };

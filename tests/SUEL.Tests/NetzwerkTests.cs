@@ -32,7 +32,7 @@ namespace ServerUeberwachungLight.Tests
         {
             Prog.Start("Teste_Netzwerk.testeNetzwerk", "/ALL");
             string[] w = Prog.Lesen();
-            Assert.Equal(new[] { "OK", "OK", "OK", "OK", "OK", "OK" }, new[] { w[157], w[160], w[163], w[166], w[169], w[172] });
+            Assert.Equal(new[] { "OK", "OK", "OK", "OK", "OK", "OK" }, new[] { w[196], w[199], w[226], w[229], w[169], w[172] });
             Assert.Equal("OK", w[2602]);
             Assert.Equal(new[] { "J", "?" }, new[] { w[2800], w[2830] });
             string Zeit = w[193];
@@ -46,12 +46,25 @@ namespace ServerUeberwachungLight.Tests
         }
 
         [Fact]
+        public void Mailgrenze_der_Muster_INI_und_Netzwerktest_teilen_keine_Eintraege()
+        {
+            Prog.Einstellungen(52, "cmd@example.invalid", 55, "127.0.0.1", 64, "default@example.invalid");
+            Prog.Start("cmdMail.cmd_Mail_Subj_versenden", "Eins", "---");
+            Assert.Equal("1000", Prog.Lesen()[139]);
+            Prog.Start("Teste_Netzwerk.testeNetzwerk", "/ALL");
+            string[] w = Prog.Lesen();
+            Assert.Equal(new[] { "20", "100", "OK" }, new[] { w[163], w[166], w[196] });
+            Prog.Start("cmdMail.cmd_Mail_Subj_versenden", "Zwei", "---");
+            Assert.Equal(new[] { "Eins", "Zwei" }, Smtp.Mails.Select(x => x.Subject));
+        }
+
+        [Fact]
         public void Unaufloesbare_Adresse_zaehlt_als_Netzwerkfehler()
         {
             Prog.Einstellungen(103, "nohost.invalid");
             Prog.Start("Teste_Netzwerk.testeNetzwerk", "/ALL");
             string[] w = Prog.Lesen();
-            Assert.Equal(new[] { "0/1", "0", "Netzwerkfehler", "OK" }, new[] { w[157], w[175], w[2602], w[160] });
+            Assert.Equal(new[] { "0/1", "0", "Netzwerkfehler", "OK" }, new[] { w[196], w[175], w[2602], w[199] });
             Assert.Contains("Adresse nohost.invalid nicht erreichbar", File.ReadAllText(Prog.Pfad("LogProt/NetzwerkFehlerProt.txt")));
         }
 
