@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace ServerUeberwachungLight.Tests
@@ -41,6 +42,18 @@ namespace ServerUeberwachungLight.Tests
         {
             Prog.Neu();
             Assert.Equal("127.0.0.1", Prog.Start("Info.convert_IP", "127.000.000.001").Trim());
+        }
+
+        [Fact]
+        public void Start_nimmt_Arrays_mit_Kommas_und_gibt_ref_Arrays_aus()
+        {
+            Prog.Neu();
+            Prog.Start("Info.ScanProtokoll_erstellen", "Scan", "127.0.0.1,127.0.0.2", "2");
+            Assert.Equal(new[] { "127.0.0.1", "127.0.0.2" }, File.ReadAllLines(Prog.Pfad("LogProt/Scanprotokoll.txt")).Skip(6));
+            Prog.Start("Info.SEP_SignatureDates_Protokoll_erstellen", "SEP", "01.12.2026,02.12.2026,03.12.2026", "3", "0", "2", "True,False,True", "False");
+            Assert.Equal(new[] { "01.12.2026", "03.12.2026" }, File.ReadAllLines(Prog.Pfad("LogProt/SEPprotokoll.txt")).Skip(6));
+            Prog.Start("Info.erstelle_RoboCopySkriptBat", "robo.cmd", "D:\\Daten", "E:\\Ziel", " /MIR");
+            Assert.Equal(File.ReadAllLines(Prog.Pfad("robo.cmd")), Prog.Start("cmdMail.RoboCopySkript_einlesen", "robo.cmd").Split('\n').Take(2));
         }
     }
 }
