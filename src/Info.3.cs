@@ -928,7 +928,7 @@ namespace ServerUeberwachungLight
     DateTime DaT = DateTime.Now;
     string DatumTemp = DaT.ToString("dd.MM.yyyy");
     string ZeitTemp = DaT.ToString("HH:mm:ss");
-    string TempRecordlog_ArchDatei = "Temperatur_" + AktDate + ".txt";
+    string TempRecordlog_ArchDatei = LogPfad + "\\Temperatur_" + AktDate + ".txt";
     int nLogZeilfensterAnzahlZeilen = 0;
     // Rotation threshold: more than 100 lines, the three header lines included.
     int nLogxZeilfensterAnzahlZeilen = 100;

@@ -77,6 +77,17 @@ namespace ServerUeberwachungLight.Tests
         }
 
         [Fact]
+        public void Temperaturprotokoll_Archiv_in_LogProt_auch_aus_anderem_Arbeitsordner()
+        {
+            File.WriteAllLines(Prog.Pfad("LogProt/TemperaturProt.txt"), Enumerable.Repeat("alt", 101));
+            string Arbeitsordner = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try { Prog.Start("Info.Temperaturprotokoll_erstellen", "24 Grad"); }
+            finally { Directory.SetCurrentDirectory(Arbeitsordner); }
+            Assert.Equal(101, Zeilen("LogProt/Temperatur_" + Heute + ".txt").Length);
+        }
+
+        [Fact]
         public void Berichte_haben_Kopf_und_Zeilen()
         {
             Info info = new Info();
