@@ -42,8 +42,7 @@ namespace ServerUeberwachungLight
             // OSVersion.ToString() yields text like "Microsoft Windows NT 6.1.7601 Service Pack
             // 1"; the 18 characters of "Microsoft Windows " are skipped and the next six, here "NT
             // 6.1", give "Windows 7". Any other version leaves OS empty, so the body then reads
-            // "unter  generiert". A version string shorter than 24 characters would throw here,
-            // before any try block.
+            // "unter  generiert".
             switch (OSVers.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1":
