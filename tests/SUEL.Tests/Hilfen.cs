@@ -123,12 +123,10 @@ namespace ServerUeberwachungLight.Tests
         /// <summary>Liest SUEL.INI, setzt die Eintraege (Slot, Wert, Slot, Wert ...) und speichert.</summary>
         public static string[] Einstellungen(params object[] SlotWert)
         {
-            Ini datei = new Ini();
-            string[] INI_Werte = new string[6000];
-            datei.INI_einlesen(ref INI_Werte);
+            string[] INI_Werte = Lesen();
             for (int i = 0; i < SlotWert.Length; i += 2)
                 INI_Werte[(int)SlotWert[i]] = SlotWert[i + 1].ToString();
-            datei.INI_neu_schreiben(ref INI_Werte);
+            new Ini().INI_neu_schreiben(ref INI_Werte);
             return INI_Werte;
         }
 
