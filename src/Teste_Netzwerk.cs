@@ -379,6 +379,7 @@ namespace ServerUeberwachungLight
             string DNS2 = "";
             string IPadresse1 = "";
             string IPadresse2 = "";
+            StreamReader SR1 = null;
 
 
             try
@@ -395,11 +396,10 @@ namespace ServerUeberwachungLight
                 {
                     if (File.Exists(dateiname) == true)
                     {
-                        System.Diagnostics.Process.Start(dateiname);
-                        do { } while (System.Diagnostics.Process.GetProcessesByName(pfad3).Length > 0);
+                        System.Diagnostics.Process NetDetect = System.Diagnostics.Process.Start(dateiname);
+                        if (NetDetect != null) NetDetect.WaitForExit();
 
-                        // Fixed five-second wait before reading. The parse below assumes that
-                        // Netzinfo.txt has been written by then.
+                        // Fixed five-second wait before reading.
                         Pause(5);
 
                         //Netzinfo.txt einlesen
@@ -407,10 +407,8 @@ namespace ServerUeberwachungLight
                         {
                             // textzeilen holds 100 lines. A longer file, a file with fewer than
                             // ten lines, or a line shorter than 22 characters throws into the
-                            // empty catch. Every address not yet assigned then stays an empty
-                            // string, so its ping test is skipped and counts as passed.
+                            // catch, which closes the file and reports the network as not OK.
                             int z = 0;
-                            StreamReader SR1;
                             SR1 = new StreamReader(pfad3);
                             while (SR1.Peek() != -1)
                             {
@@ -436,7 +434,11 @@ namespace ServerUeberwachungLight
                             IPadresse2 = IniDaten[118];
                             SR1.Close();
                         }
-                        catch { };
+                        catch
+                        {
+                            if (SR1 != null) SR1.Close();
+                            return false;
+                        };
 
 
                         // All results start as true, so an address that could not be read does not
@@ -721,9 +723,8 @@ namespace ServerUeberwachungLight
                             FehlerText = "OK";
                         }
                     }
-                    // This resets to 120 ms, not to the value from entry 139, so rounds after the
-                    // first start at 120 ms.
-                    aktuellerTimeout = 120;
+                    // Every round starts again with the timeout from entry 139.
+                    aktuellerTimeout = System.Convert.ToInt16(StDaten_beim_Laden[139]);
                     Pause(iPause);
                 }
             }

@@ -184,6 +184,9 @@ namespace ServerUeberwachungLight.Tests
             Assert.Contains("IP-Adresse          : 127.0.0.2", File.ReadAllLines(Prog.Pfad("Netzinfo.txt")));
             Prog.Einstellungen(118, "nohost.invalid");
             Assert.Equal("False", Prog.Start("Teste_Netzwerk.NetzOK").Trim());
+            // eine zu kurze Netzinfo.txt gilt nicht als gutes Netz
+            File.WriteAllText(Stub, "#!/bin/sh\ncd \"$(dirname \"$0\")\"\necho Netzinfo > Netzinfo.txt\n");
+            Assert.Equal("False", Prog.Start("Teste_Netzwerk.NetzOK").Trim());
         }
     }
 }
