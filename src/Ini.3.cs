@@ -26,11 +26,12 @@ namespace ServerUeberwachungLight
             // The first two characters of the start folder are taken as the drive name, so
             // E:\Tools\SUEL gives E:. The start folder has to begin with a drive letter and a
             // colon for these two characters to name a drive. A folder reached as \\server\share
-            // yields two backslashes instead, which DriveInfo does not take as a drive name.
+            // yields two backslashes instead, which DriveInfo does not take as a drive name: such a
+            // network folder gets no DriveInfo and is written as not portable.
             String drive = AppDaten2.Substring(0, 2);
             // Creating a DriveInfo does not access the drive. DriveType can be read even when the
             // drive holds no media, so this check does not depend on the drive being ready.
-            DriveInfo DrvInfo = new DriveInfo(drive);
+            DriveInfo DrvInfo = drive == @"\\" ? null : new DriveInfo(drive);
             // Starts false and turns true only in the branch below. Apart from the timestamp, it
             // is the one input that changes the text this method writes.
             bool Removable = false;
@@ -39,7 +40,7 @@ namespace ServerUeberwachungLight
             // card readers. Fixed, Network, CDRom, Ram, Unknown and NoRootDirectory all leave it
             // false. Many external USB hard disks report Fixed, so a run from one of those is
             // written as not portable.
-            if (DrvInfo.DriveType == DriveType.Removable)
+            if (DrvInfo != null && DrvInfo.DriveType == DriveType.Removable)
             { Removable = true; }
 
             // Now is read a single time so that the date and the time in the header come from the
@@ -862,7 +863,7 @@ namespace ServerUeberwachungLight
             INI.WriteLine("[SpeicherDatum 11]");// 1
             INI.WriteLine("\"\"");// 2
             INI.WriteLine("");// 0
-            INI.WriteLine("[freier RAM 12]");// 1
+            INI.WriteLine("[freier RAM 11]");// 1
             INI.WriteLine("\"0\"");// 2
             INI.WriteLine("");// 0
             INI.WriteLine("[]");// 1
@@ -2857,7 +2858,7 @@ namespace ServerUeberwachungLight
             INI.WriteLine("[IP-Bereich7 Start]");// 1
             INI.WriteLine("\"250\"");// 2
             INI.WriteLine("");// 0
-            INI.WriteLine("[IP-Bereich6 Ende]");// 1
+            INI.WriteLine("[IP-Bereich7 Ende]");// 1
             INI.WriteLine("\"254\"");// 2
             INI.WriteLine("");// 0
             // Two placeholders separate the ranges from the current status values.

@@ -133,7 +133,14 @@ namespace ServerUeberwachungLight
 
                     if (StickINI_Werte[13] == "")
                         StickINI_Werte[13] = "Default";
-                    StickINI_Werte[13] = DecryptString(StickINI_Werte[13], "PLACEHOLDER_KEY_24_BYTES");
+                    try
+                    {
+                        StickINI_Werte[13] = DecryptString(StickINI_Werte[13], "PLACEHOLDER_KEY_24_BYTES");
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
 
                 }
 
@@ -143,7 +150,14 @@ namespace ServerUeberwachungLight
                     if (StickINI_Werte[43] == "")
                         StickINI_Werte[43] = "Default";
 
-                    StickINI_Werte[43] = DecryptString(StickINI_Werte[43], "PLACEHOLDER_KEY_24_BYTES");
+                    try
+                    {
+                        StickINI_Werte[43] = DecryptString(StickINI_Werte[43], "PLACEHOLDER_KEY_24_BYTES");
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
 
                 if (StickINI_Werte[358] != "")
@@ -151,7 +165,14 @@ namespace ServerUeberwachungLight
                     if (StickINI_Werte[358] == "")
                         StickINI_Werte[358] = "Default";
 
-                    StickINI_Werte[358] = DecryptString(StickINI_Werte[358], "PLACEHOLDER_KEY_24_BYTES");
+                    try
+                    {
+                        StickINI_Werte[358] = DecryptString(StickINI_Werte[358], "PLACEHOLDER_KEY_24_BYTES");
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
 
             }//try

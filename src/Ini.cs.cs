@@ -37,11 +37,11 @@ namespace ServerUeberwachungLight
                     {
                         File.Copy(INIpath2, Str);
                         File.Delete(INIpath2);
-                        if (File.Exists(INIpath1))
-                        {
-                            File.Copy(INIpath1, INIpath2);
-                            File.Delete(INIpath1);
-                        }
+                    }
+                    if (File.Exists(INIpath1))
+                    {
+                        File.Copy(INIpath1, INIpath2);
+                        File.Delete(INIpath1);
                     }
                 }
                 catch

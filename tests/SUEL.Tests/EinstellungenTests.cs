@@ -57,8 +57,11 @@ namespace ServerUeberwachungLight.Tests
             w[103] = "127.0.0.2"; w[142] = "4"; w[169] = "N"; w[202] = ""; w[229] = "x"; w[298] = "letzter"; w[1507] = "18.12.2026";
             w[3001] = "7"; w[3103] = "a@b.invalid"; w[4818] = "ganz hinten";
             string[] Kopie = (string[])w.Clone();
+            string Muster = File.ReadAllText(Prog.Pfad("SUEL.INI"));
             new Ini().INI_neu_schreiben(ref w);
             Assert.Equal(Kopie, w);
+            // schon das erste Speichern legt die alte Datei als Config\SUEL1.INI ab
+            Assert.Equal(Muster, File.ReadAllText(Prog.Pfad("Config/SUEL1.INI")));
             string[] nachher = Prog.Lesen();
             Assert.Equal(w.Length, nachher.Length);
             for (int i = 3; i < w.Length; i++)
@@ -124,6 +127,14 @@ namespace ServerUeberwachungLight.Tests
             ini.StickINI_einlesen(ref t);
             Assert.Equal(new[] { "N", "neu@example.invalid", "kw" }, new[] { t[37], t[46], t[43] });
             Assert.Empty(Prog.Dialoge);
+
+            // ein Kennwort im Klartext meldet sich, alles andere wird uebernommen
+            string[] z = File.ReadAllLines(Prog.Pfad("StickData/Stick.INI"));
+            z[43] = "\"klar\"";
+            File.WriteAllLines(Prog.Pfad("StickData/Stick.INI"), z);
+            Prog.Start("Info.StickINI_to_INI");
+            Assert.Equal(new[] { "klar", "neu@example.invalid" }, new[] { Prog.Lesen()[3115], Prog.Lesen()[3166] });
+            Assert.Single(Prog.Dialoge);
         }
 
         [Fact]
