@@ -84,6 +84,7 @@ namespace ServerUeberwachungLight
                         // Credentials are set only when login is switched on. Otherwise
                         // Credentials stays unset and the server is contacted without a login.
                         client.Credentials = new System.Net.NetworkCredential(NetzwerkAuthUser, NetzwerkAuthPassword); //  Anmeldung am SMTP-Server
+                        client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     //-----------------------------------------------------
@@ -204,6 +205,7 @@ namespace ServerUeberwachungLight
                     if (NetzwerkAuth == true)
                     {
                         client.Credentials = new System.Net.NetworkCredential(NetzwerkAuthUser, NetzwerkAuthPassword); //  Anmeldung am SMTP-Server
+                        client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     //-----------------------------------------------------
@@ -329,6 +331,7 @@ namespace ServerUeberwachungLight
                     if (NetzwerkAuth == true)
                     {
                         client.Credentials = new System.Net.NetworkCredential(NetzwerkAuthUser, NetzwerkAuthPassword); //  Anmeldung am SMTP-Server
+                        client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     //-----------------------------------------------------
@@ -499,6 +502,7 @@ namespace ServerUeberwachungLight
                     if (NetzwerkAuth == true)
                     {
                         client.Credentials = new System.Net.NetworkCredential(NetzwerkAuthUser, NetzwerkAuthPassword); //  Anmeldung am SMTP-Server
+                        client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     //-----------------------------------------------------
@@ -650,6 +654,7 @@ namespace ServerUeberwachungLight
                     if (NetzwerkAuth == true)
                     {
                         client.Credentials = new System.Net.NetworkCredential(NetzwerkAuthUser, NetzwerkAuthPassword); //  Anmeldung am SMTP-Server
+                        client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     //-----------------------------------------------------
@@ -801,6 +806,7 @@ namespace ServerUeberwachungLight
                     if (NetzwerkAuth == true)
                     {
                         client.Credentials = new System.Net.NetworkCredential(NetzwerkAuthUser, NetzwerkAuthPassword); //  Anmeldung am SMTP-Server
+                        client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     //-----------------------------------------------------

@@ -105,6 +105,7 @@ namespace ServerUeberwachungLight
                         // Credentials are attached only when "J" was found. Without them the
                         // client sends unauthenticated.
                         client.Credentials = new System.Net.NetworkCredential(user, pass);
+                        client.EnableSsl = true;
                         // Network is already SmtpClient's default delivery method, so this keeps
                         // the same transport as the unauthenticated case.
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
@@ -303,6 +304,7 @@ namespace ServerUeberwachungLight
                         string user = SMTP_User;
                         string pass = SMTP_Pass;
                         client.Credentials = new System.Net.NetworkCredential(user, pass);
+                        client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     };
 
@@ -528,6 +530,7 @@ namespace ServerUeberwachungLight
                             string user = SMTP_User;
                             string pass = SMTP_Pass;
                             client.Credentials = new System.Net.NetworkCredential(user, pass);
+                            client.EnableSsl = true;
                             client.DeliveryMethod = SmtpDeliveryMethod.Network;
                         };
 
@@ -565,6 +568,7 @@ namespace ServerUeberwachungLight
                             // Assigns the same credentials again. When the first block already
                             // ran, the client's settings are unchanged.
                             client.Credentials = new System.Net.NetworkCredential(user, pass);
+                            client.EnableSsl = true;
                             client.DeliveryMethod = SmtpDeliveryMethod.Network;
                         };
 
@@ -731,6 +735,7 @@ namespace ServerUeberwachungLight
                         string user = SMTP_User;
                         string pass = SMTP_Pass;
                         client.Credentials = new System.Net.NetworkCredential(user, pass);
+                        client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     };
 

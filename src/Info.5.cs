@@ -118,6 +118,7 @@ namespace ServerUeberwachungLight
                         string requireduser = AuthUser;
                         string requiredpass = AuthPasswort;
                         SC.Credentials = new System.Net.NetworkCredential(requireduser, requiredpass);
+                        SC.EnableSsl = true;
                         // Network is also the SmtpClient default delivery method, so sends without
                         // a login go over the network too.
                         SC.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
@@ -341,6 +342,7 @@ namespace ServerUeberwachungLight
                         string requireduser = AuthUser;
                         string requiredpass = AuthPasswort;
                         SC.Credentials = new System.Net.NetworkCredential(requireduser, requiredpass);
+                        SC.EnableSsl = true;
                         // Credentials and delivery method are set before Send reads them; setting
                         // them after Send would have no effect on this mail.
                         SC.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
@@ -547,6 +549,7 @@ namespace ServerUeberwachungLight
                         string requireduser = AuthUser;
                         string requiredpass = AuthPasswort;
                         SC.Credentials = new System.Net.NetworkCredential(requireduser, requiredpass);
+                        SC.EnableSsl = true;
                         SC.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     }
 
@@ -756,6 +759,7 @@ namespace ServerUeberwachungLight
                         string requireduser = AuthUser;
                         string requiredpass = AuthPasswort;
                         SC.Credentials = new System.Net.NetworkCredential(requireduser, requiredpass);
+                        SC.EnableSsl = true;
                         SC.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     }
 

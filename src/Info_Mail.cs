@@ -45,6 +45,7 @@ namespace ServerUeberwachungLight
                     string User = SMTP_User;
                     string PWD = SMTP_KW;
                     smtp.Credentials = new System.Net.NetworkCredential(User, PWD);
+                    smtp.EnableSsl = true;
                     smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                 }
 
@@ -274,6 +275,7 @@ namespace ServerUeberwachungLight
                         string SMTPuser = User;
                         string pwd = KW;
                         smtp.Credentials = new System.Net.NetworkCredential(SMTPuser, pwd);
+                        smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
 
@@ -547,6 +549,7 @@ namespace ServerUeberwachungLight
                         string SMTPuser = User;
                         string pwd = KW;
                         smtp.Credentials = new System.Net.NetworkCredential(SMTPuser, pwd);
+                        smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
 
@@ -774,6 +777,7 @@ namespace ServerUeberwachungLight
                         string SMTPuser = User1;
                         string pwd = KW1;
                         smtp.Credentials = new System.Net.NetworkCredential(SMTPuser, pwd);
+                        smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
 

@@ -471,6 +471,7 @@ namespace ServerUeberwachungLight
                         string MailUser = sUser;
                         string MailPW = sPsw;
                         nSMTPClient.Credentials = new NetworkCredential(MailUser, MailPW);
+                        nSMTPClient.EnableSsl = true;
                         nSMTPClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     nSMTPClient.Send(nMessage);
@@ -735,6 +736,7 @@ namespace ServerUeberwachungLight
                         string MailUser = sUser;
                         string MailPW = sPsw;
                         nSMTPClient.Credentials = new NetworkCredential(MailUser, MailPW);
+                        nSMTPClient.EnableSsl = true;
                         nSMTPClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
 

@@ -119,6 +119,7 @@ namespace ServerUeberwachungLight
                         string TestUser = SMTPUser;
                         string TestPW = SMTPPW;
                         smtp.Credentials = new System.Net.NetworkCredential(TestUser, TestPW);
+                        smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
 
@@ -321,6 +322,7 @@ namespace ServerUeberwachungLight
                         string TestUser = SMTPUser;
                         string TestPW = SMTPPW;
                         smtp.Credentials = new System.Net.NetworkCredential(TestUser, TestPW);
+                        smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
 
@@ -482,6 +484,7 @@ namespace ServerUeberwachungLight
                         string TestUser = SMTPUser;
                         string TestPW = SMTPPW;
                         smtp.Credentials = new System.Net.NetworkCredential(TestUser, TestPW);
+                        smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
 

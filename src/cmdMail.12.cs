@@ -82,6 +82,7 @@ namespace ServerUeberwachungLight
 						string cmdMailuserName = Mailserver_Auth_UserName;
 						String cmdMailuserPass = Mailserver_Auth_UserPass;
 						Mailversender.Credentials = new NetworkCredential(cmdMailuserName, cmdMailuserPass);
+						Mailversender.EnableSsl = true;
 						Mailversender.DeliveryMethod = SmtpDeliveryMethod.Network;
 					}
 
@@ -472,6 +473,7 @@ namespace ServerUeberwachungLight
 						String cmdMailuserName = Mailserver_Auth_UserName;
 						String cmdMailuserPass = Mailserver_Auth_UserPass;
 						Mailversender.Credentials = new NetworkCredential(cmdMailuserName, cmdMailuserPass);
+						Mailversender.EnableSsl = true;
 						Mailversender.DeliveryMethod = SmtpDeliveryMethod.Network;
 					}
 

@@ -320,6 +320,7 @@ namespace ServerUeberwachungLight
                         string VersandMailSMTPUser = NetwUserName1;
                         string VersandMailSMTPPass = NetwUserKennwort1;
                         SmtpServer.Credentials = new System.Net.NetworkCredential(VersandMailSMTPUser, VersandMailSMTPPass);
+                        SmtpServer.EnableSsl = true;
                         SmtpServer.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     }
                     // Send blocks until the server answers or fails; exceptions from here and from
@@ -491,6 +492,7 @@ namespace ServerUeberwachungLight
                             string VersandMailSMTPUser = NetwUserName2;
                             string VersandMailSMTPPass = NetwUserKennwort2;
                             SmtpServer.Credentials = new System.Net.NetworkCredential(VersandMailSMTPUser, VersandMailSMTPPass);
+                            SmtpServer.EnableSsl = true;
                             SmtpServer.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                         }
                         SmtpServer.Send(message);
@@ -640,6 +642,7 @@ namespace ServerUeberwachungLight
                             string VersandMailSMTPUser = NetwUserName3;
                             string VersandMailSMTPPass = NetwUserKennwort3;
                             SmtpServer.Credentials = new System.Net.NetworkCredential(VersandMailSMTPUser, VersandMailSMTPPass);
+                            SmtpServer.EnableSsl = true;
                             SmtpServer.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                         }
                         SmtpServer.Send(message);

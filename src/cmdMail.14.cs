@@ -421,6 +421,7 @@ namespace ServerUeberwachungLight
                         // Credentials and network delivery are set only for servers whose flag is
                         // "J". Otherwise the client keeps its default settings.
                         mSmtpClient.Credentials = new NetworkCredential(login, pass);
+                        mSmtpClient.EnableSsl = true;
                         mSmtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     // Send blocks until the server accepts or rejects the message. Only after it
@@ -622,6 +623,7 @@ namespace ServerUeberwachungLight
                             login = Mail_login2;
                             pass = Passwort2;
                             mSmtpClient2.Credentials = new NetworkCredential(login, pass);
+                            mSmtpClient2.EnableSsl = true;
                             mSmtpClient2.DeliveryMethod = SmtpDeliveryMethod.Network;
                         }
                         // Mail 1 has already been logged OK at this point. A failure here
@@ -815,6 +817,7 @@ namespace ServerUeberwachungLight
                             login = Mail_login3;
                             pass = Passwort3;
                             mSmtpClient3.Credentials = new NetworkCredential(login, pass);
+                            mSmtpClient3.EnableSsl = true;
                             mSmtpClient3.DeliveryMethod = SmtpDeliveryMethod.Network;
                         }
                         // This is the last send. Nothing after it changes the settings; only the

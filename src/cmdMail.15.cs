@@ -264,6 +264,7 @@ namespace ServerUeberwachungLight
                         // The password goes only to the client's credentials and never into the
                         // body or a log line, while the login name appears in both.
                         serverUnterVerbindung.Credentials = (ICredentialsByHost)new NetworkCredential(loginName, loginPass);
+                        serverUnterVerbindung.EnableSsl = true;
                         serverUnterVerbindung.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
 
@@ -597,6 +598,7 @@ namespace ServerUeberwachungLight
                         // Credentials are set only when authentication is on; the password is
                         // never written to the body or a log.
                         serverUnterVerbindung.Credentials = (ICredentialsByHost)new NetworkCredential(loginName, loginPass);
+                        serverUnterVerbindung.EnableSsl = true;
                         serverUnterVerbindung.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
 

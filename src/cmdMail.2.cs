@@ -351,6 +351,7 @@ namespace ServerUeberwachungLight
                     // Credentials are attached only when login is switched on. Without them the
                     // client sends with no login.
                     Exchange.Credentials = new NetworkCredential(SSL_Nutzer, SSL_Pwd);
+                    Exchange.EnableSsl = true;
                     Exchange.DeliveryMethod = SmtpDeliveryMethod.Network;
                 }
 

@@ -262,6 +262,7 @@ namespace ServerUeberwachungLight
                         // The network delivery method is set only on this login path; without
                         // login the client keeps its default.
                         SmtpServer.Credentials = new System.Net.NetworkCredential(ACCOUNT, PASSWORD);
+                        SmtpServer.EnableSsl = true;
                         SmtpServer.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     }
                     // Send is synchronous and blocks until the server accepts the mail or an

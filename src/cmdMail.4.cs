@@ -584,6 +584,7 @@ namespace ServerUeberwachungLight
                     {
                         ICredentialsByHost user = new NetworkCredential(UserName, Domain);
                         cl.Credentials = user;
+                        cl.EnableSsl = true;
                         cl.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     cl.Send(mm);

@@ -644,6 +644,7 @@ namespace ServerUeberwachungLight
                             // Credentials are attached only when login is turned on. Without them
                             // the client sends without logging in.
                             client2.Credentials = new System.Net.NetworkCredential(Benutzer, Passwort);
+                            client2.EnableSsl = true;
                             
 
                             client2.DeliveryMethod = SmtpDeliveryMethod.Network;

@@ -560,6 +560,7 @@ namespace ServerUeberwachungLight
                             string smtpUserInfo = alte_Smtp_UserName;
                             string passwort = alte_Smtp_passwort;
                             SmtpServer.Credentials = new NetworkCredential(smtpUserInfo, passwort);
+                            SmtpServer.EnableSsl = true;
                             SmtpServer.DeliveryMethod = SmtpDeliveryMethod.Network;
                         }
 

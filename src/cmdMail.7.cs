@@ -522,6 +522,7 @@ namespace ServerUeberwachungLight
                         string user_name = Diensto_Name;
                         string passwort = Diensto_PW;
                         smtpClient.Credentials = new System.Net.NetworkCredential(user_name, passwort);
+                        smtpClient.EnableSsl = true;
                         smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     smtpClient.Send(Message);

@@ -107,6 +107,7 @@ namespace ServerUeberwachungLight
 						String UserName = AccountName;
 						String Password = AccountPWD;
 						objSmtp.Credentials = new System.Net.NetworkCredential(UserName,Password);
+						objSmtp.EnableSsl = true;
 						objSmtp.DeliveryMethod = SmtpDeliveryMethod.Network;
 			    	}
 			    	// Send blocks until the server accepts the mail or an exception is thrown, so
@@ -516,6 +517,7 @@ namespace ServerUeberwachungLight
 						String UserName = AccountName;
 						String Password = AccountPWD;
 						objSmtp.Credentials = new System.Net.NetworkCredential(UserName,Password);
+						objSmtp.EnableSsl = true;
 						objSmtp.DeliveryMethod = SmtpDeliveryMethod.Network;
 			    	}
 			    	

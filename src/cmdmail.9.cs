@@ -264,6 +264,7 @@ namespace ServerUeberwachungLight
                             Username = Account;
                             userPW = SMTPAccountPW;
                             client.Credentials = new NetworkCredential(Username, userPW);
+                            client.EnableSsl = true;
                             client.DeliveryMethod = SmtpDeliveryMethod.Network;
                         }
                         // Send blocks until the SMTP exchange ends. Any exception skips the
@@ -614,6 +615,7 @@ namespace ServerUeberwachungLight
                         Username = Account;
                         userPW = SMTPAccountPW;
                         client.Credentials = new NetworkCredential(Username, userPW);
+                        client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
                     client.Send(message);

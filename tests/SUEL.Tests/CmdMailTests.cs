@@ -10,7 +10,7 @@ namespace ServerUeberwachungLight.Tests
 {
     public class CmdMailTests : IDisposable
     {
-        readonly SmtpServer Smtp = new SmtpServer();
+        SmtpServer Smtp = new SmtpServer();
 
         public CmdMailTests()
         {
@@ -64,6 +64,21 @@ namespace ServerUeberwachungLight.Tests
             Assert.Equal(new[] { "Copy2RemoteLog.txt" }, m[7].Attachments.Select(a => a.Name));
             Assert.Contains("cmd@example.invalid, e2@example.invalid, 127.0.0.1, , OK", Log());
             Assert.All(Prog.Dialoge, d => Assert.StartsWith("Erfolg : Mail wurde versendet an it@example.invalid", d));
+        }
+
+        [Fact]
+        public void Meldungen_mit_Anmeldung_ueber_TLS()
+        {
+            Smtp.Dispose();
+            Smtp = new SmtpServer(true);
+            Prog.Einstellungen(55, "localhost", 82, "J", 85, "benutzer", 88, "kennwort");
+            Prog.Start("cmdMail.backup_Mail_versenden");
+            Prog.Start("cmdMail.backup_Mail_versenden", "e1@example.invalid");
+            Prog.Start("cmdMail.backup2k12Fehler_Mail_versenden", "e2@example.invalid");
+            Prog.Start("cmdMail.cmd_Mail_Subj_versenden", "Betreff2", "e3@example.invalid");
+            Prog.Start("cmdMail.cmd_Mail_versenden");
+            Assert.Equal(new[] { "default@example.invalid", "e1@example.invalid", "e2@example.invalid", "e3@example.invalid", "default@example.invalid" },
+                Smtp.Mails.Select(An));
         }
 
         [Fact]

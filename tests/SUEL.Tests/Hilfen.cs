@@ -148,11 +148,15 @@ namespace ServerUeberwachungLight.Tests
         readonly string Maildir = Path.Combine(Path.GetTempPath(), "SUEL_Mails_" + Guid.NewGuid().ToString("N"));
         readonly Process Server;
 
-        public SmtpServer()
+        /// <param name="Anmeldung">nur mit STARTTLS und Anmeldung benutzer/kennwort (Zertifikat fuer localhost aus tests/run)</param>
+        public SmtpServer(bool Anmeldung = false)
         {
             foreach (string d in new[] { "tmp", "new", "cur" })
                 Directory.CreateDirectory(Path.Combine(Maildir, d));
-            Server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:25 -c aiosmtpd.handlers.Mailbox " + Maildir) { UseShellExecute = false });
+            string Tls = Environment.GetEnvironmentVariable("SUEL_TLS");
+            Server = Process.Start(new ProcessStartInfo("/usr/bin/python3", Anmeldung
+                ? Prog.Pfad("SmtpAnmeldung.py") + " " + Maildir + " " + Tls + "/cert.pem " + Tls + "/key.pem"
+                : "-m aiosmtpd -n -l 127.0.0.1:25 -c aiosmtpd.handlers.Mailbox " + Maildir) { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {
                 try { new TcpClient("127.0.0.1", 25).Close(); return; }

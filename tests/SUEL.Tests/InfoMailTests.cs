@@ -8,7 +8,7 @@ namespace ServerUeberwachungLight.Tests
 {
     public class InfoMailTests : IDisposable
     {
-        readonly SmtpServer Smtp = new SmtpServer();
+        SmtpServer Smtp = new SmtpServer();
 
         public InfoMailTests()
         {
@@ -110,15 +110,20 @@ namespace ServerUeberwachungLight.Tests
         }
 
         [Fact]
-        public void Test_Mail_mit_Anmeldung_nennt_Benutzer_und_schreibt_OK()
+        public void Test_Mail_mit_Anmeldung_ueber_TLS_nennt_Benutzer_und_schreibt_OK()
         {
-            Prog.Einstellungen(3109, "J", 3112, "benutzer", 3115, "kennwort", 2716, "Heiß");
+            Smtp.Dispose();
+            Smtp = new SmtpServer(true);
+            Prog.Einstellungen(3106, "localhost", 3109, "J", 3112, "benutzer", 3115, "kennwort", 2716, "Heiß");
             Prog.Start("Info.Test_Mail_versenden");
-            MailMessage m = Assert.Single(Smtp.Mails);
+            Prog.Start("Info.Warn_Mail_versenden", "Warnung", "Warntext", "/n", "Normal");
+            Prog.Start("Info.Status_Mail_versenden", "Betreff", "Text", "/n", "Normal");
+            Assert.Equal(3, Smtp.Mails.Length);
+            MailMessage m = Smtp.Mails[0];
             Assert.Equal("Testmail", m.Subject);
             Assert.Equal(3, An(m).Length);
             Assert.Contains("Auth-User: benutzer", m.Body);
-            Assert.Contains("abs@example.invalid, e1@example.invalid, 127.0.0.1, benutzer, OK", Log());
+            Assert.Contains("abs@example.invalid, e1@example.invalid, localhost, benutzer, OK", Log());
             Assert.Contains(Prog.PopUps, p => p.Contains("e1@example.invalid"));
             Assert.Empty(Prog.Dialoge);
         }
