@@ -91,9 +91,9 @@ namespace ServerUeberwachungLight
                     switch (MailStufe)
                     {
                         // "Normal" adds recipient 1, "Wichtig" recipients 1 and 2, and "Heiß" all
-                        // three. No entry is checked for "" or "---", so an empty configured
-                        // address makes To.Add throw ArgumentException and nothing is sent. Any
-                        // other MailStufe string adds nobody, and Send then fails with
+                        // three; recipients 2 and 3 are left out when they hold "" or "---", as in
+                        // the status mails. An empty recipient 1 makes To.Add throw
+                        // ArgumentException and nothing is sent. Any other MailStufe string adds nobody, and Send then fails with
                         // InvalidOperationException because the message has no recipient; the
                         // general handler logs that.
                         case "Normal":
@@ -102,13 +102,13 @@ namespace ServerUeberwachungLight
                         
                         case "Wichtig":
                             msg.To.Add(Empfaenger1Email);
-                            msg.To.Add(Empfaenger2Email);
+                            if (Empfaenger2Email != "---" && Empfaenger2Email != "") msg.To.Add(Empfaenger2Email);
                             break;
                        
                         case "Heiß":
                             msg.To.Add(Empfaenger1Email);
-                            msg.To.Add(Empfaenger2Email);
-                            msg.To.Add(Empfaenger3Email);
+                            if (Empfaenger2Email != "---" && Empfaenger2Email != "") msg.To.Add(Empfaenger2Email);
+                            if (Empfaenger3Email != "---" && Empfaenger3Email != "") msg.To.Add(Empfaenger3Email);
                             break;
                     }
                     //-----------------------------------------------------
@@ -150,6 +150,11 @@ namespace ServerUeberwachungLight
                     // is rethrown.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Warnmail konnte nicht versandt werden");
                     if (Aufruf == "/I") MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    msg.Dispose();
+                    client.Dispose();
                 }
             }
         }
@@ -211,22 +216,21 @@ namespace ServerUeberwachungLight
                     //-----------------------------------------------------
                     switch (MailStufe)
                     {
-                        // The recipient rules are the same as in the first overload. There is no
-                        // empty or "---" check, and an unknown severity leaves the recipient list
-                        // empty.
+                        // The recipient rules are the same as in the first overload; an unknown
+                        // severity leaves the recipient list empty.
                         case "Normal":
                             msg.To.Add(Empfaenger1Email);
                             break;
                         
                         case "Wichtig":
                             msg.To.Add(Empfaenger1Email);
-                            msg.To.Add(Empfaenger2Email);
+                            if (Empfaenger2Email != "---" && Empfaenger2Email != "") msg.To.Add(Empfaenger2Email);
                             break;
                         
                         case "Heiß":
                             msg.To.Add(Empfaenger1Email);
-                            msg.To.Add(Empfaenger2Email);
-                            msg.To.Add(Empfaenger3Email);
+                            if (Empfaenger2Email != "---" && Empfaenger2Email != "") msg.To.Add(Empfaenger2Email);
+                            if (Empfaenger3Email != "---" && Empfaenger3Email != "") msg.To.Add(Empfaenger3Email);
                             break;
                     }
                     // One Send call delivers to every address in To. A rejection of one or more
@@ -264,6 +268,12 @@ namespace ServerUeberwachungLight
                     // with anything else not matched above.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Warnmail konnte nicht versandt werden");
                     if (Aufruf == "/I") MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    msg.Attachments.Dispose();
+                    msg.Dispose();
+                    client.Dispose();
                 }
             }
         }
@@ -402,6 +412,12 @@ namespace ServerUeberwachungLight
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
                     if (Aufruf == "/I") MessageBox.Show("Statusmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
+                }
+                finally
+                {
+                    msg.Attachments.Dispose();
+                    msg.Dispose();
+                    client.Dispose();
                 }
                 // The confirmation text is built only in interactive mode; other modes end
                 // silently after a successful send.
@@ -563,6 +579,12 @@ namespace ServerUeberwachungLight
                     if (Aufruf == "/I") MessageBox.Show("Statusmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
+                finally
+                {
+                    msg.Attachments.Dispose();
+                    msg.Dispose();
+                    client.Dispose();
+                }
                 // The confirmation runs only after Send returned normally, because each handler
                 // above ends with return.
                 string MailAnyFalscheEmailAdr = "";
@@ -716,6 +738,12 @@ namespace ServerUeberwachungLight
                     if (Aufruf == "/I") MessageBox.Show("Statusmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
+                finally
+                {
+                    msg.Attachments.Dispose();
+                    msg.Dispose();
+                    client.Dispose();
+                }
                 // Non-interactive runs also reach this point after a recipient rejection, because
                 // that handler does not return for them. The "/I" test below then ends the method
                 // without a popup.
@@ -866,6 +894,12 @@ namespace ServerUeberwachungLight
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
                     if (Aufruf == "/I") MessageBox.Show("Statusmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
+                }
+                finally
+                {
+                    msg.Attachments.Dispose();
+                    msg.Dispose();
+                    client.Dispose();
                 }
                 string MailAnyFalscheEmailAdr = "";
                 // The summary is built only for interactive runs, after a send that raised no

@@ -172,7 +172,7 @@ namespace ServerUeberwachungLight
                 // empty.
                 siWr.WriteLine(@"@Echo Dauerping mit Aufzeichnung wurde gestartet.");
                 siWr.WriteLine(@"@Echo Zum Beenden der Aufzeichnung dieses Fenster wieder schließen.");
-                siWr.WriteLine(@"@ping.exe -t %1 > " + altpfad);
+                siWr.WriteLine(@"@ping.exe -t %1 > """ + altpfad + @"""");
                 siWr.WriteLine(@"@pause");
                 siWr.Close();
             }
@@ -318,7 +318,7 @@ namespace ServerUeberwachungLight
                 // The full iperf path is written into the line, so this script does not depend on
                 // its current directory. -s runs iperf as a server, and -i 1 prints an interval
                 // report every second.
-                siWr.WriteLine(iperfPfad + @"\iperf -s -i 1");
+                siWr.WriteLine(@"""" + iperfPfad + @"\iperf"" -s -i 1");
                 siWr.WriteLine(@"@pause");
                 siWr.Close();
             }
@@ -341,7 +341,7 @@ namespace ServerUeberwachungLight
             try
             {
                 StreamWriter siWr = new StreamWriter(batpath, false);
-                siWr.WriteLine(iperfPfad + @"\iperf -s -u -B 224.0.55.55 -i 1");
+                siWr.WriteLine(@"""" + iperfPfad + @"\iperf"" -s -u -B 224.0.55.55 -i 1");
                 siWr.WriteLine(@"@pause");
                 siWr.Close();
             }
@@ -531,15 +531,14 @@ namespace ServerUeberwachungLight
             // branch is skipped.
             if (Zeilenzahl > OldLines)
             {
-                // File.Copy without the overwrite flag fails when the target exists, so any
-                // archive from the same date is deleted first. A second rotation on one day
-                // therefore replaces the earlier archive.
-                if (File.Exists(altpath))
-                    File.Delete(altpath);
-
+                // A second rotation on one day appends to the archive of that date, so the
+                // earlier archive is kept.
                 // Copying and then deleting moves the old report aside, so the writer below starts
                 // a new file.
-                File.Copy(pfad, altpath);
+                if (File.Exists(altpath))
+                    File.AppendAllText(altpath, File.ReadAllText(pfad));
+                else
+                    File.Copy(pfad, altpath);
                 File.Delete(pfad);
             }
 
@@ -644,9 +643,9 @@ namespace ServerUeberwachungLight
             if (Zeilenzahl > OldLines)
             {
                 if (File.Exists(altpath))
-                    File.Delete(altpath);
-
-                File.Copy(pfad, altpath);
+                    File.AppendAllText(altpath, File.ReadAllText(pfad));
+                else
+                    File.Copy(pfad, altpath);
                 File.Delete(pfad);
             }
 
@@ -742,9 +741,9 @@ namespace ServerUeberwachungLight
             if (Zeilenzahl > OldLines)
             {
                 if (File.Exists(altpath))
-                    File.Delete(altpath);
-
-                File.Copy(pfad, altpath);
+                    File.AppendAllText(altpath, File.ReadAllText(pfad));
+                else
+                    File.Copy(pfad, altpath);
                 File.Delete(pfad);
             }
 
@@ -830,9 +829,9 @@ namespace ServerUeberwachungLight
             if (Zeilenzahl > OldLines)
             {
                 if (File.Exists(altpath))
-                    File.Delete(altpath);
-
-                File.Copy(pfad, altpath);
+                    File.AppendAllText(altpath, File.ReadAllText(pfad));
+                else
+                    File.Copy(pfad, altpath);
                 File.Delete(pfad);
             }
 
@@ -916,9 +915,9 @@ namespace ServerUeberwachungLight
             if (Zeilenzahl > OldLines)
             {
                 if (File.Exists(altpath))
-                    File.Delete(altpath);
-
-                File.Copy(pfad, altpath);
+                    File.AppendAllText(altpath, File.ReadAllText(pfad));
+                else
+                    File.Copy(pfad, altpath);
                 File.Delete(pfad);
             }
 
@@ -1007,9 +1006,9 @@ namespace ServerUeberwachungLight
             if (Zeilenzahl > OldLines)
             {
                 if (File.Exists(altpath))
-                    File.Delete(altpath);
-
-                File.Copy(pfad, altpath);
+                    File.AppendAllText(altpath, File.ReadAllText(pfad));
+                else
+                    File.Copy(pfad, altpath);
                 File.Delete(pfad);
             }
 
@@ -1092,9 +1091,9 @@ namespace ServerUeberwachungLight
             if (Zeilenzahl > OldLines)
             {
                 if (File.Exists(altpath))
-                    File.Delete(altpath);
-
-                File.Copy(pfad, altpath);
+                    File.AppendAllText(altpath, File.ReadAllText(pfad));
+                else
+                    File.Copy(pfad, altpath);
                 File.Delete(pfad);
             }
 
@@ -1173,9 +1172,9 @@ namespace ServerUeberwachungLight
             if (Zeilenzahl > OldLines)
             {
                 if (File.Exists(altpath))
-                    File.Delete(altpath);
-
-                File.Copy(pfad, altpath);
+                    File.AppendAllText(altpath, File.ReadAllText(pfad));
+                else
+                    File.Copy(pfad, altpath);
                 File.Delete(pfad);
             }
 
@@ -1253,9 +1252,9 @@ namespace ServerUeberwachungLight
             if (Zeilenzahl > OldLines)
             {
                 if (File.Exists(altpath))
-                    File.Delete(altpath);
-
-                File.Copy(pfad, altpath);
+                    File.AppendAllText(altpath, File.ReadAllText(pfad));
+                else
+                    File.Copy(pfad, altpath);
                 File.Delete(pfad);
             }
 

@@ -168,7 +168,7 @@ namespace ServerUeberwachungLight
         int Tagpos = Netzlog.Length;
         // "NetzwerkFehlerProt.txt" has 22 characters, so Substring(0, 18) drops ".txt" before "_"
         // and the day in dd.MM.yyyy form are added. All rotations of one day therefore share one
-        // archive name, and a later one replaces the earlier.
+        // archive name, and a later one is appended to the earlier.
         string NetzlogArchiv = Netzlog.Substring(0, Tagpos - 4) + "_" + DatumKrit + ".txt";
         string LogArchivPfad = LogPfad + "\\LogProtArchiv";
         // Ordner_Check is called on the archive folder through a second Info instance, while the
@@ -178,9 +178,9 @@ namespace ServerUeberwachungLight
         string NetzlogArchivDatei = LogArchivPfad + "\\" + NetzlogArchiv;
         if (File.Exists(NetzlogArchivDatei) == true)
         {
-          File.Delete(NetzlogArchivDatei);
+          File.AppendAllText(NetzlogArchivDatei, File.ReadAllText(Krit_Protokoll));
         }
-        File.Copy(Krit_Protokoll, NetzlogArchivDatei);
+        else File.Copy(Krit_Protokoll, NetzlogArchivDatei);
         // Deleting the live file makes the rewrite step below take its create branch, so after
         // rotation the file holds the header plus the new entry only.
         File.Delete(Krit_Protokoll);
@@ -435,9 +435,9 @@ namespace ServerUeberwachungLight
             string wipArchivDatei = LogArchivPfad + "\\" + WIpArchiv;
             if (File.Exists(wipArchivDatei) == true)
             {
-              File.Delete(wipArchivDatei);
+              File.AppendAllText(wipArchivDatei, File.ReadAllText(wip_Protokoll));
             }
-            File.Copy(wip_Protokoll, wipArchivDatei);
+            else File.Copy(wip_Protokoll, wipArchivDatei);
             File.Delete(wip_Protokoll);
           }
         } //Protokollinhalt einlesen ENDE
@@ -577,9 +577,9 @@ namespace ServerUeberwachungLight
             string NetzlogArchivDatei = LogArchivPfad + "\\" + MlogArchiv;
             if (File.Exists(NetzlogArchivDatei) == true)
             {
-              File.Delete(NetzlogArchivDatei);
+              File.AppendAllText(NetzlogArchivDatei, File.ReadAllText(m_Protokoll));
             }
-            File.Copy(m_Protokoll, NetzlogArchivDatei);
+            else File.Copy(m_Protokoll, NetzlogArchivDatei);
             File.Delete(m_Protokoll);
           }
         } //Protokollinhalt einlesen ENDE
@@ -666,14 +666,14 @@ namespace ServerUeberwachungLight
     }
     catch { }
     // The rotation runs outside any try, so a failing copy or delete reaches the caller. A second
-    // rotation with the same AktDate replaces the earlier archive.
+    // rotation with the same AktDate is appended to the earlier archive.
     if (ZeilfensterAnzahlZeilen > maxZeilfensterAnzahlZeilen)
     {
         if (File.Exists(logArchDatei) == true)
         {
-            File.Delete(logArchDatei);
+            File.AppendAllText(logArchDatei, File.ReadAllText(logDatei));
         }
-        File.Copy(logDatei, logArchDatei);
+        else File.Copy(logDatei, logArchDatei);
         File.Delete(logDatei);
     } // Ende Zähle Protokollinhalt
 
@@ -841,9 +841,9 @@ namespace ServerUeberwachungLight
           string tempArchivDatei = LogArchivPfad + "\\" + TempArchiv;
           if (File.Exists(tempArchivDatei) == true)
           {
-            File.Delete(tempArchivDatei);
+            File.AppendAllText(tempArchivDatei, File.ReadAllText(Temp_Protokoll));
           }
-          File.Copy(Temp_Protokoll, tempArchivDatei);
+          else File.Copy(Temp_Protokoll, tempArchivDatei);
           File.Delete(Temp_Protokoll);
         }
       } //Protokollinhalt einlesen ENDE
@@ -952,9 +952,9 @@ namespace ServerUeberwachungLight
     {
         if (File.Exists(TempRecordlog_ArchDatei) == true)
         {
-            File.Delete(TempRecordlog_ArchDatei);
+            File.AppendAllText(TempRecordlog_ArchDatei, File.ReadAllText(Temp_Protokoll));
         }
-        File.Copy(Temp_Protokoll, TempRecordlog_ArchDatei);
+        else File.Copy(Temp_Protokoll, TempRecordlog_ArchDatei);
         File.Delete(Temp_Protokoll);
     } // Ende Zähle Protokollinhalt
     string Inhalt = Daten;

@@ -196,6 +196,11 @@ namespace ServerUeberwachungLight
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
                 }
+                finally
+                {
+                    mailQueue.Dispose();
+                    client.Dispose();
+                }
 
                 // Protokollierung der EICAR-Testmail
                 Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
@@ -390,6 +395,11 @@ namespace ServerUeberwachungLight
                     Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
+                }
+                finally
+                {
+                    mailQueue.Dispose();
+                    client.Dispose();
                 }
 
                 // Protokollierung der EICAR-Testmail
@@ -643,6 +653,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
+                finally
+                {
+                    mailQueue.Dispose();
+                    client.Dispose();
+                }
 
             }
         }
@@ -821,6 +836,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Quickmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
+                finally
+                {
+                    mailQueue.Dispose();
+                    client.Dispose();
+                }
             }
 
 
@@ -836,20 +856,15 @@ namespace ServerUeberwachungLight
                             adas = INI_QuickTo_Normal;
                             break;
                         case "Wichtig":
-                            // For "Wichtig" an empty IT entry leaves only the normal address in
-                            // the text.
-                            if (INI_QuickTo_IT != "")
-                                adas = INI_QuickTo_Normal + " u. " + INI_QuickTo_IT;
-                            else
-                                adas = INI_QuickTo_Normal;
+                            // The text names the recipients of the send above: for "Wichtig" the
+                            // IT entry, for "Heiß" the IT and urgent entries that are set.
+                            adas = INI_QuickTo_IT;
                             break;
                         case "Heiß":
-                            if (INI_QuickTo_IT != "")
-                                adas = INI_QuickTo_Normal + " u. " + INI_QuickTo_IT;
-                            else
-                                adas = INI_QuickTo_Normal;
-                            if (INI_QuickTo_Heiss != "")
-                                adas = adas + " u. " + INI_QuickTo_Heiss;
+                            if (INI_QuickTo_IT != "---" && INI_QuickTo_IT != "")
+                                adas = INI_QuickTo_IT;
+                            if (INI_QuickTo_Heiss != "---" && INI_QuickTo_Heiss != "")
+                                adas = (adas != "" ? adas + " u. " : "") + INI_QuickTo_Heiss;
                             break;
                         // For "IT-Betreuer" INI_QuickTo_IT already holds entry 3166 from the
                         // switch above; for "Andere" it holds 3187.

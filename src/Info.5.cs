@@ -209,6 +209,12 @@ namespace ServerUeberwachungLight
 
                     return;
                 }
+                finally
+                {
+                    msg.Attachments.Dispose();
+                    msg.Dispose();
+                    SC.Dispose();
+                }
 
                 // Anzeige für Empfängeranzahl usw...
                 string Empfaenger = "";
@@ -431,6 +437,12 @@ namespace ServerUeberwachungLight
 
                     return;
                 }
+                finally
+                {
+                    msg.Attachments.Dispose();
+                    msg.Dispose();
+                    SC.Dispose();
+                }
 
                 // Anzeige für Empfängeranzahl usw...
                 string Empfaenger = "";
@@ -633,6 +645,11 @@ namespace ServerUeberwachungLight
                     }
 
                     return;
+                }
+                finally
+                {
+                    msg.Dispose();
+                    SC.Dispose();
                 }
 
                 // Anzeige für Empfängeranzahl usw...
@@ -841,6 +858,11 @@ namespace ServerUeberwachungLight
                     }
 
                     return;
+                }
+                finally
+                {
+                    msg.Dispose();
+                    SC.Dispose();
                 }
 
                 // Anzeige für Empfängeranzahl usw...
@@ -1056,7 +1078,8 @@ namespace ServerUeberwachungLight
                         }
 
                         // Once this becomes null, the check above skips all remaining segments and
-                        // the throw below is reached.
+                        // the throw below is reached. The key of the level above is closed.
+                        if (i > 0) registryRootKey.Close();
                         registryRootKey = regKey;
                     }
                 }
@@ -1064,6 +1087,7 @@ namespace ServerUeberwachungLight
                 if (registryRootKey != null)
                 {
                     registryRootKey.SetValue(valueName, value);
+                    registryRootKey.Close();
                 }
                 else
                 {

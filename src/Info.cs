@@ -263,7 +263,7 @@ namespace ServerUeberwachungLight
                 dM = (dS % 1) * 60;
                 dM = dM - (dM % 1);
                 std = dT;
-                min = dS;
+                min = dS - (dS % 1);
                 sek = dM;
                 strStunden = std.ToString("0");
                 strMinuten = min.ToString("0");
@@ -1128,47 +1128,46 @@ namespace ServerUeberwachungLight
                     vFree8 = Freien_Speicher_ermitteln(LW8);
                 }
 
-                // A limit that is not a number makes Convert.ToInt32 throw. The empty catch at the
-                // end then ends the method before anything is appended, so MailText and
-                // MailSubject keep their incoming values.
+                // A limit that is not a number counts as 0, so its drive gets no warning while
+                // every drive line is still appended.
                 if (ALARM1 != "---")
                 {
-                    allow1 = Convert.ToInt32(ALARM1);
+                    long.TryParse(ALARM1, out allow1);
                 }
 
                 if (ALARM2 != "---")
                 {
-                    allow2 = Convert.ToInt32(ALARM2);
+                    long.TryParse(ALARM2, out allow2);
                 }
 
                 if (ALARM3 != "---")
                 {
-                    allow3 = Convert.ToInt32(ALARM3);
+                    long.TryParse(ALARM3, out allow3);
                 }
 
                 if (ALARM4 != "---")
                 {
-                    allow4 = Convert.ToInt32(ALARM4);
+                    long.TryParse(ALARM4, out allow4);
                 }
 
                 if (ALARM5 != "---")
                 {
-                    allow5 = Convert.ToInt32(ALARM5);
+                    long.TryParse(ALARM5, out allow5);
                 }
 
                 if (ALARM6 != "---")
                 {
-                    allow6 = Convert.ToInt32(ALARM6);
+                    long.TryParse(ALARM6, out allow6);
                 }
 
                 if (ALARM7 != "---")
                 {
-                    allow7 = Convert.ToInt32(ALARM7);
+                    long.TryParse(ALARM7, out allow7);
                 }
 
                 if (ALARM8 != "---")
                 {
-                    allow8 = Convert.ToInt32(ALARM8);
+                    long.TryParse(ALARM8, out allow8);
                 }
 
                 // Limits are in GB and free space is in MB, hence the factor of 1024. Example:
@@ -1345,9 +1344,9 @@ namespace ServerUeberwachungLight
                     //////////
 
                     string Laufwerk1Ffrei = "???";
-                    // The subject is rebuilt from scratch, so any text the caller put in
-                    // MailSubject is discarded once this point is reached.
-                    MailSubject = "";
+                    // The subject is rebuilt from the network status, so any text the caller put
+                    // in MailSubject is discarded once this point is reached.
+                    MailSubject = NetzStatus;
 
 
                     if (LW1 == "C:")
@@ -1361,14 +1360,13 @@ namespace ServerUeberwachungLight
 
                     // Example: C: first with 20480 MB free and no warning gives "<NetzStatus> /
                     // 20480 MB", and a warning on any drive adds " (!)". With a first drive other
-                    // than C:, MailSubject is still empty at this point, so the else branch leaves
-                    // just " (!)".
+                    // than C:, the subject is just <NetzStatus>, with " (!)" after a warning.
                     if (LW1 == "C:" && !Vorwarnung)
                     {
                         MailSubject = NetzStatus + " / " + Laufwerk1Ffrei + " MB";
 
                     }
-                    else
+                    else if (Vorwarnung)
                     {
                         MailSubject = MailSubject + " (!)";
                     }
@@ -1941,7 +1939,7 @@ namespace ServerUeberwachungLight
 
 
                 objWriter.WriteLine("cd " + BatPath);
-                objWriter.WriteLine(Zip7Ort + @"\7za.exe t %1");
+                objWriter.WriteLine(@"""" + Zip7Ort + @"\7za.exe"" t %1");
                 objWriter.WriteLine("@pause");
 
 

@@ -63,8 +63,8 @@ namespace ServerUeberwachungLight
                 {
                     string nachricht = err.Message.ToString();
                     MessageBox.Show(nachricht, "Probleme mit Mailversand",  MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    SendError = true;
                 }
+                SendError = true;
 
             }
 
@@ -88,6 +88,7 @@ namespace ServerUeberwachungLight
                 {
                     MessageBox.Show("Testmail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                SendError = true;
 
             }
 
@@ -100,6 +101,7 @@ namespace ServerUeberwachungLight
                 {
                     MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                SendError = true;
 
             }
 
@@ -112,6 +114,11 @@ namespace ServerUeberwachungLight
                 {
                     MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                SendError = true;
+            }
+            finally
+            {
+                smtp.Dispose();
             }
         }
 
@@ -383,6 +390,11 @@ namespace ServerUeberwachungLight
                     return;
 
                 }
+                finally
+                {
+                    msg.Dispose();
+                    smtp.Dispose();
+                }
                 // Reached only when the send threw nothing, so ResultVar is still "OK" here.
                 ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
 
@@ -403,15 +415,15 @@ namespace ServerUeberwachungLight
 
                         case "Wichtig":
                             email = EmpfaengerAdresse;
-                            if (EmpfaengerAdresse2 != "")
+                            if (EmpfaengerAdresse2 != "---" && EmpfaengerAdresse2 != "")
                                 email = EmpfaengerAdresse + " u. " + EmpfaengerAdresse2;
                             break;
 
                         case "Heiß":
                             email = EmpfaengerAdresse;
-                            if (EmpfaengerAdresse2 != "")
+                            if (EmpfaengerAdresse2 != "---" && EmpfaengerAdresse2 != "")
                                 email = EmpfaengerAdresse + " u. " + EmpfaengerAdresse2;
-                            if (EmpfaengerAdresse3 != "")
+                            if (EmpfaengerAdresse3 != "---" && EmpfaengerAdresse3 != "")
                                 email = email + " u. " + EmpfaengerAdresse3;
                             break;
                     }
@@ -651,6 +663,11 @@ namespace ServerUeberwachungLight
                     return;
 
                 }
+                finally
+                {
+                    msg.Dispose();
+                    smtp.Dispose();
+                }
                 // Reached only after a send that threw nothing, so ResultVar is "OK".
                 ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
 
@@ -883,6 +900,11 @@ namespace ServerUeberwachungLight
                     MailtestProtokollEintrag_erstellen(ProtokollVar2);
                     return;
 
+                }
+                finally
+                {
+                    msg.Dispose();
+                    smtp.Dispose();
                 }
                 // Reached only after a send that threw nothing, so this line always records "OK".
                 // No popup follows, since the message box above already confirmed the send.

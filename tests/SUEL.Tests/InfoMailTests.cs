@@ -60,6 +60,8 @@ namespace ServerUeberwachungLight.Tests
             Assert.Contains("Statustext", m.Body);
             Assert.Contains("Testzeitpunkt", m.Body);
             Assert.Equal(Anzahl == 0 ? 0 : Anzahl - 1, Anhaenge(m).Length);
+            // nach dem Versand sind die Anhaenge wieder frei
+            using (File.Open(Prog.Pfad("Anhang2.txt"), FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
             Assert.Empty(Prog.Dialoge);
         }
 
@@ -101,7 +103,10 @@ namespace ServerUeberwachungLight.Tests
             Prog.Start("Info.Warn_Mail_versenden", "Warnung", "Warntext", "/n", "Normal");
             Prog.Start("Info.Warn_Mail_versenden", "Warnung2", "Warntext", "/n", Prog.Pfad("Anhang2.txt"), "Wichtig");
             Prog.Start("Info.Quick_Mail_versenden", "Quick", "Quicktext", "/n", "Normal");
-            Assert.Equal(3, Smtp.Mails.Length);
+            Prog.Einstellungen(3169, "---");
+            Prog.Start("Info.Warn_Mail_versenden", "Warnung3", "Warntext", "/n", "Heiß");
+            Assert.Equal(4, Smtp.Mails.Length);
+            Assert.Equal(new[] { "e1@example.invalid", "e3@example.invalid" }, An(Smtp.Mails[3]));
             Assert.Equal(new[] { "e1@example.invalid" }, An(Smtp.Mails[0]));
             Assert.Equal(new[] { "e1@example.invalid", "e2@example.invalid" }, An(Smtp.Mails[1]));
             Assert.Equal(new[] { "Anhang2.txt" }, Anhaenge(Smtp.Mails[1]));
@@ -151,6 +156,10 @@ namespace ServerUeberwachungLight.Tests
             new Info().Mail_versenden(msg, "127.0.0.1", false, "", "", "/n", ref Fehler);
             Assert.False(Fehler);
             Assert.Equal("Direkt", Assert.Single(Smtp.Mails).Subject);
+            // ein Fehler ausserhalb von SMTP (hier: keine Mail) gilt auch als nicht versandt
+            new Info().Mail_versenden(null, "127.0.0.1", false, "", "", "/n", ref Fehler);
+            Assert.True(Fehler);
+            Fehler = false;
             Smtp.Dispose();
             new Info().Mail_versenden(new MailMessage("abs@example.invalid", "m@example.invalid", "Direkt", "Text"), "127.0.0.1", false, "", "", "/n", ref Fehler);
             Assert.True(Fehler);

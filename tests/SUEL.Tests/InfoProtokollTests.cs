@@ -74,6 +74,11 @@ namespace ServerUeberwachungLight.Tests
             Prog.Start("Info.ProtokollEintrag_erstellen", "Fehler", "neu");
             Assert.Equal(Zeilenzahl + 1, Zeilen("LogProt/Fehlerprotokoll_" + Heute + ".txt").Length);
             Assert.Equal(4, Zeilen("LogProt/Fehlerprotokoll.txt").Length);
+            // ein zweites Archiv am selben Tag wird angehaengt
+            for (int i = 0; i < Zeilenzahl - 2; i++)
+                Prog.Start("Info.ProtokollEintrag_erstellen", "Fehler", "zwei" + i);
+            Assert.Equal(2 * Zeilenzahl + 2, Zeilen("LogProt/Fehlerprotokoll_" + Heute + ".txt").Length);
+            Assert.Contains(Zeilen("LogProt/Fehlerprotokoll_" + Heute + ".txt"), z => z.EndsWith("Eintrag0"));
         }
 
         [Fact]
@@ -134,8 +139,12 @@ namespace ServerUeberwachungLight.Tests
             string[] Ausgabe = Prog.Start("Info.Testergebnisse_HDs_erzeugen", "Text", "Betreff", "OK").Split('\n');
             Assert.Contains(Ausgabe, z => z.StartsWith("Freier Speicherplatz auf LW / "));
             Assert.Contains(Ausgabe, z => z.Contains("ACHTUNG"));
-            Prog.Einstellungen(232, "1");
-            Assert.DoesNotContain("ACHTUNG", Prog.Start("Info.Testergebnisse_HDs_erzeugen", "Text", "Betreff", "OK"));
+            // ohne Warnung und mit einer Grenze, die keine Zahl ist: Laufwerkszeile bleibt, Betreff ist der Netzwerkstatus
+            Prog.Einstellungen(232, "1", 235, "x");
+            Ausgabe = Prog.Start("Info.Testergebnisse_HDs_erzeugen", "Text", "Betreff", "OK").Split('\n');
+            Assert.DoesNotContain(Ausgabe, z => z.Contains("ACHTUNG"));
+            Assert.StartsWith("Freier Speicherplatz auf LW / ", Ausgabe[1]);
+            Assert.Equal("OK", Ausgabe[2]);
         }
 
         [Theory]
@@ -199,6 +208,10 @@ namespace ServerUeberwachungLight.Tests
                 Assert.True(Zeilen(s.Value).Length > 0, s.Value);
             }
             Assert.Contains("ping", File.ReadAllText(Prog.Pfad("AddOns/cmd/dauerping.bat")));
+            // Pfade des Programmordners in Anfuehrungszeichen (Leerzeichen wie in "Program Files")
+            Assert.EndsWith("dauerping.txt\"", Zeilen("AddOns/cmd/dauerpingAufz.bat")[2]);
+            Assert.Equal(new[] { "\"" + Prog.Ordner, "\"" + Prog.Ordner, "\"" + Prog.Ordner },
+                new[] { Zeilen("AddOns/iperf/ips.bat")[0], Zeilen("AddOns/iperf/ipsm.bat")[0], Zeilen("AddOns/cmd/test_zipFile.bat")[1] }.Select(z => z.Substring(0, Prog.Ordner.Length + 1)));
             Prog.Start("Info.erstelle_usbJa");
             Assert.True(File.Exists(Prog.Pfad("usb.ja")));
             Prog.Start("Info.erstelle_RoboCopySkriptBat", "robo.cmd", "D:\\Quelle", "E:\\Ziel", " /MIR");
