@@ -408,11 +408,11 @@ namespace ServerUeberwachungLight
             string macAddress = null;
             // **** MAC erkennen für Mail-Text
             NetworkInterface[] interfaces = NetworkInterface.GetAllNetworkInterfaces();
-            // The first interface that has a MAC address is used.
+            // The first interface with a six-byte MAC address (12 hex digits) is used.
             foreach (NetworkInterface adapter in interfaces)
             {
                 macAddress = (adapter.GetPhysicalAddress().ToString());
-                if (macAddress != "") break;
+                if (macAddress.Length == 12) break;
             }
             // Twelve hex digits get a colon after every pair; each insert shifts the later
             // positions by one, so the pairs end up at offsets 0, 3, 6, 9, 12 and 15. Offsets 12
@@ -552,6 +552,11 @@ namespace ServerUeberwachungLight
                     eMailProt = (AktDate + "/" + sysShortHour + " Uhr: " + eMailadresse + ", " + Empfaenger1 + ", " + SMTPServeradresse + ", " + sUser + ", " + Test);
                     cmdMail_ProtokollEintrag_erstellen(eMailProt);
                     return;
+                }
+                finally
+                {
+                    nMessage.Dispose();
+                    nSMTPClient.Dispose();
                 }
                 // The success line has the same layout as the failure lines: date/time, sender,
                 // recipient, SMTP server, user, status. The password is never written.
@@ -713,7 +718,6 @@ namespace ServerUeberwachungLight
             {
                 MailMessage nMessage;
                 nMessage = new MailMessage();
-                    nMessage.Attachments.Add(new System.Net.Mail.Attachment(backupL));
 
 
                 string sSmtpAdress;
@@ -723,6 +727,7 @@ namespace ServerUeberwachungLight
 
                 try
                 {
+                    nMessage.Attachments.Add(new System.Net.Mail.Attachment(backupL));
                     nMessage.From = new MailAddress(SenderMailaddr, Temp_MailAbsender + " an " + Temp_Empfangsort_BackupInfo);
                     nMessage.To.Add(EmpfangMailaddr);
 
@@ -816,6 +821,12 @@ namespace ServerUeberwachungLight
                     eMailProt = (AktDate + "/" + AktZeit + " Uhr: " + SenderMailaddr + ", " + EmpfangMailaddr + ", " + SMTPServer + ", " + sUser + ", " + Test);
                     cmdMail_ProtokollEintrag_erstellen(eMailProt);
                     return;
+                }
+                finally
+                {
+                    nMessage.Attachments.Dispose();
+                    nMessage.Dispose();
+                    nSMTPClient.Dispose();
                 }
                 // Written only when no handler returned, with status OK and the same field order
                 // as the failure lines.

@@ -90,10 +90,6 @@ namespace ServerUeberwachungLight
             if (send_Mail == true)
             {
                 MailMessage msg = new MailMessage();
-                // The attachments are added before the addresses are set, and the mail carries
-                // both files in this order.
-                msg.Attachments.Add(new System.Net.Mail.Attachment(BackupSchulLog));
-                msg.Attachments.Add(new System.Net.Mail.Attachment(BackupSOSLog));
 
                 string Server = SMTPserver;
                 // The client gets only the host name from the configuration; port and other
@@ -101,6 +97,10 @@ namespace ServerUeberwachungLight
                 SmtpClient smtp = new SmtpClient(Server);
                 try
                 {
+                    // The attachments are added before the addresses are set, and the mail carries
+                    // both files in this order. A missing log ends in the catches below.
+                    msg.Attachments.Add(new System.Net.Mail.Attachment(BackupSchulLog));
+                    msg.Attachments.Add(new System.Net.Mail.Attachment(BackupSOSLog));
                     // The display name joins program and target, so Prog "Monitor" and LogprotLeer
                     // "Server1" give "Monitor an Server1". An empty or malformed SenderMail makes
                     // MailAddress throw ArgumentException or FormatException, which the catches
@@ -211,6 +211,12 @@ namespace ServerUeberwachungLight
                     cmdMail_ProtokollEintrag_erstellen(Uebermittlung);
                     return;
                 }
+                finally
+                {
+                    msg.Attachments.Dispose();
+                    msg.Dispose();
+                    smtp.Dispose();
+                }
                 
                 // Reached only when Send returned, since every catch returns; MailLogStatus is
                 // still "OK", so the record reads "<date>/<time> Uhr: sender, recipient, server,
@@ -302,12 +308,12 @@ namespace ServerUeberwachungLight
             if (send_Mail == true)
             {
                 MailMessage msg = new MailMessage();
-                msg.Attachments.Add(new System.Net.Mail.Attachment(Copy2RemoteLog));
 
                 string Server = SMTPserver;
                 SmtpClient smtp = new SmtpClient(Server);
                 try
                 {
+                    msg.Attachments.Add(new System.Net.Mail.Attachment(Copy2RemoteLog));
 
                     msg.From = new MailAddress(SenderMail, Prog + " an " + LogprotLeer);
 
@@ -397,6 +403,12 @@ namespace ServerUeberwachungLight
                     Uebermittlung = AktDate + "/" + AktZeit + " Uhr: " + SenderMail + ", " + EMpfaenger + ", " + SMTPserver + ", " + SMTPUser + ", " + MailLogStatus;
                     cmdMail_ProtokollEintrag_erstellen(Uebermittlung);
                     return;
+                }
+                finally
+                {
+                    msg.Attachments.Dispose();
+                    msg.Dispose();
+                    smtp.Dispose();
                 }
                 
                 // Written the same way as the backup sender's success record; with AnzeigeArt
@@ -560,6 +572,11 @@ namespace ServerUeberwachungLight
                     Uebermittlung = AktDate + "/" + AktZeit + " Uhr: " + SenderMail + ", " + EMpfaenger + ", " + SMTPserver + ", " + SMTPUser + ", " + MailLogStatus;
                     cmdMail_ProtokollEintrag_erstellen(Uebermittlung);
                     return;
+                }
+                finally
+                {
+                    msg.Dispose();
+                    smtp.Dispose();
                 }
 
                 // MailAnzeige is fixed to "Normal" just below, so the popup always names the

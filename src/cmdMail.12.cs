@@ -179,6 +179,11 @@ namespace ServerUeberwachungLight
 					return;
 
 				}
+				finally
+				{
+				    Mailnachricht.Dispose();
+				    Mailversender.Dispose();
+				}
 
 				// Reached only when Send returned without throwing, so cmd_Errolevel is still
 				// "OK".
@@ -407,11 +412,11 @@ namespace ServerUeberwachungLight
 
 
 			String MACAdresse = null;
-			// The first interface that has a MAC address is used.
+			// The first interface with a six-byte MAC address (12 hex digits) is used.
 			foreach (System.Net.NetworkInformation.NetworkInterface ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
 			{
 				MACAdresse = ni.GetPhysicalAddress().ToString();
-				if (MACAdresse != "") break;
+				if (MACAdresse.Length == 12) break;
 			}
 			// Each insert shifts later positions by one, turning "001A2B3C4D5E" into
 			// "00:1A:2B:3C:4D:5E".
@@ -567,6 +572,11 @@ namespace ServerUeberwachungLight
 					cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 					return;
 
+				}
+				finally
+				{
+				    Mailnachricht.Dispose();
+				    Mailversender.Dispose();
 				}
 
 				protokoll_string = AktDate + "/" + EakZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;

@@ -238,12 +238,12 @@ namespace ServerUeberwachungLight
             }
 
             string PCMacAdresse = null;
-            // The first interface that has a MAC address is used.
+            // The first interface with a six-byte MAC address (12 hex digits) is used.
             System.Net.NetworkInformation.NetworkInterface[] networkInterfaces = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
             foreach (System.Net.NetworkInformation.NetworkInterface networkInterface in networkInterfaces)
             {
                 PCMacAdresse = networkInterface.GetPhysicalAddress().ToString();
-                if (PCMacAdresse != "") break;
+                if (PCMacAdresse.Length == 12) break;
             }
             // This expects the 12-digit hex form that PhysicalAddress.ToString returns, for
             // example "001A2B3C4D5E". Each Insert position counts the colons already added, which
@@ -409,6 +409,11 @@ namespace ServerUeberwachungLight
                     cmdMail_ProtokollEintrag_erstellen(ProtokollMeldung);
                     return;
                 }
+                finally
+                {
+                    message.Dispose();
+                    SmtpServer.Dispose();
+                }
                 // This is reached only after a successful Send, because every catch returns; the
                 // attempt is logged with "OK".
                 ProtokollMeldung = AktDate + "/" + Time + " Uhr: " + Rechner1 + ", " + Empfaenger1 + ", " + SMTPServer1 + ", " + NetwUserName1 + ", " + versendet;
@@ -564,6 +569,11 @@ namespace ServerUeberwachungLight
                         cmdMail_ProtokollEintrag_erstellen(ProtokollMeldung2);
                         return;
                     }
+                    finally
+                    {
+                        message.Dispose();
+                        SmtpServer.Dispose();
+                    }
                     // This is the success log for server 2, built from its sender, host and user.
                     ProtokollMeldung2 = AktDate + "/" + Time + " Uhr: " + Rechner1_2 + ", " + Empfaenger1 + ", " + SMTPServer1_2 + ", " + NetwUserName2 + ", " + versendet2;
                     cmdMail_ProtokollEintrag_erstellen(ProtokollMeldung2);
@@ -712,6 +722,11 @@ namespace ServerUeberwachungLight
                         ProtokollMeldung3 = AktDate + "/" + Time + " Uhr: " + Rechner1_3 + ", " + Empfaenger1 + ", " + SMTPServer1_3 + ", " + NetwUserName3 + ", " + versendet3;
                         cmdMail_ProtokollEintrag_erstellen(ProtokollMeldung3);
                         return;
+                    }
+                    finally
+                    {
+                        message.Dispose();
+                        SmtpServer.Dispose();
                     }
                     // This is the final success log; the method ends after the popup.
                     ProtokollMeldung3 = AktDate + "/" + Time + " Uhr: " + Rechner1_3 + ", " + Empfaenger1 + ", " + SMTPServer1_3 + ", " + NetwUserName3 + ", " + versendet3;

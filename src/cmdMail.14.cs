@@ -325,13 +325,13 @@ namespace ServerUeberwachungLight
 
             // Ermittle die MAC-Adresse des Rechners im Netzwerk
             string MAC_Adresse = null;
-            // The first interface that has a MAC address is used.
+            // The first interface with a six-byte MAC address (12 hex digits) is used.
             NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
 
             foreach (NetworkInterface adapter in nics)
             {
                 MAC_Adresse = adapter.GetPhysicalAddress().ToString();
-                if (MAC_Adresse != "") break;
+                if (MAC_Adresse.Length == 12) break;
             }
             // The inserts assume a 12-digit hexadecimal string, as PhysicalAddress.ToString
             // produces without separators. Afterwards it has the form XX:XX:XX:XX:XX:XX with 17
@@ -532,6 +532,11 @@ namespace ServerUeberwachungLight
 
                     return;
                 }
+                finally
+                {
+                    mMailMessage.Dispose();
+                    mSmtpClient.Dispose();
+                }
                 // This is reached only after a successful Send, and writes the same fields with
                 // the result OK.
                 Testergebnis = "OK";
@@ -722,6 +727,11 @@ namespace ServerUeberwachungLight
                         cmdMail_ProtokollEintrag_erstellen(Protokolleintrag2);
 
                         return;
+                    }
+                    finally
+                    {
+                        mMailMessage2.Dispose();
+                        mSmtpClient2.Dispose();
                     }
 
                     // The success entry for the second server uses Absender_2, Ziel_SMTP_2 and
@@ -921,6 +931,11 @@ namespace ServerUeberwachungLight
                         cmdMail_ProtokollEintrag_erstellen(Protokolleintrag3);
 
                         return;
+                    }
+                    finally
+                    {
+                        mMailMessage3.Dispose();
+                        mSmtpClient3.Dispose();
                     }
 
                     // The success entry for server 3 has the same format as those for servers 1

@@ -185,11 +185,11 @@ namespace ServerUeberwachungLight
 
             //MAC-Adresse ermitteln
             string MACAdress = null;
-            // The first interface that has a MAC address is used.
+            // The first interface with a six-byte MAC address (12 hex digits) is used.
             foreach (NetworkInterface iface in NetworkInterface.GetAllNetworkInterfaces())
             {
                 MACAdress = iface.GetPhysicalAddress().ToString();
-                if (MACAdress != "") break;
+                if (MACAdress.Length == 12) break;
             }
             // PhysicalAddress.ToString returns twelve hex digits with no separators. Each Insert
             // places a colon after the next pair, and its index counts the colons already added.
@@ -342,6 +342,11 @@ namespace ServerUeberwachungLight
                     Meldungstext = AktDate + "/" + aktuell_D + " Uhr: " + from + ", " + Empfaenger1 + ", " + smtpclient + ", " + authUser + ", " + Meldung_Mail;
                     cmdMail_ProtokollEintrag_erstellen(Meldungstext);
                     return;
+                }
+                finally
+                {
+                    TestMail.Dispose();
+                    serverUnterVerbindung.Dispose();
                 }
 
                 //Weitere Protkolleinträge
@@ -525,11 +530,11 @@ namespace ServerUeberwachungLight
 
             //MAC-Adresse ermitteln
             string MACAdress = null;
-            // The first interface that has a MAC address is used.
+            // The first interface with a six-byte MAC address (12 hex digits) is used.
             foreach (NetworkInterface iface in NetworkInterface.GetAllNetworkInterfaces())
             {
                 MACAdress = iface.GetPhysicalAddress().ToString();
-                if (MACAdress != "") break;
+                if (MACAdress.Length == 12) break;
             }
             // Each colon is inserted after the next two hex digits, counting the colons already
             // added, which gives the usual six-pair form.
@@ -675,6 +680,11 @@ namespace ServerUeberwachungLight
                     Meldungstext = AktDate + "/" + aktuell_D + " Uhr: " + from + ", " + Empfaenger1 + ", " + smtpclient + ", " + authUser + ", " + Meldung_Mail;
                     cmdMail_ProtokollEintrag_erstellen(Meldungstext);
                     return;
+                }
+                finally
+                {
+                    TestMail.Dispose();
+                    serverUnterVerbindung.Dispose();
                 }
 
                 //Weitere Protkolleinträge

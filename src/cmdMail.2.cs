@@ -263,7 +263,7 @@ namespace ServerUeberwachungLight
 
             }
 
-            // The drive array is reused here to hold the 13 header fragments. Index 0 to 12 order
+            // The drive array is reused here to hold the 12 header fragments. Index 0 to 11 order
             // is the exact reading order of the body's header lines.
             LW = new string[] {"Backup an ",IN_BackupComp," wurde durchgeführt!\nDieses Mail wurde von ",IN_Sender,
             " unter ",OSName," generiert und versandt!\n",
@@ -440,6 +440,11 @@ namespace ServerUeberwachungLight
                 ProtokollEintrag = AktDate + "/" + AktZeit + " Uhr: " + IN_Absender_Mailadresse + ", " + IN_Empfaenger_Mailadresse + ", " + IN_ExchangeServer + ", " + AuthMail_Nutzer + ", " + Ergebnis;
                 cmdMail_ProtokollEintrag_erstellen(ProtokollEintrag);
                 return;
+            }
+            finally
+            {
+                E_Mail.Dispose();
+                Exchange.Dispose();
             }
 
             // The success log line has the same comma-separated layout as the failure lines:

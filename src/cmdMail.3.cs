@@ -207,11 +207,11 @@ namespace ServerUeberwachungLight
             catch { eigene_IP = LAdressen.AddressList[0].ToString(); }
             string MAC_adresse = null;
             NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
-            // The first interface that has a MAC address is used.
+            // The first interface with a six-byte MAC address (12 hex digits) is used.
             foreach (NetworkInterface adapter in nics)
             {
                 MAC_adresse = adapter.GetPhysicalAddress().ToString();
-                if (MAC_adresse != "") break;
+                if (MAC_adresse.Length == 12) break;
             }
             // The colons turn twelve hex digits into pairs. Example: "001122334455" becomes
             // "00:11:22:33:44:55". Then Substring(12, 2) is "44" and Substring(15, 2) is "55".
@@ -346,6 +346,11 @@ namespace ServerUeberwachungLight
                     cmdMail_ProtokollEintrag_erstellen(protokolltext);
 
                     return;
+                }
+                finally
+                {
+                    mail.Dispose();
+                    SmtpServer.Dispose();
                 }
                 // This is reached only after Send returned, so gemailt is still "OK". The line
                 // reads like "date/time Uhr: sender, recipient, host, account, OK" and never

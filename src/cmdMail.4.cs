@@ -475,13 +475,13 @@ namespace ServerUeberwachungLight
 
             string MACAdr = null;
 
-            // The first interface that has a MAC address is used.
+            // The first interface with a six-byte MAC address (12 hex digits) is used.
             NetworkInterface[] NetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
 
             foreach (NetworkInterface adapter in NetworkInterfaces)
             {
                 MACAdr = adapter.GetPhysicalAddress().ToString();
-                if (MACAdr != "") break;
+                if (MACAdr.Length == 12) break;
             }
 
             // Turns the 12 hex digits into colon-separated pairs. Each insert shifts later
@@ -665,6 +665,11 @@ namespace ServerUeberwachungLight
                     LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + Passwort + ", " + UserName + ", " + StatusOk);
                     cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                     return;
+                }
+                finally
+                {
+                    mm.Dispose();
+                    cl.Dispose();
                 }
 
                 // The success line has the same layout as the failure lines, with StatusOk still

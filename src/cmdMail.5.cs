@@ -513,12 +513,12 @@ namespace ServerUeberwachungLight
 
                 // MAC ermitteln
                 string localMAC = null;
-                // The first interface that has a MAC address is used.
+                // The first interface with a six-byte MAC address (12 hex digits) is used.
                 NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
                 foreach (NetworkInterface adapter in nics)
                 {
                     localMAC = adapter.GetPhysicalAddress().ToString();
-                    if (localMAC != "") break;
+                    if (localMAC.Length == 12) break;
                 }
 
                 // The inserts assume the 12 hex digits of a six-byte address. Example:
@@ -736,6 +736,11 @@ namespace ServerUeberwachungLight
                         Protokolleintrag = AktDate + "/" + hm + " Uhr: " + Absender + ", " + Empfaenger + ", " + SMTPServer + ", " + benutzername + ", " + Sendestatus;
                         cmdMail_ProtokollEintrag_erstellen(Protokolleintrag);
                         return;
+                    }
+                    finally
+                    {
+                        msg.Dispose();
+                        client2.Dispose();
                     }
 
                     // Success is logged with the same fields as the failure entries, with

@@ -458,11 +458,11 @@ namespace ServerUeberwachungLight
                 string MACAddresse = null;
                 NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
 
-                // The first interface that has a MAC address is used.
+                // The first interface with a six-byte MAC address (12 hex digits) is used.
                 foreach (NetworkInterface networkInterface in networkInterfaces)
                 {
                     MACAddresse = networkInterface.GetPhysicalAddress().ToString();
-                    if (MACAddresse != "") break; //obiges foreach schleife nach erstem Treffer beenden
+                    if (MACAddresse.Length == 12) break; //obiges foreach schleife nach erstem Treffer beenden
                 }
 
                 // The five inserts need a physical address of at least 12 characters:
@@ -645,6 +645,11 @@ namespace ServerUeberwachungLight
                                        xMsg;
                         cmdMail_ProtokollEintrag_erstellen(xMessage);
                         return;
+                    }
+                    finally
+                    {
+                        email.Dispose();
+                        SmtpServer.Dispose();
                     }
 
                     // Reached only after a successful Send, so xMsg is still "OK" in this log

@@ -47,13 +47,14 @@ namespace ServerUeberwachungLight
             }
             catch (System.NullReferenceException) { }
 
+            System.IO.StreamReader file = null;
             try
             {
-                // Only up to ten lines are stored. A longer script overflows Conts, the empty
-                // catch below takes over, and source, target and parameters stay null.
+                // Only up to ten lines are stored. A longer script overflows Conts, the catch
+                // below closes the file, and source, target and parameters stay null.
                 string[] Conts = new string[10];
                 int zeile = 0;
-                System.IO.StreamReader file = new System.IO.StreamReader(RoboFile);
+                file = new System.IO.StreamReader(RoboFile);
                 do
                 {
                     // The do/while reads one line before it checks Peek. An empty file therefore
@@ -81,7 +82,7 @@ namespace ServerUeberwachungLight
                 SicherungsParameter = Zeile.Substring(Wortanzahl, Zeilenlaenge - Wortanzahl);
                 file.Close();
             }
-            catch { }
+            catch { if (file != null) file.Close(); }
 
             string[] CfgIni = new string[300];
             Ini myIni = new Ini();
@@ -451,11 +452,11 @@ namespace ServerUeberwachungLight
             // Rechner-MAC-Adresse ermitteln
             String macAdressen = null;
             NetworkInterface[] Netzwerkkarten = NetworkInterface.GetAllNetworkInterfaces();
-            // The first interface that has a MAC address is used.
+            // The first interface with a six-byte MAC address (12 hex digits) is used.
             foreach (NetworkInterface netzwerkkarte in Netzwerkkarten)
             {
                 macAdressen = netzwerkkarte.GetPhysicalAddress().ToString();
-                if (macAdressen != "") break;
+                if (macAdressen.Length == 12) break;
             }
             // PhysicalAddress.ToString() gives twelve hex digits with no separators. The five
             // inserts turn "001A2B3C4D5E" into "00:1A:2B:3C:4D:5E". An address shorter than that
@@ -586,6 +587,11 @@ namespace ServerUeberwachungLight
                     cmdMail_ProtokollEintrag_erstellen(MessageText);
 
                     return;
+                }
+                finally
+                {
+                    Message.Dispose();
+                    smtpClient.Dispose();
                 }
                 // This line is only reached after a send with no exception, so Erfolg is still
                 // "OK".

@@ -207,6 +207,11 @@ namespace ServerUeberwachungLight
 					cmdMail_ProtokollEintrag_erstellen(Eintrag);
 					return;
 				}
+				finally
+				{
+				    objMail.Dispose();
+				    objSmtp.Dispose();
+				}
 				
 				// Statuscode is still "OK" here, because every failure path returned before this
 				// point.
@@ -455,11 +460,11 @@ namespace ServerUeberwachungLight
 
 			String MAC = null;	
 			
-			// The first interface that has a MAC address is used.
+			// The first interface with a six-byte MAC address (12 hex digits) is used.
 			foreach (NetworkInterface netif in NetworkInterface.GetAllNetworkInterfaces())
 			{
 				MAC = netif.GetPhysicalAddress().ToString();
-				if (MAC != "") break;
+				if (MAC.Length == 12) break;
 			}
 			
 			// PhysicalAddress.ToString gives twelve hex digits with no separators, so
@@ -612,6 +617,11 @@ namespace ServerUeberwachungLight
 					Eintrag = AktDate + "/" + UhrzeitString + " Uhr: " + Absenderadresse + ", " + Empfaenger1 + ", " + SMTP + ", " + AccountName + ", " + Statuscode;
 					cmdMail_ProtokollEintrag_erstellen(Eintrag);
 					return;
+				}
+				finally
+				{
+				    objMail.Dispose();
+				    objSmtp.Dispose();
 				}
 				
 				// The success entry is written with "OK" only when Send returned without an

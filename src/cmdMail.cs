@@ -187,12 +187,19 @@ namespace ServerUeberwachungLight
 						}while(file1.Peek() != -1);
 
 						file1.Close();
-						// umknicken der Log, wenn 100 Zeilen überschritten wurden
-						if(MaxCounter >= (Zeilenanzahl+3))
+						// Shifts entries one slot to make room: scanArray[4..102] lands in
+						// resultArray[5..103]. A 10-line log (4 header, 6 entries) gives MaxCounter
+						// 11, so the rewrite emits the header, the new entry, then resultArray[5..10],
+						// the six old entries. This comes before the archiving, so a failing
+						// archive still leaves the old entries for the rewrite.
+						Array.Copy(scanArray, 4 ,resultArray , 5, Zeilenanzahl-1);
+						MaxCounter=MaxCounter+1;
+						// umknicken der Log, wenn 100 Zeilen überschritten wurden (MaxCounter zählt den neuen Eintrag schon mit)
+						if(MaxCounter > (Zeilenanzahl+3))
 						{
 							// The limit is 103 lines: 4 header lines plus 99 entries. Stripping
 							// the four-character extension yields MailversandLog_, the dd.MM.yyyy
-							// date and .txt. An archive from the same day is replaced, and
+							// date and .txt. An archive from the same day is appended to, and
 							// deleting the live log makes the write below start a new file.
 							int len = MailversandLog.Length;
 							string SichDatei1 = MailversandLog.Substring(0,len-4) + "_" + strDate + ".txt";
@@ -203,21 +210,15 @@ namespace ServerUeberwachungLight
 
 							if ( File.Exists(SichDateiInOrder))
 							{
-								File.Delete(SichDateiInOrder);
+								File.AppendAllText(SichDateiInOrder, File.ReadAllText(Speicherort_Monitor));
 							}
-							File.Copy(Speicherort_Monitor, SichDateiInOrder);
+							else File.Copy(Speicherort_Monitor, SichDateiInOrder);
 							File.Delete(Speicherort_Monitor);
 
 						}
 
 					}	
 
-					// Shifts entries one slot to make room: scanArray[4..102] lands in
-					// resultArray[5..103]. A 10-line log (4 header, 6 entries) gives MaxCounter
-					// 11, so the rewrite emits the header, the new entry, then resultArray[5..10],
-					// the six old entries.
-					Array.Copy(scanArray, 4 ,resultArray , 5, Zeilenanzahl-1);
-					MaxCounter=MaxCounter+1;
 
 				}
 				catch
@@ -352,9 +353,15 @@ namespace ServerUeberwachungLight
 						}while(file1.Peek() != -1);
 
 						file1.Close();
+						// Old entries at scanArray[3..1001] move to resultArray[4..1002]. A 5-line log
+						// gives MaxCounter 6, so the loop below writes resultArray[4] and [5], the two
+						// earlier entries, after the new one. This comes before the archiving, so a
+						// failing archive still leaves the old entries for the rewrite.
+						Array.Copy(scanArray, 3 ,resultArray, 4, Zeilenanzahl-1);
+						MaxCounter=MaxCounter+1;
 
-						// umknicken der Log, wenn 1000 Zeilen überschritten wurden
-						if(MaxCounter >= (Zeilenanzahl+3))
+						// umknicken der Log, wenn 1000 Zeilen überschritten wurden (MaxCounter zählt den neuen Eintrag schon mit)
+						if(MaxCounter > (Zeilenanzahl+3))
 						{
 							// Archives at 1003 lines, 3 header plus 1000 entries, as
 							// NetzwerkFehlerProt_ plus the date.
@@ -367,19 +374,14 @@ namespace ServerUeberwachungLight
 							// Prüfen, ob am Zielpfad die Datei schon existiert.
 							if ( File.Exists(SichDateiInOrder))
 							{
-								File.Delete(SichDateiInOrder);
+								File.AppendAllText(SichDateiInOrder, File.ReadAllText(Speicherort_Monitor));
 							}
-							File.Copy(Speicherort_Monitor, SichDateiInOrder);
+							else File.Copy(Speicherort_Monitor, SichDateiInOrder);
 							File.Delete(Speicherort_Monitor);
 
 						}
 					}	
 
-					// Old entries at scanArray[3..1001] move to resultArray[4..1002]. A 5-line log
-					// gives MaxCounter 6, so the loop below writes resultArray[4] and [5], the two
-					// earlier entries, after the new one.
-					Array.Copy(scanArray, 3 ,resultArray, 4, Zeilenanzahl-1);
-					MaxCounter=MaxCounter+1;
 
 				}
 				catch
@@ -440,12 +442,13 @@ namespace ServerUeberwachungLight
 			}
 			catch(NullReferenceException)
 			{}
+			StreamReader file1 = null;
 			try
 			{	
 				// Skriptdatei auslesen  (max. Zeile:3)
 				string[] scanArray = new string[3];
 				int cont =0;
-				StreamReader file1 = new StreamReader(Speicherort);
+				file1 = new StreamReader(Speicherort);
 				do
 				{
 					scanArray[cont] = file1.ReadLine();
@@ -456,7 +459,7 @@ namespace ServerUeberwachungLight
 				SkriptZeilen = scanArray;
 			}
 			catch
-			{}
+			{ if (file1 != null) file1.Close(); }
 		}
 		#endregion
 

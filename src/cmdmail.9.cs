@@ -211,12 +211,12 @@ namespace ServerUeberwachungLight
                 string MACAdr = null;
                 NetworkInterface[] allNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
                 int index = 0;
-                // The first interface that has a MAC address is used.
+                // The first interface with a six-byte MAC address (12 hex digits) is used.
                 while (index < allNetworkInterfaces.Length)
                 {
                     NetworkInterface networkInterface = allNetworkInterfaces[index];
                     MACAdr = networkInterface.GetPhysicalAddress().ToString();
-                    if (MACAdr != "") break;
+                    if (MACAdr.Length == 12) break;
                     index++;
                 }
                 // The five inserts turn a 12-hex-digit address into colon form, which needs at
@@ -336,6 +336,11 @@ namespace ServerUeberwachungLight
                         LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                         this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                         return;
+                    }
+                    finally
+                    {
+                        message.Dispose();
+                        client.Dispose();
                     }
                 }
                 // This is reached only after a successful Send, so SMTPTest is still "OK". The
@@ -683,6 +688,11 @@ namespace ServerUeberwachungLight
                     LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                     this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                     return;
+                }
+                finally
+                {
+                    message.Dispose();
+                    client.Dispose();
                 }
                 // Only the success path reaches this point, so the log status is "OK".
                 LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;

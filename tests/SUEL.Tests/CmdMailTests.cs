@@ -64,6 +64,12 @@ namespace ServerUeberwachungLight.Tests
             Assert.Equal(new[] { "Copy2RemoteLog.txt" }, m[7].Attachments.Select(a => a.Name));
             Assert.Contains("cmd@example.invalid, e2@example.invalid, 127.0.0.1, , OK", Log());
             Assert.All(Prog.Dialoge, d => Assert.StartsWith("Erfolg : Mail wurde versendet an it@example.invalid", d));
+            // die Protokolle sind nach dem Versand wieder frei; fehlt eines, wird der Fehler protokolliert
+            foreach (string f in new[] { "backupSchule.log", "backupSOS.log", "Copy2RemoteLog.txt" })
+                using (File.Open(Prog.Pfad("LogProt/" + f), FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+            File.Delete(Prog.Pfad("LogProt/backupSOS.log"));
+            Prog.Start("cmdMail.backup_Mail2A_versenden");
+            Assert.EndsWith("backup@example.invalid, it@example.invalid, 127.0.0.1, , FEHLER", File.ReadAllLines(Prog.Pfad("LogProt/MailversandLog.txt")).First(z => z.Contains("Uhr:")));
         }
 
         [Fact]
@@ -204,9 +210,17 @@ namespace ServerUeberwachungLight.Tests
             string[] z = File.ReadAllLines(Prog.Pfad("LogProt/MailversandLog.txt"));
             Assert.Equal(103, z.Length);
             Assert.Equal(new[] { "Eintrag98", "Eintrag97" }, new[] { z[4], z[5] });
+            // scheitert das Archivieren (eine Datei am Platz des Archivordners), bleiben die alten Eintraege stehen
+            string ArchivOrdner = Prog.Pfad("LogProt/LogProtArchiv");
+            Directory.Delete(ArchivOrdner, true);
+            File.WriteAllText(ArchivOrdner, "");
+            c.cmdMail_ProtokollEintrag_erstellen("Zwischen");
+            z = File.ReadAllLines(Prog.Pfad("LogProt/MailversandLog.txt"));
+            Assert.Equal(new[] { "Zwischen", "Eintrag98", "Eintrag0" }, new[] { z[4], z[5], z.Last() });
+            File.Delete(ArchivOrdner);
             c.cmdMail_ProtokollEintrag_erstellen("Neu");
             Assert.Equal(5, File.ReadAllLines(Prog.Pfad("LogProt/MailversandLog.txt")).Length);
-            Assert.Equal(103, File.ReadAllLines(Prog.Pfad("LogProt/LogProtArchiv/MailversandLog_" + DateTime.Now.ToString("dd.MM.yyyy") + ".txt")).Length);
+            Assert.Equal(104, File.ReadAllLines(ArchivOrdner + "/MailversandLog_" + DateTime.Now.ToString("dd.MM.yyyy") + ".txt").Length);
 
             Prog.Start("cmdMail.NetzwerkFehlerprotokollEintrag_erstellen", "Netzfehler");
             Assert.Contains("Netzfehler", File.ReadAllText(Prog.Pfad("LogProt/NetzwerkFehlerProt.txt")));
