@@ -107,6 +107,10 @@ namespace ServerUeberwachungLight.Tests
             Prog.Start("Info.Warn_Mail_versenden", "Warnung3", "Warntext", "/n", "Heiß");
             Assert.Equal(4, Smtp.Mails.Length);
             Assert.Equal(new[] { "e1@example.invalid", "e3@example.invalid" }, An(Smtp.Mails[3]));
+            // das PopUp nennt nur, wer die Quickmail bekam
+            Prog.Start("Info.Quick_Mail_versenden", "Quick2", "Quicktext", "/I", "Wichtig");
+            Assert.Equal(new[] { "qit@example.invalid" }, An(Smtp.Mails[4]));
+            Assert.Contains("Mail an qit@example.invalid wurde versandt!", Prog.PopUps);
             Assert.Equal(new[] { "e1@example.invalid" }, An(Smtp.Mails[0]));
             Assert.Equal(new[] { "e1@example.invalid", "e2@example.invalid" }, An(Smtp.Mails[1]));
             Assert.Equal(new[] { "Anhang2.txt" }, Anhaenge(Smtp.Mails[1]));
