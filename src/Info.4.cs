@@ -585,6 +585,7 @@ namespace ServerUeberwachungLight
                         // A failure here still leaves the first mail sent and its pop-up shown;
                         // only the handlers below run.
                         client.Send(mailQueue2);                                   // Mailversand
+                        mailQueue2.Dispose();
 
                         // Anwender-PopUp zur Bestätigung: Mail versandt an: ....                        
                         Info objekt2 = new Info();
