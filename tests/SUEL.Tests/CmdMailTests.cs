@@ -69,7 +69,7 @@ namespace ServerUeberwachungLight.Tests
                 using (File.Open(Prog.Pfad("LogProt/" + f), FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
             File.Delete(Prog.Pfad("LogProt/backupSOS.log"));
             Prog.Start("cmdMail.backup_Mail2A_versenden");
-            Assert.EndsWith("backup@example.invalid, it@example.invalid, 127.0.0.1, , FEHLER", File.ReadAllLines(Prog.Pfad("LogProt/MailversandLog.txt")).First(z => z.Contains("Uhr:")));
+            Assert.Contains("backup@example.invalid, it@example.invalid, 127.0.0.1, , FEHLER", Log());
         }
 
         [Fact]

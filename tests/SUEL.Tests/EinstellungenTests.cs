@@ -133,7 +133,8 @@ namespace ServerUeberwachungLight.Tests
             z[43] = "\"klar\"";
             File.WriteAllLines(Prog.Pfad("StickData/Stick.INI"), z);
             Prog.Start("Info.StickINI_to_INI");
-            Assert.Equal(new[] { "klar", "neu@example.invalid" }, new[] { Prog.Lesen()[3115], Prog.Lesen()[3166] });
+            string[] k = Prog.Lesen();
+            Assert.Equal(new[] { "klar", "neu@example.invalid" }, new[] { k[3115], k[3166] });
             Assert.Single(Prog.Dialoge);
         }
 
