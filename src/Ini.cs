@@ -93,13 +93,13 @@ namespace ServerUeberwachungLight
             {
                 // lade usb-Stick.INI
                 //--------------------------------------
-                string[] StickINIpath = new string[500];
+                string[] StickINIZeilen = new string[500];
                 int j = 0;
                     using (StreamReader SR = new StreamReader(stickINIDatei))
                     {
                         do
                         {
-                            StickINIpath[j] = SR.ReadLine();
+                            StickINIZeilen[j] = SR.ReadLine();
                             j++;
                         }
                         while (SR.Peek() != -1);
@@ -111,7 +111,7 @@ namespace ServerUeberwachungLight
                 // alle Defaultwerte einlesen
                 int max_wert = j;
                 StickINI_Werte = new String[max_wert];
-                Array.Copy(StickINIpath, 0, StickINI_Werte, 0, max_wert);
+                Array.Copy(StickINIZeilen, 0, StickINI_Werte, 0, max_wert);
 
 
                 // die Anfuehrungszeichen am Anfang und Ende entfernen
@@ -198,13 +198,13 @@ namespace ServerUeberwachungLight
                     return;
                 }
 
-                string[] INIpath = new string[6000];
+                string[] INIZeilen = new string[6000];
                 int i = 0;
                 using (StreamReader SR = new StreamReader(INIpath1))
                 {
                     do
                     {
-                        INIpath[i] = SR.ReadLine();
+                        INIZeilen[i] = SR.ReadLine();
                         i++;
                     }
                     while (SR.Peek() != -1);
@@ -219,7 +219,7 @@ namespace ServerUeberwachungLight
                 // alle Defaultwerte einlesen
                 int max_wert = i;
                 INI_Werte = new String[max_wert];
-                Array.Copy(INIpath, 0, INI_Werte, 0, max_wert);
+                Array.Copy(INIZeilen, 0, INI_Werte, 0, max_wert);
             
 
                 // die Anfuehrungszeichen am Anfang und Ende entfernen

@@ -17,18 +17,17 @@ namespace ServerUeberwachungLight
     partial class Ini
     {   public void INI_default_erzeugen()
         {   
-            String AppDaten1 = Environment.CurrentDirectory;
             // Application.StartupPath is the folder of the running executable, not the process's
             // working directory. The drive check below therefore follows where the program file
             // lives, even when the program was started with another working folder, for example
             // from a shortcut that sets one.
-            String AppDaten2 = Application.StartupPath;
+            String Programmordner = Application.StartupPath;
             // The first two characters of the start folder are taken as the drive name, so
             // E:\Tools\SUEL gives E:. The start folder has to begin with a drive letter and a
             // colon for these two characters to name a drive. A folder reached as \\server\share
             // yields two backslashes instead, which DriveInfo does not take as a drive name: such a
             // network folder gets no DriveInfo and is written as not portable.
-            String drive = AppDaten2.Substring(0, 2);
+            String drive = Programmordner.Substring(0, 2);
             // Creating a DriveInfo does not access the drive. DriveType can be read even when the
             // drive holds no media, so this check does not depend on the drive being ready.
             DriveInfo DrvInfo = drive == @"\\" ? null : new DriveInfo(drive);

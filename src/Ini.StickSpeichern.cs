@@ -36,50 +36,38 @@ namespace ServerUeberwachungLight
         //=== EINGABEN CHECKEN, OB PWs VERSCHLÜSSELN 
         //=============================================
         
-        string EncryptedPW;
-
-        // Empty string used as the comparison value for each password check below; an empty
-        // password is stored empty rather than encrypted.
-        string PW_Input_Klar;
-
         //=================================
         //*** DEFAULT KENNWORT VERSCHL. ***
         //=================================
-        PW_Input_Klar = "";
         // Only a non-empty default password is encrypted; otherwise element 13 stays empty and is
         // written as "".
-        if (StickINI_Werte[13] != PW_Input_Klar)
+        if (StickINI_Werte[13] != "")
         {
             // All three passwords use the same key string. Whatever EncryptString returns is
             // written verbatim between quotes, so it must not contain a quote or a line break if
             // the file is to keep one value per line.
-            EncryptedPW =  EncryptString(StickINI_Werte[13], "PLACEHOLDER_KEY_24_BYTES");
-            StickINI_Werte[13] = EncryptedPW;
+            StickINI_Werte[13] = EncryptString(StickINI_Werte[13], "PLACEHOLDER_KEY_24_BYTES");
         }
 
 
         //=================================
         //***        SMTP KENNWORT VERSCHL. ***
         //=================================
-        PW_Input_Klar = "";
         // Same rule for the mail password in element 43, which is later written under [SMTP_KW 1].
-        if (StickINI_Werte[43] != PW_Input_Klar)
+        if (StickINI_Werte[43] != "")
         {
-            EncryptedPW =  EncryptString(StickINI_Werte[43], "PLACEHOLDER_KEY_24_BYTES");
-            StickINI_Werte[43] = EncryptedPW;
+            StickINI_Werte[43] = EncryptString(StickINI_Werte[43], "PLACEHOLDER_KEY_24_BYTES");
         }
 
 
         //=================================
         //*** 116 ARCHIV KENNWORT VERSCHL.***
         //=================================
-        PW_Input_Klar = "";
         // Same rule for the archive password in element 358, which is later written under
         // [SOS116_Archiv_PW].
-        if (StickINI_Werte[358] != PW_Input_Klar)
+        if (StickINI_Werte[358] != "")
         {
-            EncryptedPW = EncryptString(StickINI_Werte[358], "PLACEHOLDER_KEY_24_BYTES");
-            StickINI_Werte[358] = EncryptedPW;
+            StickINI_Werte[358] = EncryptString(StickINI_Werte[358], "PLACEHOLDER_KEY_24_BYTES");
         }
 
 

@@ -23,19 +23,19 @@ namespace ServerUeberwachungLight
                 Info info = new Info();                
                 INIpath1 = Application.StartupPath + "\\SUEL.INI";
                 string INIpath2 = Application.StartupPath + "\\Config\\SUEL1.INI";
-                string Str = Application.StartupPath + "\\Config\\SUEL2.INI";
+                string INIpath3 = Application.StartupPath + "\\Config\\SUEL2.INI";
                 info.Ordner_Check(applicationPath + "\\Config");
                 string Nachricht;
 
                 try
                 {
-                    if (File.Exists(Str))
+                    if (File.Exists(INIpath3))
                     {
-                        File.Delete(Str);
+                        File.Delete(INIpath3);
                     }
                     if (File.Exists(INIpath2))
                     {
-                        File.Copy(INIpath2, Str);
+                        File.Copy(INIpath2, INIpath3);
                         File.Delete(INIpath2);
                     }
                     if (File.Exists(INIpath1))
@@ -67,153 +67,124 @@ namespace ServerUeberwachungLight
             {
                 if (INI_Werte[4] != "" && INI_Werte[4] != null)
                 {
-                    string Welcome_Strcrypted_Name = EncryptString(INI_Werte[4], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[4] = Welcome_Strcrypted_Name;     
+                    INI_Werte[4] = EncryptString(INI_Werte[4], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[7] != "" && INI_Werte[7] != null)
                 {
-                    string Darkness_Strcrypted_Zusatz1 = EncryptString(INI_Werte[7], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[7] = Darkness_Strcrypted_Zusatz1;
+                    INI_Werte[7] = EncryptString(INI_Werte[7], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[16] != "" && INI_Werte[16] != null)
                 {
-                    string Bilder_Strcrypted_Adresse = EncryptString(INI_Werte[16], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[16] = Bilder_Strcrypted_Adresse;
+                    INI_Werte[16] = EncryptString(INI_Werte[16], "PLACEHOLDER_KEY_24_BYTES");
                 }
 
 		        if (INI_Werte[52] != "" && INI_Werte[52] != null)
                 {
-                    string Mail_Absenderadresse = EncryptString(INI_Werte[52], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[52] = Mail_Absenderadresse;     
+                    INI_Werte[52] = EncryptString(INI_Werte[52], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[55] != "" && INI_Werte[55] != null)
                 {
-                    string Mail_Absendepasswort = EncryptString(INI_Werte[55], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[55] = Mail_Absendepasswort;
+                    INI_Werte[55] = EncryptString(INI_Werte[55], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[64] != "" && INI_Werte[64] != null)
                 {
-                    string Websrvr_Loginpasswort = EncryptString(INI_Werte[64], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[64] = Websrvr_Loginpasswort;
+                    INI_Werte[64] = EncryptString(INI_Werte[64], "PLACEHOLDER_KEY_24_BYTES");
                 }
 
 		        if (INI_Werte[85] != "" && INI_Werte[85] != null && INI_Werte[82] == "J")
                 {
-                    string Allieswlan1 = EncryptString(INI_Werte[85], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[85] = Allieswlan1;     
+                    INI_Werte[85] = EncryptString(INI_Werte[85], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[88] != "" && INI_Werte[88] != null && INI_Werte[82] == "J")
                 {
-                    string Allieswlan2 = EncryptString(INI_Werte[88], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[88] = Allieswlan2;
+                    INI_Werte[88] = EncryptString(INI_Werte[88], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[94] != "" && INI_Werte[94] != null)
                 {
-                    string EnemieWlan1 = EncryptString(INI_Werte[94], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[94] = EnemieWlan1;
+                    INI_Werte[94] = EncryptString(INI_Werte[94], "PLACEHOLDER_KEY_24_BYTES");
                 }
 
                 if (INI_Werte[115] != "" && INI_Werte[115] != null)
                 {
-                    string Smbahn10 = EncryptString(INI_Werte[115], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[115] = Smbahn10;
+                    INI_Werte[115] = EncryptString(INI_Werte[115], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[118] != "" && INI_Werte[118] != null)
                 {
-                    string Smbahn20 = EncryptString(INI_Werte[118], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[118] = Smbahn20;
+                    INI_Werte[118] = EncryptString(INI_Werte[118], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[121] != "" && INI_Werte[121] != null)
                 {
-                    string Smbahn30 = EncryptString(INI_Werte[121], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[121] = Smbahn30;
+                    INI_Werte[121] = EncryptString(INI_Werte[121], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[124] != "" && INI_Werte[124] != null)
                 {
-                    string Smbahn40 = EncryptString(INI_Werte[124], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[124] = Smbahn40;
+                    INI_Werte[124] = EncryptString(INI_Werte[124], "PLACEHOLDER_KEY_24_BYTES");
                 }
 
                 if (INI_Werte[151] != "" && INI_Werte[151] != null)
                 {
-                    string Smpark13 = EncryptString(INI_Werte[151], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[151] = Smpark13;
+                    INI_Werte[151] = EncryptString(INI_Werte[151], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[154] != "" && INI_Werte[154] != null)
                 {
-                    string Smpark14 = EncryptString(INI_Werte[154], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[154] = Smpark14;
+                    INI_Werte[154] = EncryptString(INI_Werte[154], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[157] != "" && INI_Werte[157] != null)
                 {
-                    string Smpark15 = EncryptString(INI_Werte[157], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[157] = Smpark15;
+                    INI_Werte[157] = EncryptString(INI_Werte[157], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[160] != "" && INI_Werte[160] != null)
                 {
-                    string Smpark16 = EncryptString(INI_Werte[160], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[160] = Smpark16;
+                    INI_Werte[160] = EncryptString(INI_Werte[160], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[163] != "" && INI_Werte[163] != null)
                 {
-                    string Smpark17 = EncryptString(INI_Werte[163], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[163] = Smpark17;
+                    INI_Werte[163] = EncryptString(INI_Werte[163], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[166] != "" && INI_Werte[166] != null)
                 {
-                    string Smpark18 = EncryptString(INI_Werte[166], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[166] = Smpark18;
+                    INI_Werte[166] = EncryptString(INI_Werte[166], "PLACEHOLDER_KEY_24_BYTES");
                 }
 
                 if (INI_Werte[3124] != "" && INI_Werte[3124] != null)
                 {
-                    string Airport1 = EncryptString(INI_Werte[3124], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3124] = Airport1;
+                    INI_Werte[3124] = EncryptString(INI_Werte[3124], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[3127] != "" && INI_Werte[3127] != null)
                 {
-                    string Airport2 = EncryptString(INI_Werte[3127], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3127] = Airport2;
+                    INI_Werte[3127] = EncryptString(INI_Werte[3127], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[3130] != "" && INI_Werte[3130] != null)
                 {
-                    string Airport3 = EncryptString(INI_Werte[3130], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3130] = Airport3;
+                    INI_Werte[3130] = EncryptString(INI_Werte[3130], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[3133] != "" && INI_Werte[3133] != null)
                 {
-                    string Airport4 = EncryptString(INI_Werte[3133], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3133] = Airport4;
+                    INI_Werte[3133] = EncryptString(INI_Werte[3133], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[3136] != "" && INI_Werte[3136] != null)
                 {
-                    string Airport5 = EncryptString(INI_Werte[3136], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3136] = Airport5;
+                    INI_Werte[3136] = EncryptString(INI_Werte[3136], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[3145] != "" && INI_Werte[3145] != null)
                 {
-                    string Hotel1 = EncryptString(INI_Werte[3145], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3145] = Hotel1;
+                    INI_Werte[3145] = EncryptString(INI_Werte[3145], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[3148] != "" && INI_Werte[3148] != null)
                 {
-                    string Hotel2 = EncryptString(INI_Werte[3148], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3148] = Hotel2;
+                    INI_Werte[3148] = EncryptString(INI_Werte[3148], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[3151] != "" && INI_Werte[3151] != null)
                 {
-                    string Hotel3 = EncryptString(INI_Werte[3151], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3151] = Hotel3;
+                    INI_Werte[3151] = EncryptString(INI_Werte[3151], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[3154] != "" && INI_Werte[3154] != null)
                 {
-                    string Hotel4 = EncryptString(INI_Werte[3154], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3154] = Hotel4;
+                    INI_Werte[3154] = EncryptString(INI_Werte[3154], "PLACEHOLDER_KEY_24_BYTES");
                 }
                 if (INI_Werte[3157] != "" && INI_Werte[3157] != null)
                 {
-                    string Hotel5 = EncryptString(INI_Werte[3157], "PLACEHOLDER_KEY_24_BYTES");
-                    INI_Werte[3157] = Hotel5;
+                    INI_Werte[3157] = EncryptString(INI_Werte[3157], "PLACEHOLDER_KEY_24_BYTES");
                 }
             }
             catch (Exception ex)
@@ -222,7 +193,6 @@ namespace ServerUeberwachungLight
             }
 
 
-            string INIneu = "";
             StreamWriter sw = new StreamWriter(INIpath1);
             sw.WriteLine("Diese Datei wurde mittels elvenor.EXE zuletzt erstellt oder geändert am " + Datum + " um " + Zeit + ".");
             sw.WriteLine("(WARNUNG: Veränderungen dieser Datei durch Editieren können zum Nichtfunktionieren des Programmes führen.)");
@@ -234,8 +204,7 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[7] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[003]");
-            INIneu = PW(22) + "==";
-            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("\"" + PW(22) + "==\"");
             sw.WriteLine("");
             sw.WriteLine("[004]");
             sw.WriteLine("\"" + INI_Werte[13] + "\"");
@@ -244,12 +213,10 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[16] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[006]");
-            INIneu = PW2(22) + "==";
-            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("\"" + PW2(22) + "==\"");
             sw.WriteLine("");
             sw.WriteLine("[007]");
-            INIneu = PW3(22) + "==";
-            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("\"" + PW3(22) + "==\"");
             sw.WriteLine("");
             sw.WriteLine("[008]");
             sw.WriteLine("\"" + INI_Werte[25] + "\"");
@@ -312,21 +279,19 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[82] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[028]");
-            sw.WriteLine("\"" + INI_Werte[85] + "\""); // Allieswlan1 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[85] + "\""); // SMTP-Benutzer verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[029]");
-            sw.WriteLine("\"" + INI_Werte[88] + "\""); // Allieswlan2 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[88] + "\""); // SMTP-Kennwort verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[030]");
-            INIneu = PW4(22) + "==";
-            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("\"" + PW4(22) + "==\"");
             sw.WriteLine("");
             sw.WriteLine("[031]");
-            sw.WriteLine("\"" + INI_Werte[94] + "\""); // EnemieWlan1 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[94] + "\""); // Passwort SUEL_PC_Ordner verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[032]");
-            INIneu = PW5(22) + "==";
-            sw.WriteLine("\"" + INIneu + "\"");
+            sw.WriteLine("\"" + PW5(22) + "==\"");
             sw.WriteLine("");
             sw.WriteLine("[033]");
             sw.WriteLine("\"" + INI_Werte[100] + "\"");
@@ -344,16 +309,16 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[112] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[038]");
-            sw.WriteLine("\"" + INI_Werte[115] + "\""); // Smb10 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[115] + "\""); // Extern1-IP verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[039]");
-            sw.WriteLine("\"" + INI_Werte[118] + "\""); // Smb20 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[118] + "\""); // Extern2-IP verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[040]");
-            sw.WriteLine("\"" + INI_Werte[121] + "\""); // Smb30 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[121] + "\""); // verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[041]");
-            sw.WriteLine("\"" + INI_Werte[124] + "\""); // Smb40 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[124] + "\""); // Scanner StartAdresse verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[042]");
             sw.WriteLine("\"" + INI_Werte[127] + "\"");
@@ -380,22 +345,22 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[148] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[050]");
-            sw.WriteLine("\"" + INI_Werte[151] + "\""); // smb KW1/3 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[151] + "\""); // Letzte Mail Stunde verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[051]");
-            sw.WriteLine("\"" + INI_Werte[154] + "\""); // smb KW1/4 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[154] + "\""); // Mails in dieser Stunde verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[052]");
-            sw.WriteLine("\"" + INI_Werte[157] + "\""); // smb KW1/5 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[157] + "\""); // Letzte Mail Tag verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[053]");
-            sw.WriteLine("\"" + INI_Werte[160] + "\""); // smb KW1/6 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[160] + "\""); // Mails an diesem Tag verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[054]");
-            sw.WriteLine("\"" + INI_Werte[163] + "\""); // smb KW1/7 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[163] + "\""); // Max. Mails pro Stunde verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[055]");
-            sw.WriteLine("\"" + INI_Werte[166] + "\""); // smb KW1/8 verschlüsselt
+            sw.WriteLine("\"" + INI_Werte[166] + "\""); // Max. Mails pro Tag verschlüsselt
             sw.WriteLine("");
             sw.WriteLine("[056]");
             sw.WriteLine("\"" + INI_Werte[169] + "\"");
@@ -431,19 +396,19 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[199] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[067]");
-            sw.WriteLine("\"" + INI_Werte[202] + "\""); // Airport1
+            sw.WriteLine("\"" + INI_Werte[202] + "\""); // LW1
             sw.WriteLine("");
             sw.WriteLine("[068]");
-            sw.WriteLine("\"" + INI_Werte[205] + "\""); // Airport2
+            sw.WriteLine("\"" + INI_Werte[205] + "\""); // LW2
             sw.WriteLine("");
             sw.WriteLine("[069]");
-            sw.WriteLine("\"" + INI_Werte[208] + "\""); // Airport 3
+            sw.WriteLine("\"" + INI_Werte[208] + "\""); // LW3
             sw.WriteLine("");
             sw.WriteLine("[070]");
-            sw.WriteLine("\"" + INI_Werte[211] + "\""); // Airport 4
+            sw.WriteLine("\"" + INI_Werte[211] + "\""); // LW4
             sw.WriteLine("");
             sw.WriteLine("[071]");
-            sw.WriteLine("\"" + INI_Werte[214] + "\""); // Airport 5
+            sw.WriteLine("\"" + INI_Werte[214] + "\""); // LW5
             sw.WriteLine("");
             sw.WriteLine("[072]");
             sw.WriteLine("\"" + INI_Werte[217] + "\"");
@@ -461,19 +426,19 @@ namespace ServerUeberwachungLight
             sw.WriteLine("\"" + INI_Werte[229] + "\"");
             sw.WriteLine("");
             sw.WriteLine("[077]");
-            sw.WriteLine("\"" + INI_Werte[232] + "\""); // Hotel 1
+            sw.WriteLine("\"" + INI_Werte[232] + "\""); // SpeicherUntergrenze LW1
             sw.WriteLine("");
             sw.WriteLine("[078]");
-            sw.WriteLine("\"" + INI_Werte[235] + "\""); // Hotel 2
+            sw.WriteLine("\"" + INI_Werte[235] + "\""); // SpeicherUntergrenze LW2
             sw.WriteLine("");
             sw.WriteLine("[079]");
-            sw.WriteLine("\"" + INI_Werte[238] + "\""); // Hotel 3
+            sw.WriteLine("\"" + INI_Werte[238] + "\""); // SpeicherUntergrenze LW3
             sw.WriteLine("");
             sw.WriteLine("[080]");
-            sw.WriteLine("\"" + INI_Werte[241] + "\""); // Hotel 4
+            sw.WriteLine("\"" + INI_Werte[241] + "\""); // SpeicherUntergrenze LW4
             sw.WriteLine("");
             sw.WriteLine("[081]");
-            sw.WriteLine("\"" + INI_Werte[244] + "\""); // Hotel 5
+            sw.WriteLine("\"" + INI_Werte[244] + "\""); // SpeicherUntergrenze LW5
             sw.WriteLine("");
             sw.WriteLine("[082]");
             sw.WriteLine("\"" + INI_Werte[247] + "\"");

@@ -23,7 +23,6 @@ namespace ServerUeberwachungLight
         /// </summary>
         public void StickINI_default_erzeugen()
         {
-            string cwd = System.Environment.CurrentDirectory;
             // Both strings below come from this one clock reading, so the date and time in the
             // header always agree. Two separate reads just before midnight could pair one day's
             // date with the next day's time.
