@@ -243,23 +243,23 @@ namespace ServerUeberwachungLight
         ///Wandelt eine maskierte IP-Adresse der Form "000.000.000.000" in die Form "0.0.0.0" um. Der übergebene Wert wird direkt verändert.
         public void convert_IP(ref string IP)
         {
-            string[] temp = new string[4];
+            string[] Oktett = new string[4];
 
-            temp[0] = IP.Substring(0, 3);
-            if (temp[0].Substring(0, 1) == "0") temp[0] = temp[0].Remove(0, 1);
-            if (temp[0].Substring(0, 1) == "0") temp[0] = temp[0].Remove(0, 1);
-            temp[1] = IP.Substring(4, 3);
-            if (temp[1].Substring(0, 1) == "0") temp[1] = temp[1].Remove(0, 1);
-            if (temp[1].Substring(0, 1) == "0") temp[1] = temp[1].Remove(0, 1);
-            temp[2] = IP.Substring(8, 3);
-            if (temp[2].Substring(0, 1) == "0") temp[2] = temp[2].Remove(0, 1);
-            if (temp[2].Substring(0, 1) == "0") temp[2] = temp[2].Remove(0, 1);
-            temp[3] = IP.Substring(12, 3);
-            if (temp[3].Substring(0, 1) == "0") temp[3] = temp[3].Remove(0, 1);
-            if (temp[3].Substring(0, 1) == "0") temp[3] = temp[3].Remove(0, 1);
+            Oktett[0] = IP.Substring(0, 3);
+            if (Oktett[0].Substring(0, 1) == "0") Oktett[0] = Oktett[0].Remove(0, 1);
+            if (Oktett[0].Substring(0, 1) == "0") Oktett[0] = Oktett[0].Remove(0, 1);
+            Oktett[1] = IP.Substring(4, 3);
+            if (Oktett[1].Substring(0, 1) == "0") Oktett[1] = Oktett[1].Remove(0, 1);
+            if (Oktett[1].Substring(0, 1) == "0") Oktett[1] = Oktett[1].Remove(0, 1);
+            Oktett[2] = IP.Substring(8, 3);
+            if (Oktett[2].Substring(0, 1) == "0") Oktett[2] = Oktett[2].Remove(0, 1);
+            if (Oktett[2].Substring(0, 1) == "0") Oktett[2] = Oktett[2].Remove(0, 1);
+            Oktett[3] = IP.Substring(12, 3);
+            if (Oktett[3].Substring(0, 1) == "0") Oktett[3] = Oktett[3].Remove(0, 1);
+            if (Oktett[3].Substring(0, 1) == "0") Oktett[3] = Oktett[3].Remove(0, 1);
             // The characters at positions 3, 7 and 11 are never read. The dots are rebuilt here,
             // so any separator in the input is accepted.
-            IP = temp[0] + "." + temp[1] + "." + temp[2] + "." + temp[3];
+            IP = Oktett[0] + "." + Oktett[1] + "." + Oktett[2] + "." + Oktett[3];
         }
 
         //MAC-Adressen-Format "00:00:00:00:00:00" in Format "000000000000" umwandeln
@@ -1179,7 +1179,7 @@ namespace ServerUeberwachungLight
                 }
             }
             string fehlernachricht = "";
-            bool ger_mail_versenden = false;
+            bool Warnmail_versenden = false;
 
 
             if (fehlerServer == false)
@@ -1304,16 +1304,16 @@ namespace ServerUeberwachungLight
             if ((fehlerServer == false) || (fehlerDNS1 == false) || (fehlerDNS2 == false) || (fehlerGateway == false) || (fehlerExtern1 == false) || (fehlerExtern2 == false))
             {
                 
-                ger_mail_versenden = true;
+                Warnmail_versenden = true;
             }
 
             #region Mailtext gestalten
 
-            string Betreff_File = "";
+            string MailBetreff = "";
             string Betreff = "";
-            if (ger_mail_versenden == false)
+            if (Warnmail_versenden == false)
             {
-                Betreff_File = "Netzwerk-Status: OK";
+                MailBetreff = "Netzwerk-Status: OK";
                 Betreff = "OK";
                 IniDaten[2602] = Betreff;
             }
@@ -1325,17 +1325,17 @@ namespace ServerUeberwachungLight
                 // example, gateway and DNS1 both down gives 'Gateway-Fehler'.
                 if (fehlerDNS1 == false || fehlerDNS2 == false && fehlerServer == true && fehlerGateway == true)
                 {
-                    Betreff_File = "Netzwerk-Status: DNS-Fehler!";
+                    MailBetreff = "Netzwerk-Status: DNS-Fehler!";
                     IniDaten[2602] = "DNS-Fehler";
                 }
                 if (fehlerServer == false || fehlerExtern1 == false || fehlerExtern2 == false)
                 {
-                    Betreff_File = "Netzwerk-Status: Netzwerk-Fehler!";
+                    MailBetreff = "Netzwerk-Status: Netzwerk-Fehler!";
                     IniDaten[2602] = "Netzwerkfehler";
                 }
                 if (fehlerGateway == false)
                 {
-                    Betreff_File = "Netzwerk-Status: Gateway-Fehler!";
+                    MailBetreff = "Netzwerk-Status: Gateway-Fehler!";
                     IniDaten[2602] = "Gatewayfehler";
                 }
 
@@ -1343,7 +1343,7 @@ namespace ServerUeberwachungLight
                 // cases end as a hardware error.
                 if (netzname == false)
                 {
-                    Betreff_File = "Netzwerk-Status: Netzhardware-Fehler!";
+                    MailBetreff = "Netzwerk-Status: Netzhardware-Fehler!";
                     IniDaten[2602] = "Hardwarefehler";
                 }
             }
@@ -1363,7 +1363,7 @@ namespace ServerUeberwachungLight
 
             // The mail body lists each address with its result text: 'OK', '?' for an unconfigured
             // address, or the error count.
-            string smMessage_datafield = "Dieses Mail wurde vom " + senderAdresse + " an " + empfaengerAdresse + "\nversandt und enthält Infos zum Netzwerkstatus:" + "\n" + "Server (" + Server + "): " + ErgebnisServer + "\n" + "DNS1 (" + DNS1 + "): " + ErgebnisDNS1 + "\n" + "DNS2 (" + DNS2 + "): " + ErgebnisDNS2 + "\n" + "Gateway (" + Gateway + "): " + ErgebnisGateway + "\n" + "Extern1 (" + Extern1 + "): " + ErgebnisExtern1 + "\n" + "Extern2 (" + Extern2 + "): " + ErgebnisExtern2;
+            string MailText = "Dieses Mail wurde vom " + senderAdresse + " an " + empfaengerAdresse + "\nversandt und enthält Infos zum Netzwerkstatus:" + "\n" + "Server (" + Server + "): " + ErgebnisServer + "\n" + "DNS1 (" + DNS1 + "): " + ErgebnisDNS1 + "\n" + "DNS2 (" + DNS2 + "): " + ErgebnisDNS2 + "\n" + "Gateway (" + Gateway + "): " + ErgebnisGateway + "\n" + "Extern1 (" + Extern1 + "): " + ErgebnisExtern1 + "\n" + "Extern2 (" + Extern2 + "): " + ErgebnisExtern2;
             string BereitschaftsMode = IniDaten[3016];
             string mailZuWarnende = IniDaten[2704];
             // '/ALL' skips every mail here, but the restart check after this block still runs.
@@ -1384,9 +1384,9 @@ namespace ServerUeberwachungLight
                             return;
                     }
                     if (IniDaten[3019] == "J")
-                        infoanzeige.Status_Mail_versenden(Betreff_File, smMessage_datafield, GesamtpfadProtokollNetzfehler, IniDaten, fehlernachricht, mailZuWarnende); //Mail senden
+                        infoanzeige.Status_Mail_versenden(MailBetreff, MailText, GesamtpfadProtokollNetzfehler, IniDaten, fehlernachricht, mailZuWarnende); //Mail senden
                     else
-                        infoanzeige.Status_Mail_versenden(Betreff_File, smMessage_datafield, IniDaten, fehlernachricht, mailZuWarnende);
+                        infoanzeige.Status_Mail_versenden(MailBetreff, MailText, IniDaten, fehlernachricht, mailZuWarnende);
                     return;
                 }
                 // With '/N' and standby mode 'I', a status mail goes out on every run, good or
@@ -1398,9 +1398,9 @@ namespace ServerUeberwachungLight
                     if (BereitschaftsMode == "I")
                     {
                         if (IniDaten[3019] == "J")
-                            infoanzeige.Status_Mail_versenden(Betreff_File, smMessage_datafield, GesamtpfadProtokollNetzfehler, IniDaten, fehlernachricht, mailZuWarnende); //Mail senden
+                            infoanzeige.Status_Mail_versenden(MailBetreff, MailText, GesamtpfadProtokollNetzfehler, IniDaten, fehlernachricht, mailZuWarnende); //Mail senden
                         else
-                            infoanzeige.Status_Mail_versenden(Betreff_File, smMessage_datafield, IniDaten, fehlernachricht, mailZuWarnende);
+                            infoanzeige.Status_Mail_versenden(MailBetreff, MailText, IniDaten, fehlernachricht, mailZuWarnende);
                     }
                 }
 
@@ -1413,7 +1413,7 @@ namespace ServerUeberwachungLight
                     // rises by one. An empty or zero maximum means no mail is sent. With maximum
                     // 3, the first three failing runs of a day send mails numbered 1 to 3, and the
                     // fourth computes 4 and sends nothing.
-                    if (ger_mail_versenden == true) //Fehlerausgabenum ist prinzipiell "I" und mailistzuschicken ist "F"
+                    if (Warnmail_versenden == true) //Fehlerausgabenum ist prinzipiell "I" und mailistzuschicken ist "F"
                     {
                         bool weiter_mit_versenden_ja_nein = false;
                         int mailzaehler = 0;
@@ -1426,14 +1426,13 @@ namespace ServerUeberwachungLight
 
                         mailzaehlerdatum = IniDaten[1507];
                         if (mailzaehlerdatum == "") mailzaehlerdatum = datumsangabe;
-                        string test2 = datumsangabe;
                         // Both dates are short date strings written by this same method and parsed
                         // with the current culture. A stored date that cannot be parsed makes
                         // Convert.ToDateTime throw.
-                        if (System.Convert.ToDateTime(test2) > System.Convert.ToDateTime(mailzaehlerdatum))
+                        if (System.Convert.ToDateTime(datumsangabe) > System.Convert.ToDateTime(mailzaehlerdatum))
                         {
                             mailzaehler = 1;
-                            mailzaehlerdatum = test2;
+                            mailzaehlerdatum = datumsangabe;
                             if (mailzaehler <= maxNetzMails)
                             {
                                 weiter_mit_versenden_ja_nein = true;
@@ -1451,11 +1450,11 @@ namespace ServerUeberwachungLight
                         {
                             // The mail states its running number and the daily maximum, for
                             // example 2 of 3.
-                            smMessage_datafield = smMessage_datafield + "\n\n" + "Das ist das " + mailzaehler + ". von " + maxNetzMails + " heute maximal zu versendenden Warnmails.";
+                            MailText = MailText + "\n\n" + "Das ist das " + mailzaehler + ". von " + maxNetzMails + " heute maximal zu versendenden Warnmails.";
                             if (IniDaten[3019] == "J")
-                                infoanzeige.Status_Mail_versenden(Betreff_File, smMessage_datafield, GesamtpfadProtokollNetzfehler, IniDaten, fehlernachricht, mailZuWarnende); //Mail senden
+                                infoanzeige.Status_Mail_versenden(MailBetreff, MailText, GesamtpfadProtokollNetzfehler, IniDaten, fehlernachricht, mailZuWarnende); //Mail senden
                             else
-                                infoanzeige.Status_Mail_versenden(Betreff_File, smMessage_datafield, IniDaten, fehlernachricht, mailZuWarnende);
+                                infoanzeige.Status_Mail_versenden(MailBetreff, MailText, IniDaten, fehlernachricht, mailZuWarnende);
                             // Counter and date are saved only after a mail is sent. Once the limit
                             // is reached, each further run recomputes the same over-limit number
                             // until the date changes.
@@ -1543,8 +1542,8 @@ namespace ServerUeberwachungLight
 
 
 
-            string smMessage_datafield_ZitB = "";
-            string smSubject_datafield_ZitB = "";
+            string WarnMailText = "";
+            string WarnMailSubject = "";
             string mailServer = IniDaten[2719];
             // Entry 3022 works as a once-only latch for the restart warning; an empty entry counts
             // as 'J'.
@@ -1560,9 +1559,9 @@ namespace ServerUeberwachungLight
             {
                 if (warnenString_ja_nein_IniEintrag == "J")
                 {
-                    smSubject_datafield_ZitB = "SystemNeustart um " + systemneustartzeitpunkt;
-                    smMessage_datafield_ZitB = "Der Computer " + System.Environment.MachineName + " wurde möglicherweise zuletzt vor " + rebootstundeMinuteSekunde + " (um " + systemneustartzeitpunkt + ") neu gestartet!";
-                    infoanzeige.Warn_Mail_versenden(smSubject_datafield_ZitB, smMessage_datafield_ZitB, IniDaten, fehlernachricht, mailServer);
+                    WarnMailSubject = "SystemNeustart um " + systemneustartzeitpunkt;
+                    WarnMailText = "Der Computer " + System.Environment.MachineName + " wurde möglicherweise zuletzt vor " + rebootstundeMinuteSekunde + " (um " + systemneustartzeitpunkt + ") neu gestartet!";
+                    infoanzeige.Warn_Mail_versenden(WarnMailSubject, WarnMailText, IniDaten, fehlernachricht, mailServer);
                     warnenString_ja_nein = "N";
                     IniDaten[3022] = warnenString_ja_nein;
                     IniNetz.INI_neu_schreiben(ref IniDaten);
@@ -1596,7 +1595,7 @@ namespace ServerUeberwachungLight
             cpuCounter.InstanceName = "_Total";
         }
 
-        private static float GetCPUusag()
+        private static float GetCPUusage()
         {
             return cpuCounter.NextValue();
         }
