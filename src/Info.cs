@@ -474,151 +474,60 @@ namespace ServerUeberwachungLight
 
                 // Indices 4, 7 and 13 are the same in both arrays. The entries after them sit at
                 // different positions in each array.
-                String anlageDatum = StickIni[4];
-                dataIni[4] = anlageDatum;
-
-                String pw = StickIni[7];
-                dataIni[7] = pw;
-
-                String email = StickIni[13];
-                dataIni[13] = email;
-
-                string webfile1 = Convert.ToString(StickIni[31]);
-                dataIni[3103] = webfile1;
-
-                string webfile2 = Convert.ToString(StickIni[34]);
-                dataIni[3106] = webfile2;
-
-                string webfile3 = Convert.ToString(StickIni[37]);
-                dataIni[3109] = webfile3;
-
-                string cmd1 = Convert.ToString(StickIni[40]);
-                dataIni[3112] = cmd1;
-
-                string cmd2 = Convert.ToString(StickIni[43]);
-                dataIni[3115] = cmd2;
-
-                string cmd3 = Convert.ToString(StickIni[46]);
-                dataIni[3166] = cmd3;
+                dataIni[4] = StickIni[4];
+                dataIni[7] = StickIni[7];
+                dataIni[13] = StickIni[13];
+                dataIni[3103] = StickIni[31];
+                dataIni[3106] = StickIni[34];
+                dataIni[3109] = StickIni[37];
+                dataIni[3112] = StickIni[40];
+                dataIni[3115] = StickIni[43];
+                dataIni[3166] = StickIni[46];
 
                 //////////sd1
 
-                string sd1_Lw = Convert.ToString(StickIni[202]);
                 // In this block each stick index from 202 to 316 maps to the main index 3300
                 // higher, for example 217 to 3517.
-                dataIni[3502] = sd1_Lw;
-
-                string sd1_Status = Convert.ToString(StickIni[205]);
-                dataIni[3505] = sd1_Status;
-
-                string sd1_Groesse = Convert.ToString(StickIni[208]);
-                dataIni[3508] = sd1_Groesse;
-
-                string sd1_Frei = Convert.ToString(StickIni[214]);
-                dataIni[3514] = sd1_Frei;
-
-                string sd1_Warn = Convert.ToString(StickIni[217]);
-                dataIni[3517] = sd1_Warn;
-
-                string sd1_Alarm = Convert.ToString(StickIni[220]);
-                dataIni[3520] = sd1_Alarm;
-
-                string sd1_ZVA = Convert.ToString(StickIni[226]);
-                dataIni[3526] = sd1_ZVA;
-
-                string sd1_ZVW = Convert.ToString(StickIni[229]);
-                dataIni[3529] = sd1_ZVW;
-
-                string sd1_ZVAA = Convert.ToString(StickIni[232]);
-                dataIni[3532] = sd1_ZVAA;
-
-                string sd1_ZLA = Convert.ToString(StickIni[238]);
-                dataIni[3538] = sd1_ZLA;
-
-                string sd1_ZLW = Convert.ToString(StickIni[241]);
-                dataIni[3541] = sd1_ZLW;
-
-                string sd1_ZLAA = Convert.ToString(StickIni[244]);
-                dataIni[3544] = sd1_ZLAA;
-
-                string sd1_EAZVA = Convert.ToString(StickIni[250]);
-                dataIni[3550] = sd1_EAZVA;
-
-                string sd1_EAZVW = Convert.ToString(StickIni[253]);
-                dataIni[3553] = sd1_EAZVW;
-
-                string sd1_EAZVAA = Convert.ToString(StickIni[256]);
-                dataIni[3556] = sd1_EAZVAA;
-
-                string sd1_EAZLA = Convert.ToString(StickIni[262]);
-                dataIni[3562] = sd1_EAZLA;
-
-                string sd1_EAZLW = Convert.ToString(StickIni[265]);
-                dataIni[3565] = sd1_EAZLW;
-
-                string sd1_EAZLAA = Convert.ToString(StickIni[268]);
-                dataIni[3568] = sd1_EAZLAA;
-
-                string sd1_CheckZVA = Convert.ToString(StickIni[274]);
-                dataIni[3574] = sd1_CheckZVA;
-
-                string sd1_CheckZVW = Convert.ToString(StickIni[277]);
-                dataIni[3577] = sd1_CheckZVW;
-
-                string sd1_CheckZVAA = Convert.ToString(StickIni[280]);
-                dataIni[3580] = sd1_CheckZVAA;
-
-                string sd1_CheckZLA = Convert.ToString(StickIni[286]);
-                dataIni[3586] = sd1_CheckZLA;
-
-                string sd1_CheckZLW = Convert.ToString(StickIni[289]);
-                dataIni[3589] = sd1_CheckZLW;
-
-                string sd1_CheckZLAA = Convert.ToString(StickIni[292]);
-                dataIni[3592] = sd1_CheckZLAA;
-
-                string sd1_DPA = Convert.ToString(StickIni[298]);
-                dataIni[3598] = sd1_DPA;
-
-                string sd1_DPW = Convert.ToString(StickIni[301]);
-                dataIni[3601] = sd1_DPW;
-
-                string sd1_DPAA = Convert.ToString(StickIni[304]);
-                dataIni[3604] = sd1_DPAA;
-
-                string sd1_Dateien = Convert.ToString(StickIni[310]);
-                dataIni[3610] = sd1_Dateien;
-
-                string sd1_Verz = Convert.ToString(StickIni[313]);
-                dataIni[3613] = sd1_Verz;
-
-                string sd1_Haeufigkeit = Convert.ToString(StickIni[316]);
-                dataIni[3616] = sd1_Haeufigkeit;
+                dataIni[3502] = StickIni[202];
+                dataIni[3505] = StickIni[205];
+                dataIni[3508] = StickIni[208];
+                dataIni[3514] = StickIni[214];
+                dataIni[3517] = StickIni[217];
+                dataIni[3520] = StickIni[220];
+                dataIni[3526] = StickIni[226];
+                dataIni[3529] = StickIni[229];
+                dataIni[3532] = StickIni[232];
+                dataIni[3538] = StickIni[238];
+                dataIni[3541] = StickIni[241];
+                dataIni[3544] = StickIni[244];
+                dataIni[3550] = StickIni[250];
+                dataIni[3553] = StickIni[253];
+                dataIni[3556] = StickIni[256];
+                dataIni[3562] = StickIni[262];
+                dataIni[3565] = StickIni[265];
+                dataIni[3568] = StickIni[268];
+                dataIni[3574] = StickIni[274];
+                dataIni[3577] = StickIni[277];
+                dataIni[3580] = StickIni[280];
+                dataIni[3586] = StickIni[286];
+                dataIni[3589] = StickIni[289];
+                dataIni[3592] = StickIni[292];
+                dataIni[3598] = StickIni[298];
+                dataIni[3601] = StickIni[301];
+                dataIni[3604] = StickIni[304];
+                dataIni[3610] = StickIni[310];
+                dataIni[3613] = StickIni[313];
+                dataIni[3616] = StickIni[316];
 
                 // From here on the offset is 3420, for example 340 to 3760 and 361 to 3781.
-                string sd1_von = Convert.ToString(StickIni[340]);
-                dataIni[3760] = sd1_von;
-
-                string sd1_bis = Convert.ToString(StickIni[343]);
-                dataIni[3763] = sd1_bis;
-
-                string sd1_REFERENZ = Convert.ToString(StickIni[346]);
-                dataIni[3766] = sd1_REFERENZ;
-
-                string sd1_TESTENTFAELLT = Convert.ToString(StickIni[349]);
-                dataIni[3769] = sd1_TESTENTFAELLT;
-
-                string sd1_erfolgt = Convert.ToString(StickIni[352]);
-                dataIni[3772] = sd1_erfolgt;
-
-                string sd1_Test = Convert.ToString(StickIni[355]);
-                dataIni[3775] = sd1_Test;
-
-                string sd1_NAECHSTER = Convert.ToString(StickIni[358]);
-                dataIni[3778] = sd1_NAECHSTER;
-
-                string sd1_AKTUELL = Convert.ToString(StickIni[361]);
-                dataIni[3781] = sd1_AKTUELL;
+                dataIni[3760] = StickIni[340];
+                dataIni[3763] = StickIni[343];
+                dataIni[3766] = StickIni[346];
+                dataIni[3769] = StickIni[349];
+                dataIni[3772] = StickIni[352];
+                dataIni[3775] = StickIni[355];
+                dataIni[3778] = StickIni[358];
+                dataIni[3781] = StickIni[361];
 
 
                 // The whole main array is written back, so entries not copied above keep the
@@ -667,150 +576,58 @@ namespace ServerUeberwachungLight
 
                 // Main indices 4, 7 and 13 go to the same stick indices. The main indices below
                 // map back by subtracting 3300 or, from 3760 on, 3420.
-                String anlageDatum = dataIni[4];
-                StickIni[4] = anlageDatum;
-
-                String pw = dataIni[7];
-                StickIni[7] = pw;
-
-                String email = dataIni[13];
-                StickIni[13] = email;
-
-                string webfile1 = Convert.ToString(dataIni[3103]);
-                StickIni[31] = webfile1;
-
-                string webfile2 = Convert.ToString(dataIni[3106]);
-                StickIni[34] = webfile2;
-
-                string webfile3 = Convert.ToString(dataIni[3109]);
-                StickIni[37] = webfile3;
-
-                string cmd1 = Convert.ToString(dataIni[3112]);
-                StickIni[40] = cmd1;
-
-                string cmd2 = Convert.ToString(dataIni[3115]);
-                StickIni[43] = cmd2;
-
-                string cmd3 = Convert.ToString(dataIni[3166]);
-                StickIni[46] = cmd3;
+                StickIni[4] = dataIni[4];
+                StickIni[7] = dataIni[7];
+                StickIni[13] = dataIni[13];
+                StickIni[31] = dataIni[3103];
+                StickIni[34] = dataIni[3106];
+                StickIni[37] = dataIni[3109];
+                StickIni[40] = dataIni[3112];
+                StickIni[43] = dataIni[3115];
+                StickIni[46] = dataIni[3166];
 
                 //////////////////sd1
 
-                string sd1_Lw = Convert.ToString(dataIni[3502]);
                 // Example of the reverse offset: main 3502 becomes stick 202, and main 3616
                 // becomes stick 316.
-                StickIni[202] = sd1_Lw;
-
-                string sd1_Status = Convert.ToString(dataIni[3505]);
-                StickIni[205] = sd1_Status;
-
-                string sd1_Groesse = Convert.ToString(dataIni[3508]);
-                StickIni[208] = sd1_Groesse;
-
-                string sd1_Frei = Convert.ToString(dataIni[3514]);
-                StickIni[214] = sd1_Frei;
-
-                string sd1_Warn = Convert.ToString(dataIni[3517]);
-                StickIni[217] = sd1_Warn;
-
-                string sd1_Alarm = Convert.ToString(dataIni[3520]);
-                StickIni[220] = sd1_Alarm;
-
-                string sd1_ZVA = Convert.ToString(dataIni[3526]);
-                StickIni[226] = sd1_ZVA;
-
-                string sd1_ZVW = Convert.ToString(dataIni[3529]);
-                StickIni[229] = sd1_ZVW;
-
-                string sd1_ZVAA = Convert.ToString(dataIni[3532]);
-                StickIni[232] = sd1_ZVAA;
-
-                string sd1_ZLA = Convert.ToString(dataIni[3538]);
-                StickIni[238] = sd1_ZLA;
-
-                string sd1_ZLW = Convert.ToString(dataIni[3541]);
-                StickIni[241] = sd1_ZLW;
-
-                string sd1_ZLAA = Convert.ToString(dataIni[3544]);
-                StickIni[244] = sd1_ZLAA;
-
-                string sd1_EAZVA = Convert.ToString(dataIni[3550]);
-                StickIni[250] = sd1_EAZVA;
-
-                string sd1_EAZVW = Convert.ToString(dataIni[3553]);
-                StickIni[253] = sd1_EAZVW;
-
-                string sd1_EAZVAA = Convert.ToString(dataIni[3556]);
-                StickIni[256] = sd1_EAZVAA;
-
-                string sd1_EAZLA = Convert.ToString(dataIni[3562]);
-                StickIni[262] = sd1_EAZLA;
-
-                string sd1_EAZLW = Convert.ToString(dataIni[3565]);
-                StickIni[265] = sd1_EAZLW;
-
-                string sd1_EAZLAA = Convert.ToString(dataIni[3568]);
-                StickIni[268] = sd1_EAZLAA;
-
-                string sd1_CheckZVA = Convert.ToString(dataIni[3574]);
-                StickIni[274] = sd1_CheckZVA;
-
-                string sd1_CheckZVW = Convert.ToString(dataIni[3577]);
-                StickIni[277] = sd1_CheckZVW;
-
-                string sd1_CheckZVAA = Convert.ToString(dataIni[3580]);
-                StickIni[280] = sd1_CheckZVAA;
-
-                string sd1_CheckZLA = Convert.ToString(dataIni[3586]);
-                StickIni[286] = sd1_CheckZLA;
-
-                string sd1_CheckZLW = Convert.ToString(dataIni[3589]);
-                StickIni[289] = sd1_CheckZLW;
-
-                string sd1_CheckZLAA = Convert.ToString(dataIni[3592]);
-                StickIni[292] = sd1_CheckZLAA;
-
-                string sd1_DPA = Convert.ToString(dataIni[3598]);
-                StickIni[298] = sd1_DPA;
-
-                string sd1_DPW = Convert.ToString(dataIni[3601]);
-                StickIni[301] = sd1_DPW;
-
-                string sd1_DPAA = Convert.ToString(dataIni[3604]);
-                StickIni[304] = sd1_DPAA;
-
-                string sd1_Dateien = Convert.ToString(dataIni[3610]);
-                StickIni[310] = sd1_Dateien;
-
-                string sd1_Verz = Convert.ToString(dataIni[3613]);
-                StickIni[313] = sd1_Verz;
-
-                string sd1_Haeufigkeit = Convert.ToString(dataIni[3616]);
-                StickIni[316] = sd1_Haeufigkeit;
-
-                string sd1_von = Convert.ToString(dataIni[3760]);
-                StickIni[340] = sd1_von;
-
-                string sd1_bis = Convert.ToString(dataIni[3763]);
-                StickIni[343] = sd1_bis;
-
-                string sd1_REFERENZ = Convert.ToString(dataIni[3766]);
-                StickIni[346] = sd1_REFERENZ;
-
-                string sd1_TESTENTFAELLT = Convert.ToString(dataIni[3769]);
-                StickIni[349] = sd1_TESTENTFAELLT;
-
-                string sd1_erfolgt = Convert.ToString(dataIni[3772]);
-                StickIni[352] = sd1_erfolgt;
-
-                string sd1_Test = Convert.ToString(dataIni[3775]);
-                StickIni[355] = sd1_Test;
-
-                string sd1_NAECHSTER = Convert.ToString(dataIni[3778]);
-                StickIni[358] = sd1_NAECHSTER;
-
-                string sd1_AKTUELL = Convert.ToString(dataIni[3781]);
-                StickIni[361] = sd1_AKTUELL;
+                StickIni[202] = dataIni[3502];
+                StickIni[205] = dataIni[3505];
+                StickIni[208] = dataIni[3508];
+                StickIni[214] = dataIni[3514];
+                StickIni[217] = dataIni[3517];
+                StickIni[220] = dataIni[3520];
+                StickIni[226] = dataIni[3526];
+                StickIni[229] = dataIni[3529];
+                StickIni[232] = dataIni[3532];
+                StickIni[238] = dataIni[3538];
+                StickIni[241] = dataIni[3541];
+                StickIni[244] = dataIni[3544];
+                StickIni[250] = dataIni[3550];
+                StickIni[253] = dataIni[3553];
+                StickIni[256] = dataIni[3556];
+                StickIni[262] = dataIni[3562];
+                StickIni[265] = dataIni[3565];
+                StickIni[268] = dataIni[3568];
+                StickIni[274] = dataIni[3574];
+                StickIni[277] = dataIni[3577];
+                StickIni[280] = dataIni[3580];
+                StickIni[286] = dataIni[3586];
+                StickIni[289] = dataIni[3589];
+                StickIni[292] = dataIni[3592];
+                StickIni[298] = dataIni[3598];
+                StickIni[301] = dataIni[3601];
+                StickIni[304] = dataIni[3604];
+                StickIni[310] = dataIni[3610];
+                StickIni[313] = dataIni[3613];
+                StickIni[316] = dataIni[3616];
+                StickIni[340] = dataIni[3760];
+                StickIni[343] = dataIni[3763];
+                StickIni[346] = dataIni[3766];
+                StickIni[349] = dataIni[3769];
+                StickIni[352] = dataIni[3772];
+                StickIni[355] = dataIni[3775];
+                StickIni[358] = dataIni[3778];
+                StickIni[361] = dataIni[3781];
 
                
 

@@ -44,7 +44,6 @@ namespace ServerUeberwachungLight
             String Empfaenger2Email = INI_Werte[3169];
             String Empfaenger3Email = INI_Werte[3172];
             String SMTPServer = INI_Werte[3106];
-            String Port = INI_Werte[82];
 
             bool NetzwerkAuth = false;
             String NetzwerkAuthUser = ""; String NetzwerkAuthPassword = "";
@@ -177,7 +176,6 @@ namespace ServerUeberwachungLight
             String Empfaenger2Email = INI_Werte[3169];
             String Empfaenger3Email = INI_Werte[3172];
             String SMTPServer = INI_Werte[3106];
-            String Port = INI_Werte[82];
 
             bool NetzwerkAuth = false;
             String NetzwerkAuthUser = ""; String NetzwerkAuthPassword = "";
@@ -300,7 +298,6 @@ namespace ServerUeberwachungLight
             String Empfaenger2Email = INI_Werte[3169];
             String Empfaenger3Email = INI_Werte[3172];
             String SMTPServer = INI_Werte[3106];
-            String Port = INI_Werte[82];
 
             bool NetzwerkAuth = false;
             String NetzwerkAuthUser = ""; String NetzwerkAuthPassword = "";
@@ -421,7 +418,7 @@ namespace ServerUeberwachungLight
                 }
                 // The confirmation text is built only in interactive mode; other modes end
                 // silently after a successful send.
-                string MailAnyFalscheEmailAdr = "";
+                string Empfaengerliste = "";
                 if (Aufruf == "/I")
                 {
                     // The popup list is rebuilt from the settings rather than from msg.To, and
@@ -431,16 +428,16 @@ namespace ServerUeberwachungLight
                     switch (MailStufe)
                     {
                         case "Normal":
-                            MailAnyFalscheEmailAdr = Empfaenger1Email;
+                            Empfaengerliste = Empfaenger1Email;
                             break;
                         case "Wichtig":
-                            if (Empfaenger2Email != "") MailAnyFalscheEmailAdr = Empfaenger1Email + " u. " + Empfaenger2Email; else MailAnyFalscheEmailAdr = Empfaenger1Email;
+                            if (Empfaenger2Email != "") Empfaengerliste = Empfaenger1Email + " u. " + Empfaenger2Email; else Empfaengerliste = Empfaenger1Email;
                             break;
                         case "Heiß":
                             // With recipient 2 empty and recipient 3 "c@x", "Heiß" yields "a@x u.
                             // c@x". With both empty, it yields "a@x" alone.
-                            if (Empfaenger2Email != "") MailAnyFalscheEmailAdr = Empfaenger1Email + " u. " + Empfaenger2Email; else MailAnyFalscheEmailAdr = Empfaenger1Email;
-                            if (Empfaenger3Email != "") MailAnyFalscheEmailAdr = MailAnyFalscheEmailAdr + " u. " + Empfaenger3Email;
+                            if (Empfaenger2Email != "") Empfaengerliste = Empfaenger1Email + " u. " + Empfaenger2Email; else Empfaengerliste = Empfaenger1Email;
+                            if (Empfaenger3Email != "") Empfaengerliste = Empfaengerliste + " u. " + Empfaenger3Email;
                             break;
                     }
 
@@ -452,7 +449,7 @@ namespace ServerUeberwachungLight
                         // With the list from above, the message reads "Mail an a@x u. b@x wurde
                         // versandt!". It goes to PopUp_anzeigen together with the fresh PopUp
                         // object P2 and the value 5.
-                        Inf.PopUp_anzeigen(P2, "Mail an " + MailAnyFalscheEmailAdr + " wurde versandt!", 5);
+                        Inf.PopUp_anzeigen(P2, "Mail an " + Empfaengerliste + " wurde versandt!", 5);
                     }
                 }
             }
@@ -480,7 +477,6 @@ namespace ServerUeberwachungLight
             String Empfaenger2Email = INI_Werte[3169];
             String Empfaenger3Email = INI_Werte[3172];
             String SMTPServer = INI_Werte[3106];
-            String Port = INI_Werte[82];
 
             bool NetzwerkAuth = false;
             String NetzwerkAuthUser = ""; String NetzwerkAuthPassword = "";
@@ -587,22 +583,22 @@ namespace ServerUeberwachungLight
                 }
                 // The confirmation runs only after Send returned normally, because each handler
                 // above ends with return.
-                string MailAnyFalscheEmailAdr = "";
+                string Empfaengerliste = "";
                 if (Aufruf == "/I")
                 {
                     switch (MailStufe)
                     {
                         case "Normal":
-                            MailAnyFalscheEmailAdr = Empfaenger1Email;
+                            Empfaengerliste = Empfaenger1Email;
                             break;
                         case "Wichtig":
-                            if (Empfaenger2Email != "") MailAnyFalscheEmailAdr = Empfaenger1Email + " u. " + Empfaenger2Email; else MailAnyFalscheEmailAdr = Empfaenger1Email;
+                            if (Empfaenger2Email != "") Empfaengerliste = Empfaenger1Email + " u. " + Empfaenger2Email; else Empfaengerliste = Empfaenger1Email;
                             break;
                         case "Heiß":
                             // Trace for "Heiß": recipient 2 "b@x" and recipient 3 "c@x" give "a@x
                             // u. b@x u. c@x".
-                            if (Empfaenger2Email != "") MailAnyFalscheEmailAdr = Empfaenger1Email + " u. " + Empfaenger2Email; else MailAnyFalscheEmailAdr = Empfaenger1Email;
-                            if (Empfaenger3Email != "") MailAnyFalscheEmailAdr = MailAnyFalscheEmailAdr + " u. " + Empfaenger3Email;
+                            if (Empfaenger2Email != "") Empfaengerliste = Empfaenger1Email + " u. " + Empfaenger2Email; else Empfaengerliste = Empfaenger1Email;
+                            if (Empfaenger3Email != "") Empfaengerliste = Empfaengerliste + " u. " + Empfaenger3Email;
                             break;
                     }
 
@@ -612,7 +608,7 @@ namespace ServerUeberwachungLight
                         PopUp P2 = new PopUp();
                         // The popup text names the configured addresses, not the addresses the
                         // server confirmed.
-                        Inf.PopUp_anzeigen(P2, "Mail an " + MailAnyFalscheEmailAdr + " wurde versandt!", 5);
+                        Inf.PopUp_anzeigen(P2, "Mail an " + Empfaengerliste + " wurde versandt!", 5);
                     }
                 }
             }
@@ -640,7 +636,6 @@ namespace ServerUeberwachungLight
             String Empfaenger2Email = INI_Werte[3169];
             String Empfaenger3Email = INI_Werte[3172];
             String SMTPServer = INI_Werte[3106];
-            String Port = INI_Werte[82];
 
             bool NetzwerkAuth = false;
             String NetzwerkAuthUser = ""; String NetzwerkAuthPassword = "";
@@ -747,22 +742,22 @@ namespace ServerUeberwachungLight
                 // Non-interactive runs also reach this point after a recipient rejection, because
                 // that handler does not return for them. The "/I" test below then ends the method
                 // without a popup.
-                string MailAnyFalscheEmailAdr = "";
+                string Empfaengerliste = "";
                 if (Aufruf == "/I")
                 {
                     switch (MailStufe)
                     {
                         case "Normal":
-                            MailAnyFalscheEmailAdr = Empfaenger1Email;
+                            Empfaengerliste = Empfaenger1Email;
                             break;
                         case "Wichtig":
                             // Only empty strings are skipped when building the list; "---" is
                             // listed as it stands.
-                            if (Empfaenger2Email != "") MailAnyFalscheEmailAdr = Empfaenger1Email + " u. " + Empfaenger2Email; else MailAnyFalscheEmailAdr = Empfaenger1Email;
+                            if (Empfaenger2Email != "") Empfaengerliste = Empfaenger1Email + " u. " + Empfaenger2Email; else Empfaengerliste = Empfaenger1Email;
                             break;
                         case "Heiß":
-                            if (Empfaenger2Email != "") MailAnyFalscheEmailAdr = Empfaenger1Email + " u. " + Empfaenger2Email; else MailAnyFalscheEmailAdr = Empfaenger1Email;
-                            if (Empfaenger3Email != "") MailAnyFalscheEmailAdr = MailAnyFalscheEmailAdr + " u. " + Empfaenger3Email;
+                            if (Empfaenger2Email != "") Empfaengerliste = Empfaenger1Email + " u. " + Empfaenger2Email; else Empfaengerliste = Empfaenger1Email;
+                            if (Empfaenger3Email != "") Empfaengerliste = Empfaengerliste + " u. " + Empfaenger3Email;
                             break;
                     }
 
@@ -771,7 +766,7 @@ namespace ServerUeberwachungLight
                     {
                         PopUp P2 = new PopUp();
                         // The confirmation text is built exactly as in the other status overloads.
-                        Inf.PopUp_anzeigen(P2, "Mail an " + MailAnyFalscheEmailAdr + " wurde versandt!", 5);
+                        Inf.PopUp_anzeigen(P2, "Mail an " + Empfaengerliste + " wurde versandt!", 5);
                     }
                 }
             }
@@ -796,7 +791,6 @@ namespace ServerUeberwachungLight
             String Empfaenger2Email = INI_Werte[3169];
             String Empfaenger3Email = INI_Werte[3172];
             String SMTPServer = INI_Werte[3106];
-            String Port = INI_Werte[82];
 
             bool NetzwerkAuth = false;
             String NetzwerkAuthUser = ""; String NetzwerkAuthPassword = "";
@@ -901,7 +895,7 @@ namespace ServerUeberwachungLight
                     msg.Dispose();
                     client.Dispose();
                 }
-                string MailAnyFalscheEmailAdr = "";
+                string Empfaengerliste = "";
                 // The summary is built only for interactive runs, after a send that raised no
                 // exception.
                 if (Aufruf == "/I")
@@ -909,16 +903,16 @@ namespace ServerUeberwachungLight
                     switch (MailStufe)
                     {
                         case "Normal":
-                            MailAnyFalscheEmailAdr = Empfaenger1Email;
+                            Empfaengerliste = Empfaenger1Email;
                             break;
                         case "Wichtig":
-                            if (Empfaenger2Email != "") MailAnyFalscheEmailAdr = Empfaenger1Email + " u. " + Empfaenger2Email; else MailAnyFalscheEmailAdr = Empfaenger1Email;
+                            if (Empfaenger2Email != "") Empfaengerliste = Empfaenger1Email + " u. " + Empfaenger2Email; else Empfaengerliste = Empfaenger1Email;
                             break;
                         case "Heiß":
-                            if (Empfaenger2Email != "") MailAnyFalscheEmailAdr = Empfaenger1Email + " u. " + Empfaenger2Email; else MailAnyFalscheEmailAdr = Empfaenger1Email;
+                            if (Empfaenger2Email != "") Empfaengerliste = Empfaenger1Email + " u. " + Empfaenger2Email; else Empfaengerliste = Empfaenger1Email;
                             // The third address is appended to whatever the line above produced,
                             // so a blank recipient 2 yields "a@x u. c@x".
-                            if (Empfaenger3Email != "") MailAnyFalscheEmailAdr = MailAnyFalscheEmailAdr + " u. " + Empfaenger3Email;
+                            if (Empfaenger3Email != "") Empfaengerliste = Empfaengerliste + " u. " + Empfaenger3Email;
                             break;
                     }
 
@@ -928,7 +922,7 @@ namespace ServerUeberwachungLight
                         PopUp P2 = new PopUp();
                         // The popup text repeats the format of the other overloads: "Mail an "
                         // followed by the list and " wurde versandt!".
-                        Inf.PopUp_anzeigen(P2, "Mail an " + MailAnyFalscheEmailAdr + " wurde versandt!", 5);
+                        Inf.PopUp_anzeigen(P2, "Mail an " + Empfaengerliste + " wurde versandt!", 5);
                     }
                 }
             }

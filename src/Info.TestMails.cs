@@ -198,8 +198,8 @@ namespace ServerUeberwachungLight
 
             string mailtext1 = "";
 
-            string ResultVar;
-            string ProtokollVar2;
+            string Ergebnis;
+            string Protokolleintrag;
 
 
             // With login the body also names the auth user, so the recipient can tell which
@@ -226,8 +226,8 @@ namespace ServerUeberwachungLight
 
             // Starts as "OK" and is changed to "FEHLER" only inside a catch, so the line after the
             // try block always logs "OK".
-            ResultVar = "OK";
-            ProtokollVar2 = "";
+            Ergebnis = "OK";
+            Protokolleintrag = "";
 
             #endregion
 
@@ -302,13 +302,13 @@ namespace ServerUeberwachungLight
                         // Shows the server's text so the refused recipient can be seen.
                         string nachricht = err.Message.ToString();
                         MessageBox.Show(nachricht, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        ResultVar = "FEHLER";
+                        Ergebnis = "FEHLER";
                         // Log line format: date/time, then sender, first recipient, server, user,
                         // result, joined by ", ". Only the first recipient is logged, even when
                         // more were added.
-                        ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                        Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                        MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                        MailtestProtokollEintrag_erstellen(Protokolleintrag);
                         // Returning here keeps the success log line and the popup from running
                         // after a failure.
                         return;
@@ -327,11 +327,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
                 }
 
@@ -346,11 +346,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
 
                 }
@@ -364,11 +364,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
 
                 }
@@ -382,11 +382,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
 
                 }
@@ -395,10 +395,10 @@ namespace ServerUeberwachungLight
                     msg.Dispose();
                     smtp.Dispose();
                 }
-                // Reached only when the send threw nothing, so ResultVar is still "OK" here.
-                ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                // Reached only when the send threw nothing, so Ergebnis is still "OK" here.
+                Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                MailtestProtokollEintrag_erstellen(Protokolleintrag);
 
                 string email = "";
                 if (Aufruf == "/I")
@@ -431,7 +431,6 @@ namespace ServerUeberwachungLight
                     // The popup is shown through a new Info instance rather than this one.
                     Info InfoKlasse = new Info();
                     PopUp p1 = new PopUp();
-                    p1 = new PopUp();
                     // The last argument, 5, is passed to PopUp_anzeigen together with the message
                     // text.
                     InfoKlasse.PopUp_anzeigen(p1, "Mail an " + email + " wurde versandt!", 5);
@@ -509,8 +508,8 @@ namespace ServerUeberwachungLight
 
             string mailtext1 = "";
 
-            string ResultVar;
-            string ProtokollVar2;
+            string Ergebnis;
+            string Protokolleintrag;
 
 
             // This body leaves out the server and user lines that Test_Mail_versenden adds.
@@ -518,8 +517,8 @@ namespace ServerUeberwachungLight
                          "Datum: " + AktDate + " / " + AktZeit + " Uhr";
 
 
-            ResultVar = "OK";
-            ProtokollVar2 = "";
+            Ergebnis = "OK";
+            Protokolleintrag = "";
 
             #endregion
 
@@ -578,12 +577,12 @@ namespace ServerUeberwachungLight
                     {
                         string nachricht = err.Message.ToString();
                         MessageBox.Show(nachricht, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        ResultVar = "FEHLER";
+                        Ergebnis = "FEHLER";
                         // Log line format: date/time, sender, entered address, server, user,
                         // result.
-                        ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                        Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                        MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                        MailtestProtokollEintrag_erstellen(Protokolleintrag);
                         // Returning keeps the success log and popup from running after a failure.
                         return;
 
@@ -601,11 +600,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
                 }
 
@@ -619,11 +618,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
 
                 }
@@ -637,11 +636,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
 
                 }
@@ -655,11 +654,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
 
                 }
@@ -668,10 +667,10 @@ namespace ServerUeberwachungLight
                     msg.Dispose();
                     smtp.Dispose();
                 }
-                // Reached only after a send that threw nothing, so ResultVar is "OK".
-                ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + ResultVar;
+                // Reached only after a send that threw nothing, so Ergebnis is "OK".
+                Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse + ", " + EmpfaengerAdresse + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                MailtestProtokollEintrag_erstellen(Protokolleintrag);
 
                 string email = "";
                 if (Aufruf == "/I")
@@ -683,7 +682,6 @@ namespace ServerUeberwachungLight
 
                     Info InfoKlasse = new Info();
                     PopUp p1 = new PopUp();
-                    p1 = new PopUp();
                     // The popup goes through a new Info instance, as in Test_Mail_versenden.
                     InfoKlasse.PopUp_anzeigen(p1, "Mail an " + email + " wurde versandt!", 5);
                 }
@@ -746,8 +744,8 @@ namespace ServerUeberwachungLight
 
 
             // Stays "OK" unless a catch changes it before returning.
-            string ResultVar = "OK";
-            string ProtokollVar2 = "";
+            string Ergebnis = "OK";
+            string Protokolleintrag = "";
 
             #endregion
 
@@ -815,12 +813,12 @@ namespace ServerUeberwachungLight
                     {
                         string nachricht = err.Message.ToString();
                         MessageBox.Show(nachricht, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        ResultVar = "FEHLER";
+                        Ergebnis = "FEHLER";
                         // The log uses the MailServer and User parameters as passed; User is ""
                         // when no login was used.
-                        ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + ResultVar;
+                        Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                        MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                        MailtestProtokollEintrag_erstellen(Protokolleintrag);
                         // Returning skips the final "OK" log line.
                         return;
 
@@ -838,11 +836,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
                 }
 
@@ -857,11 +855,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Unvollständige oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
 
                 }
@@ -875,11 +873,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
 
                 }
@@ -893,11 +891,11 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    ResultVar = "FEHLER";
+                    Ergebnis = "FEHLER";
 
-                    ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + ResultVar;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                    MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                    MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;
 
                 }
@@ -908,9 +906,9 @@ namespace ServerUeberwachungLight
                 }
                 // Reached only after a send that threw nothing, so this line always records "OK".
                 // No popup follows, since the message box above already confirmed the send.
-                ProtokollVar2 = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + ResultVar;
+                Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + AbsenderAdresse1 + ", " + EmpfaengerAdresse1 + ", " + MailServer + ", " + User + ", " + Ergebnis;
 
-                MailtestProtokollEintrag_erstellen(ProtokollVar2);
+                MailtestProtokollEintrag_erstellen(Protokolleintrag);
 
               
                 #endregion

@@ -20,7 +20,7 @@ namespace ServerUeberwachungLight
         public void erstelle_nbtstatBat()
         {
             // nbtstat bat-Datei erstellen
-            string batDatei = "nbtstat.bat"; ;
+            string batDatei = "nbtstat.bat";
             // Both paths derive from applicationPath. The AddOns\cmd folder is not created here,
             // so if it is missing the StreamWriter throws and the catch below reports the error.
             string batPfad, batpath;
@@ -31,13 +31,13 @@ namespace ServerUeberwachungLight
             {
                 // Passing false makes the writer overwrite an existing nbtstat.bat rather than
                 // append to it, so after each call the file holds exactly the two lines below.
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // %1 is the first command-line argument of the batch file, so the script queries
                 // whatever host is passed when it is started. The @pause line keeps the console
                 // open until a key is pressed.
-                siWr.WriteLine(@"nbtstat.exe -A %1");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"nbtstat.exe -A %1");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -53,7 +53,7 @@ namespace ServerUeberwachungLight
         public void erstelle_WMIC_HDInfoBat()
         {
             // WMIC_HDInfo bat-Datei erstellen
-            string batDatei = "WMIC_HDInfo.bat"; ;
+            string batDatei = "WMIC_HDInfo.bat";
             string batPfad, batpath;
             // Same target folder as the other cmd scripts; only the file name differs.
             batPfad = this.applicationPath + @"\AddOns\cmd";
@@ -61,12 +61,12 @@ namespace ServerUeberwachungLight
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // Takes no argument. The leading @ hides the command echo, so only WMIC's table of
                 // disk captions and status values appears.
-                siWr.WriteLine(@"@WMIC.Exe diskdrive get caption, status");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"@WMIC.Exe diskdrive get caption, status");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -80,19 +80,19 @@ namespace ServerUeberwachungLight
         public void erstelle_WMIC_OSInstallDateBat()
         {
             // WMIC_OSInstallDate bat-Datei erstellen
-            string batDatei = "WMIC_OSInstallDate.bat"; ;
+            string batDatei = "WMIC_OSInstallDate.bat";
             string batPfad, batpath;
             batPfad = this.applicationPath + @"\AddOns\cmd";
             batpath = batPfad + @"\" + batDatei;
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // Prints the install date value exactly as WMIC returns it; no conversion is done
                 // here.
-                siWr.WriteLine(@"@WMIC.Exe os get installdate");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"@WMIC.Exe os get installdate");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -106,19 +106,19 @@ namespace ServerUeberwachungLight
         public void erstelle_sfcBat()
         {
             // sfc bat-Datei erstellen
-            string batDatei = "sfc.bat"; ;
+            string batDatei = "sfc.bat";
             // Builds the full path in one step, which gives the same result as the two-step build
             // in the methods above.
             string batpath = this.applicationPath + @"\AddOns\cmd\" + batDatei;
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // Unlike the WMIC lines, this line has no @ prefix, so cmd echoes the command
                 // before running it.
-                siWr.WriteLine(@"sfc /scannow");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"sfc /scannow");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -132,17 +132,17 @@ namespace ServerUeberwachungLight
         public void erstelle_dauerpingBat()
         {
             // dauerping bat-Datei erstellen
-            string batDatei = "dauerping.bat"; ;
+            string batDatei = "dauerping.bat";
             string batpath = this.applicationPath + @"\AddOns\cmd\" + batDatei;
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // With -t, ping repeats until the user interrupts it, so the pause line runs only
                 // after the ping has been stopped. %1 is the target host passed to the script.
-                siWr.WriteLine(@"ping.exe -t %1");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"ping.exe -t %1");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -166,15 +166,15 @@ namespace ServerUeberwachungLight
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // The two echo lines tell the user how to stop the capture. They are needed
                 // because all of ping's output goes to the file, which leaves the window otherwise
                 // empty.
-                siWr.WriteLine(@"@Echo Dauerping mit Aufzeichnung wurde gestartet.");
-                siWr.WriteLine(@"@Echo Zum Beenden der Aufzeichnung dieses Fenster wieder schließen.");
-                siWr.WriteLine(@"@ping.exe -t %1 > """ + altpfad + @"""");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"@Echo Dauerping mit Aufzeichnung wurde gestartet.");
+                sw.WriteLine(@"@Echo Zum Beenden der Aufzeichnung dieses Fenster wieder schließen.");
+                sw.WriteLine(@"@ping.exe -t %1 > """ + altpfad + @"""");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -193,11 +193,11 @@ namespace ServerUeberwachungLight
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // Writes a single line with no pause, so the console closes as soon as powercfg
                 // finishes.
-                siWr.WriteLine(@"powercfg -H off");
-                siWr.Close();
+                sw.WriteLine(@"powercfg -H off");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -216,11 +216,11 @@ namespace ServerUeberwachungLight
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // Counterpart to RuheZustandAus.bat that switches -H on; it likewise has one line
                 // and no pause.
-                siWr.WriteLine(@"powercfg -H on");
-                siWr.Close();
+                sw.WriteLine(@"powercfg -H on");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -235,17 +235,17 @@ namespace ServerUeberwachungLight
         public void erstelle_pathpingBat()
         {
             // pathping bat-Datei erstellen
-            string batDatei = "pathping.bat"; ;
+            string batDatei = "pathping.bat";
             string batpath = this.applicationPath + @"\AddOns\cmd\" + batDatei;
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // %1 is the target. pathping first lists the route and then gathers statistics per
                 // hop, so its result appears only after a while, and pause keeps it on screen.
-                siWr.WriteLine(@"pathping.exe %1");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"pathping.exe %1");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -259,16 +259,16 @@ namespace ServerUeberwachungLight
         public void erstelle_RoutePrintBat()
         {
             // Route Print bat-Datei erstellen
-            string batDatei = "route_print.bat"; ;
+            string batDatei = "route_print.bat";
             string batpath = this.applicationPath + @"\AddOns\cmd\" + batDatei;
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // Prints the local routing table and takes no argument.
-                siWr.WriteLine(@"route.exe print");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"route.exe print");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -282,17 +282,17 @@ namespace ServerUeberwachungLight
         public void erstelle_nsLookupBat()
         {
             // ns_lookup bat-Datei erstellen
-            string batDatei = "ns_lookup.bat"; ;
+            string batDatei = "ns_lookup.bat";
             string batpath = this.applicationPath + @"\AddOns\cmd\" + batDatei;
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // Started without arguments, nslookup opens its interactive prompt, so the pause
                 // line is reached only after the user leaves that prompt.
-                siWr.WriteLine(@"nslookup.exe");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"nslookup.exe");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -314,13 +314,13 @@ namespace ServerUeberwachungLight
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // The full iperf path is written into the line, so this script does not depend on
                 // its current directory. -s runs iperf as a server, and -i 1 prints an interval
                 // report every second.
-                siWr.WriteLine(@"""" + iperfPfad + @"\iperf"" -s -i 1");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"""" + iperfPfad + @"\iperf"" -s -i 1");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -340,10 +340,10 @@ namespace ServerUeberwachungLight
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
-                siWr.WriteLine(@"""" + iperfPfad + @"\iperf"" -s -u -B 224.0.55.55 -i 1");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                StreamWriter sw = new StreamWriter(batpath, false);
+                sw.WriteLine(@"""" + iperfPfad + @"\iperf"" -s -u -B 224.0.55.55 -i 1");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -368,15 +368,15 @@ namespace ServerUeberwachungLight
                 // runas receives the whole iperf command as a single argument.
                 string aufruf1 = @"runas /user:administrator ";
                 string aufruf2 = @"""iperf -s -i 1""";
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // Changes into the iperf folder first, as ipc.bat does, instead of writing the
                 // full path the way ips.bat does.
-                siWr.WriteLine(@"cd " + iperfPfad);
+                sw.WriteLine(@"cd " + iperfPfad);
                 // runas prompts in the console for the password of the named account, so this
                 // script cannot run unattended.
-                siWr.WriteLine(aufruf1 + aufruf2);
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(aufruf1 + aufruf2);
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -400,11 +400,11 @@ namespace ServerUeberwachungLight
                 // Same structure as ipsu.bat, but it launches the UDP multicast server command
                 // used in ipsm.bat through runas.
                 string aufruf2 = @"""iperf -s -u -B 224.0.55.55 -i 1""";
-                StreamWriter siWr = new StreamWriter(batpath, false);
-                siWr.WriteLine(@"cd " + iperfPfad);
-                siWr.WriteLine(aufruf1 + aufruf2);
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                StreamWriter sw = new StreamWriter(batpath, false);
+                sw.WriteLine(@"cd " + iperfPfad);
+                sw.WriteLine(aufruf1 + aufruf2);
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -424,12 +424,12 @@ namespace ServerUeberwachungLight
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
+                StreamWriter sw = new StreamWriter(batpath, false);
                 // Changing into the folder lets the next line call iperf by its bare name.
-                siWr.WriteLine(@"cd " + iperfPfad);
-                siWr.WriteLine(@"iperf -c %1");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"cd " + iperfPfad);
+                sw.WriteLine(@"iperf -c %1");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -449,13 +449,13 @@ namespace ServerUeberwachungLight
 
             try
             {
-                StreamWriter siWr = new StreamWriter(batpath, false);
-                siWr.WriteLine(@"cd " + iperfPfad);
+                StreamWriter sw = new StreamWriter(batpath, false);
+                sw.WriteLine(@"cd " + iperfPfad);
                 // Sends UDP (-u) to the group address used by ipsm.bat and ipsum.bat, with
                 // time-to-live 32 (-T), for 10 seconds (-t), and reports every second (-i).
-                siWr.WriteLine(@"iperf -c 224.0.55.55 -u -T 32 -t 10 -i 1");
-                siWr.WriteLine(@"@pause");
-                siWr.Close();
+                sw.WriteLine(@"iperf -c 224.0.55.55 -u -T 32 -t 10 -i 1");
+                sw.WriteLine(@"@pause");
+                sw.Close();
             }
             catch (Exception e1)
             {
@@ -470,15 +470,15 @@ namespace ServerUeberwachungLight
         {
             // The settings slot at index 7 is written into the report's first line after
             // "protokoll an".
-            string CfgFile;
+            string SystemStandort;
 
-            String[] errFarben = new String[6000];
+            String[] INI_Werte = new String[6000];
             Ini cfgIni = new Ini();
             // INI_einlesen receives the array by ref. The code then reads only the fixed slots 7
             // and 3001 from it.
-            cfgIni.INI_einlesen(ref errFarben);
+            cfgIni.INI_einlesen(ref INI_Werte);
 
-            CfgFile = errFarben[7];
+            SystemStandort = INI_Werte[7];
 
             // Runs before AktDate and AktZeit are read for the archive name and the header
             // timestamp.
@@ -497,7 +497,7 @@ namespace ServerUeberwachungLight
             int Zeilenzahl = 0;
             // This default applies only when slot 3001 is empty or the file does not exist yet,
             // because the override below is read only for an existing file.
-            int OldLines = 300;							// wird bei 300 Zeilen ersetzt
+            int MaxZeilen = 300;							// wird bei 300 Zeilen ersetzt
 
             try
             {
@@ -506,8 +506,8 @@ namespace ServerUeberwachungLight
                     // The slot must parse as a 16-bit integer. If it does not, Convert throws, the
                     // catch shows the message, and Zeilenzahl stays 0, so no archiving happens on
                     // that call.
-                    if (errFarben[3001] != "")				// max. Lines des Logfiles
-                        OldLines = Convert.ToInt16(errFarben[3001]);
+                    if (INI_Werte[3001] != "")				// max. Lines des Logfiles
+                        MaxZeilen = Convert.ToInt16(INI_Werte[3001]);
 
                     StreamReader sr = new StreamReader(pfad);	// zähle die Lines
 
@@ -529,7 +529,7 @@ namespace ServerUeberwachungLight
             // The test is strictly greater than. With a limit of 300, a file of 300 lines stays
             // and a file of 301 lines is archived. A missing file leaves Zeilenzahl at 0, so this
             // branch is skipped.
-            if (Zeilenzahl > OldLines)
+            if (Zeilenzahl > MaxZeilen)
             {
                 // A second rotation on one day appends to the archive of that date, so the
                 // earlier archive is kept.
@@ -551,7 +551,7 @@ namespace ServerUeberwachungLight
                 // therefore holds only the latest run, and the line count above measured the
                 // previous report.
                 sw = new StreamWriter(pfad, false);
-                sw.WriteLine(ProtokollBereich + "protokoll an " + CfgFile);
+                sw.WriteLine(ProtokollBereich + "protokoll an " + SystemStandort);
                 sw.WriteLine(@"=======================================================================");
                 sw.WriteLine(@"");
                 sw.WriteLine(@"SEP-Signaturedates zuletzt gescannt am " + AktDate + @" um " + AktZeit + @" Uhr");
@@ -592,13 +592,13 @@ namespace ServerUeberwachungLight
         {
             // Follows the same settings, timestamp, rotation and header steps as the
             // signature-date report; only the texts and the source array differ.
-            string CfgFile;
+            string SystemStandort;
 
-            String[] errFarben = new String[6000];
+            String[] INI_Werte = new String[6000];
             Ini cfgIni = new Ini();
-            cfgIni.INI_einlesen(ref errFarben);
+            cfgIni.INI_einlesen(ref INI_Werte);
 
-            CfgFile = errFarben[7];
+            SystemStandort = INI_Werte[7];
 
             aktuelleZeit();
 
@@ -612,7 +612,7 @@ namespace ServerUeberwachungLight
             altpath = this.applicationPath + @"\LogProt\" + filealt;
 
             int Zeilenzahl = 0;
-            int OldLines = 300;							// wird bei 300 Zeilen ersetzt
+            int MaxZeilen = 300;							// wird bei 300 Zeilen ersetzt
 
             try
             {
@@ -620,8 +620,8 @@ namespace ServerUeberwachungLight
                 {
                     // Here too, a non-empty slot 3001 replaces the default of 300 before the
                     // existing file is counted.
-                    if (errFarben[3001] != "")					// max. Lines des Logfiles
-                        OldLines = Convert.ToInt16(errFarben[3001]);
+                    if (INI_Werte[3001] != "")					// max. Lines des Logfiles
+                        MaxZeilen = Convert.ToInt16(INI_Werte[3001]);
 
                     StreamReader sr = new StreamReader(pfad);	// zähle die Lines
 
@@ -640,7 +640,7 @@ namespace ServerUeberwachungLight
 
             // Rotation looks only at the file as it was before this call, never at the lines about
             // to be written.
-            if (Zeilenzahl > OldLines)
+            if (Zeilenzahl > MaxZeilen)
             {
                 if (File.Exists(altpath))
                     File.AppendAllText(altpath, File.ReadAllText(pfad));
@@ -654,7 +654,7 @@ namespace ServerUeberwachungLight
                 StreamWriter sw;
 
                 sw = new StreamWriter(pfad, false);
-                sw.WriteLine(ProtokollBereich + "protokoll an " + CfgFile);
+                sw.WriteLine(ProtokollBereich + "protokoll an " + SystemStandort);
                 sw.WriteLine(@"=======================================================================");
                 sw.WriteLine(@"");
                 sw.WriteLine(@"SEP-Versionen zuletzt gescannt am " + AktDate + @" um " + AktZeit + @" Uhr");
@@ -691,13 +691,13 @@ namespace ServerUeberwachungLight
         {
             // Records the active addresses found by a scan; the overload further down adds a MAC
             // address to each line.
-            string CfgFile;
+            string SystemStandort;
 
-            String[] errFarben = new String[6000];
+            String[] INI_Werte = new String[6000];
             Ini cfgIni = new Ini();
-            cfgIni.INI_einlesen(ref errFarben);
+            cfgIni.INI_einlesen(ref INI_Werte);
 
-            CfgFile = errFarben[7];
+            SystemStandort = INI_Werte[7];
 
             aktuelleZeit();
 
@@ -712,14 +712,14 @@ namespace ServerUeberwachungLight
 
             int Zeilenzahl = 0;
             // Same default and override rule as the other reports.
-            int OldLines = 300;							// wird bei 300 Zeilen ersetzt
+            int MaxZeilen = 300;							// wird bei 300 Zeilen ersetzt
 
             try
             {
                 if (File.Exists(pfad))
                 {
-                    if (errFarben[3001] != "")					// max. Lines des Logfiles
-                        OldLines = Convert.ToInt16(errFarben[3001]);
+                    if (INI_Werte[3001] != "")					// max. Lines des Logfiles
+                        MaxZeilen = Convert.ToInt16(INI_Werte[3001]);
 
                     StreamReader sr = new StreamReader(pfad);	// zähle die Lines
 
@@ -738,7 +738,7 @@ namespace ServerUeberwachungLight
 
             // The rotation check happens before the new report is written, so a rotated report is
             // replaced by a file that begins with a fresh header.
-            if (Zeilenzahl > OldLines)
+            if (Zeilenzahl > MaxZeilen)
             {
                 if (File.Exists(altpath))
                     File.AppendAllText(altpath, File.ReadAllText(pfad));
@@ -752,7 +752,7 @@ namespace ServerUeberwachungLight
                 StreamWriter sw;
 
                 sw = new StreamWriter(pfad, false);
-                sw.WriteLine(ProtokollBereich + "protokoll an " + CfgFile);
+                sw.WriteLine(ProtokollBereich + "protokoll an " + SystemStandort);
                 sw.WriteLine(@"=======================================================================");
                 sw.WriteLine(@"");
                 // AktDate and AktZeit come from the aktuelleZeit call above, so they record when
@@ -780,13 +780,13 @@ namespace ServerUeberwachungLight
         /// </summary>
         public void ScanProtokoll_erstellen(string ProtokollBereich, string[] activeIP, int ipActiveCount, string[] activeMAC, int MACActiveCount)
         {
-            string CfgFile;
+            string SystemStandort;
 
-            String[] errFarben = new String[6000];
+            String[] INI_Werte = new String[6000];
             Ini cfgIni = new Ini();
-            cfgIni.INI_einlesen(ref errFarben);
+            cfgIni.INI_einlesen(ref INI_Werte);
 
-            CfgFile = errFarben[7];
+            SystemStandort = INI_Werte[7];
 
             // Must run before the file names below are built, because the archive name contains
             // AktDate.
@@ -800,14 +800,14 @@ namespace ServerUeberwachungLight
             altpath = this.applicationPath + @"\LogProt\" + filealt;
 
             int Zeilenzahl = 0;
-            int OldLines = 300;							// wird bei 300 Zeilen ersetzt
+            int MaxZeilen = 300;							// wird bei 300 Zeilen ersetzt
 
             try
             {
                 if (File.Exists(pfad))
                 {
-                    if (errFarben[3001] != "")					// max. Lines des Logfiles
-                        OldLines = Convert.ToInt16(errFarben[3001]);
+                    if (INI_Werte[3001] != "")					// max. Lines des Logfiles
+                        MaxZeilen = Convert.ToInt16(INI_Werte[3001]);
 
                     StreamReader sr = new StreamReader(pfad);	// zähle die Lines
 
@@ -826,7 +826,7 @@ namespace ServerUeberwachungLight
 
             // Archives under the same rules as the address-only overload; both overloads write the
             // same file when given the same prefix.
-            if (Zeilenzahl > OldLines)
+            if (Zeilenzahl > MaxZeilen)
             {
                 if (File.Exists(altpath))
                     File.AppendAllText(altpath, File.ReadAllText(pfad));
@@ -840,7 +840,7 @@ namespace ServerUeberwachungLight
                 StreamWriter sw;
 
                 sw = new StreamWriter(pfad, false);
-                sw.WriteLine(ProtokollBereich + "protokoll an " + CfgFile);
+                sw.WriteLine(ProtokollBereich + "protokoll an " + SystemStandort);
                 sw.WriteLine(@"=======================================================================");
                 sw.WriteLine(@"");
                 sw.WriteLine(@"Zuletzt gescannt und erstellt am " + AktDate + " um " + AktZeit + " Uhr");
@@ -865,13 +865,13 @@ namespace ServerUeberwachungLight
         {
             // Writes a per-range report. BereichsNr is part of the file name, so each IP range
             // keeps its own file and its own dated archive.
-            string CfgFile;
+            string SystemStandort;
 
-            String[] errFarben = new String[6000];
+            String[] INI_Werte = new String[6000];
             Ini cfgIni = new Ini();
-            cfgIni.INI_einlesen(ref errFarben);
+            cfgIni.INI_einlesen(ref INI_Werte);
 
-            CfgFile = errFarben[7];
+            SystemStandort = INI_Werte[7];
 
             aktuelleZeit();
 
@@ -886,14 +886,14 @@ namespace ServerUeberwachungLight
             altpath = this.applicationPath + @"\LogProt\" + filealt;
 
             int Zeilenzahl = 0;
-            int OldLines = 300;							// wird bei 300 Zeilen ersetzt
+            int MaxZeilen = 300;							// wird bei 300 Zeilen ersetzt
 
             try
             {
                 if (File.Exists(pfad))
                 {
-                    if (errFarben[3001] != "")					// max. Lines des Logfiles
-                        OldLines = Convert.ToInt16(errFarben[3001]);
+                    if (INI_Werte[3001] != "")					// max. Lines des Logfiles
+                        MaxZeilen = Convert.ToInt16(INI_Werte[3001]);
 
                     StreamReader sr = new StreamReader(pfad);	// zähle die Lines
 
@@ -912,7 +912,7 @@ namespace ServerUeberwachungLight
 
             // Rotation is decided per range file, so a long report for one range does not archive
             // the reports of other ranges.
-            if (Zeilenzahl > OldLines)
+            if (Zeilenzahl > MaxZeilen)
             {
                 if (File.Exists(altpath))
                     File.AppendAllText(altpath, File.ReadAllText(pfad));
@@ -926,7 +926,7 @@ namespace ServerUeberwachungLight
                 StreamWriter sw;
 
                 sw = new StreamWriter(pfad, false);
-                sw.WriteLine(ProtokollBereich + "protokoll an " + CfgFile);
+                sw.WriteLine(ProtokollBereich + "protokoll an " + SystemStandort);
                 sw.WriteLine(@"===============================================================================");
                 sw.WriteLine(@"IP-Bereich " + BereichsNr + @": " + BereichsName + " (" + BereichsAnfang + @" - " + BereichsEnde + @")");
                 sw.WriteLine(@"");
@@ -959,9 +959,9 @@ namespace ServerUeberwachungLight
         {
             // Entry logs read only slot 3001 from the settings, and their header carries no
             // configuration value.
-            String[] errFarben = new String[6000];
+            String[] INI_Werte = new String[6000];
             Ini cfgIni = new Ini();
-            cfgIni.INI_einlesen(ref errFarben);
+            cfgIni.INI_einlesen(ref INI_Werte);
 
             // AktDate and AktZeit are set by this call and used both in the archive name and in
             // the entry's timestamp.
@@ -977,7 +977,7 @@ namespace ServerUeberwachungLight
             int Zeilenzahl = 0;
             // The default limit is 20 lines, far below the reports' 300, because each call adds
             // only one line.
-            int OldLines = 20;							// wird bei 20 Zeilen ersetzt
+            int MaxZeilen = 20;							// wird bei 20 Zeilen ersetzt
 
             // Counting errors are swallowed here without a message. Zeilenzahl keeps whatever
             // value it reached, and the archive decision below uses that value.
@@ -985,8 +985,8 @@ namespace ServerUeberwachungLight
             {
                 if (File.Exists(pfad))
                 {
-                    if (errFarben[3001] != "")					// max. Lines des Logfiles
-                        OldLines = Convert.ToInt16(errFarben[3001]);
+                    if (INI_Werte[3001] != "")					// max. Lines des Logfiles
+                        MaxZeilen = Convert.ToInt16(INI_Werte[3001]);
 
                     StreamReader sr = new StreamReader(pfad);	// zähle die Lines
 
@@ -1003,7 +1003,7 @@ namespace ServerUeberwachungLight
             // Example with limit 20: a new file has 4 lines, three header lines plus the entry.
             // After 17 more calls it has 21 lines, so the next call archives it and starts a fresh
             // file.
-            if (Zeilenzahl > OldLines)
+            if (Zeilenzahl > MaxZeilen)
             {
                 if (File.Exists(altpath))
                     File.AppendAllText(altpath, File.ReadAllText(pfad));
@@ -1050,9 +1050,9 @@ namespace ServerUeberwachungLight
         {
             // Uses the same steps and file layout as ProtokollEintrag_erstellen_alt. Only the
             // ProtokollBereich passed in decides which file receives the entry.
-            String[] errFarben = new String[6000];
+            String[] INI_Werte = new String[6000];
             Ini cfgIni = new Ini();
-            cfgIni.INI_einlesen(ref errFarben);
+            cfgIni.INI_einlesen(ref INI_Werte);
 
             aktuelleZeit();
 
@@ -1065,14 +1065,14 @@ namespace ServerUeberwachungLight
 
             int Zeilenzahl = 0;
             // Uses the same 20-line default, overridden by a non-empty slot 3001.
-            int OldLines = 20;							// wird bei 20 Zeilen ersetzt
+            int MaxZeilen = 20;							// wird bei 20 Zeilen ersetzt
 
             try
             {
                 if (File.Exists(pfad))
                 {
-                    if (errFarben[3001] != "")					// max. Lines des Logfiles
-                        OldLines = Convert.ToInt16(errFarben[3001]);
+                    if (INI_Werte[3001] != "")					// max. Lines des Logfiles
+                        MaxZeilen = Convert.ToInt16(INI_Werte[3001]);
 
                     StreamReader sr = new StreamReader(pfad);	// zähle die Lines
 
@@ -1088,7 +1088,7 @@ namespace ServerUeberwachungLight
 
             // Archives the log when it has more than the limit, replacing any archive already made
             // under the same date.
-            if (Zeilenzahl > OldLines)
+            if (Zeilenzahl > MaxZeilen)
             {
                 if (File.Exists(altpath))
                     File.AppendAllText(altpath, File.ReadAllText(pfad));
@@ -1131,9 +1131,9 @@ namespace ServerUeberwachungLight
         {
             // Uses the same sequence again: load settings, timestamp, count, rotate, then write or
             // append one line.
-            String[] errFarben = new String[6000];
+            String[] INI_Werte = new String[6000];
             Ini cfgIni = new Ini();
-            cfgIni.INI_einlesen(ref errFarben);
+            cfgIni.INI_einlesen(ref INI_Werte);
 
             aktuelleZeit();
 
@@ -1146,14 +1146,14 @@ namespace ServerUeberwachungLight
 
             int Zeilenzahl = 0;
             // With slot 3001 empty, a file of 21 lines is archived on the next call.
-            int OldLines = 20;							// wird bei 20 Zeilen ersetzt
+            int MaxZeilen = 20;							// wird bei 20 Zeilen ersetzt
 
             try
             {
                 if (File.Exists(pfad))
                 {
-                    if (errFarben[3001] != "")					// max. Lines des Logfiles
-                        OldLines = Convert.ToInt16(errFarben[3001]);
+                    if (INI_Werte[3001] != "")					// max. Lines des Logfiles
+                        MaxZeilen = Convert.ToInt16(INI_Werte[3001]);
 
                     StreamReader sr = new StreamReader(pfad);	// zähle die Lines
 
@@ -1169,7 +1169,7 @@ namespace ServerUeberwachungLight
 
             // Rotation happens before writing, so the entry from this call always lands in the new
             // file.
-            if (Zeilenzahl > OldLines)
+            if (Zeilenzahl > MaxZeilen)
             {
                 if (File.Exists(altpath))
                     File.AppendAllText(altpath, File.ReadAllText(pfad));
@@ -1211,9 +1211,9 @@ namespace ServerUeberwachungLight
         {
             // Shares its file naming with ProtokollEintrag_erstellen_alt, so calls with the same
             // prefix to either method append to the same log.
-            String[] errFarben = new String[6000];
+            String[] INI_Werte = new String[6000];
             Ini cfgIni = new Ini();
-            cfgIni.INI_einlesen(ref errFarben);
+            cfgIni.INI_einlesen(ref INI_Werte);
 
             aktuelleZeit();
 
@@ -1226,14 +1226,14 @@ namespace ServerUeberwachungLight
 
             int Zeilenzahl = 0;
             // Default limit of 20 lines; a non-empty slot 3001 replaces it for an existing file.
-            int OldLines = 20;							// wird bei 20 Zeilen ersetzt
+            int MaxZeilen = 20;							// wird bei 20 Zeilen ersetzt
 
             try
             {
                 if (File.Exists(pfad))
                 {
-                    if (errFarben[3001] != "")					// max. Lines des Logfiles
-                        OldLines = Convert.ToInt16(errFarben[3001]);
+                    if (INI_Werte[3001] != "")					// max. Lines des Logfiles
+                        MaxZeilen = Convert.ToInt16(INI_Werte[3001]);
 
                     StreamReader sr = new StreamReader(pfad);	// zähle die Lines
 
@@ -1249,7 +1249,7 @@ namespace ServerUeberwachungLight
 
             // Example: if slot 3001 holds 50, a log of 51 lines is moved to the dated archive
             // before this entry is written.
-            if (Zeilenzahl > OldLines)
+            if (Zeilenzahl > MaxZeilen)
             {
                 if (File.Exists(altpath))
                     File.AppendAllText(altpath, File.ReadAllText(pfad));

@@ -76,26 +76,25 @@ namespace ServerUeberwachungLight
             {
                 // From, To, Subject and Body are filled inside the try. An invalid configured
                 // address is therefore caught by the same handlers as a failed send.
-                MailMessage mailQueue = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
+                MailMessage msg = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
                 // Only the host from entry 3106 is given, so port and other settings are
                 // SmtpClient defaults.
-                string client_Name = INI_SMTPServer;
 
                 // SmtpClient parametrisieren
-                SmtpClient client = new SmtpClient(client_Name);
+                SmtpClient client = new SmtpClient(INI_SMTPServer);
 
                 // Sending exceptions
                 try
                 {
                     // EICAR-Testmail
-                    mailQueue.From = new MailAddress(INI_EICAR_Adressat, INI_MailAbsenderName + " an " + INI_MailAbsenderAdresse);           // ..... #EXCEPTION ARGUMENT NULL
+                    msg.From = new MailAddress(INI_EICAR_Adressat, INI_MailAbsenderName + " an " + INI_MailAbsenderAdresse);           // ..... #EXCEPTION ARGUMENT NULL
                     // MailAddressCollection.Add accepts several comma-separated addresses, so a
                     // list in entry 3166 reaches all of them. A null or empty entry throws
                     // ArgumentException and a malformed one FormatException, as does the
                     // MailAddress built for From above; the handlers below catch these.
-                    mailQueue.To.Add(INI_IT_Adressat);
-                    mailQueue.Subject = "EICAR-Testmail";
-                    mailQueue.Body = Body;
+                    msg.To.Add(INI_IT_Adressat);
+                    msg.Subject = "EICAR-Testmail";
+                    msg.Body = Body;
 
                     // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                     if (SMTP_Auth == true)
@@ -114,10 +113,10 @@ namespace ServerUeberwachungLight
                     // Send blocks until the server has taken the message, or it throws. Every
                     // handler below returns, so any exception skips the success log and the
                     // pop-up.
-                    client.Send(mailQueue);
+                    client.Send(msg);
                 }
 
-                catch (SmtpFailedRecipientException sex)
+                catch (SmtpFailedRecipientException smtpex)
                 {
                     // SmtpFailedRecipientException derives from SmtpException, so this handler
                     // must stay above the SmtpException one or it would never be reached. It is
@@ -125,10 +124,10 @@ namespace ServerUeberwachungLight
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "EICAR-Testmail konnte nicht versandt werden");
                     if (aufrufStatus == "/I")
                     {
-                        string exceptionMessage = sex.Message.ToString();
+                        string exceptionMessage = smtpex.Message.ToString();
                         MessageBox.Show(exceptionMessage, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         status = "FEHLER";
-                        Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                        Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                         MailtestProtokollEintrag_erstellen(Protokolleintrag);           // Alle Quick- und Testmail-Protokolleinträge in einer Datei
                         return;                                                         // zusammengefasst.
                     }
@@ -144,7 +143,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("EICAR-Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     };
                     status = "FEHLER";
-                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
                 }
@@ -160,7 +159,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("EICAR-Testmail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     status = "FEHLER";
-                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
                 }
@@ -176,7 +175,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("EICAR-Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     status = "FEHLER";
-                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
                 }
@@ -192,33 +191,33 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("EICAR-Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     status = "FEHLER";
-                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
                 }
                 finally
                 {
-                    mailQueue.Dispose();
+                    msg.Dispose();
                     client.Dispose();
                 }
 
                 // Protokollierung der EICAR-Testmail
-                Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_IT_Adressat + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                 // Reached only after a successful Send, so this mail-test log line always carries
                 // status "OK".
                 MailtestProtokollEintrag_erstellen(Protokolleintrag);
 
                 // Anzeige einer Info-Box
                 // Vorher muss aber noch geprüft werden, ob im Aufruf auch alles in /I enthalten ist.                     
-                string adas = "";          // Variable für das Mailziel
+                string Mailziel = "";          // Variable für das Mailziel
                 if (aufrufStatus == "/I")
                 {
-                    // Only "Normal" fills the target. For any other level adas stays empty, and
+                    // Only "Normal" fills the target. For any other level Mailziel stays empty, and
                     // the pop-up reads "Mail an  wurde versandt!".
                     switch (INI_MailStufe)          // Statt Switch-Anweisung hier auch IF's denkbar :)
                     {
                         case "Normal":
-                            adas = INI_IT_Adressat;
+                            Mailziel = INI_IT_Adressat;
                             break;
                         default: break;
                     }
@@ -228,8 +227,7 @@ namespace ServerUeberwachungLight
                     // instance.
                     Info objekt = new Info();
                     PopUp PopFenster = new PopUp();
-                    PopFenster = new PopUp();
-                    objekt.PopUp_anzeigen(PopFenster, "Mail an " + adas + " wurde versandt!", 5);
+                    objekt.PopUp_anzeigen(PopFenster, "Mail an " + Mailziel + " wurde versandt!", 5);
                 }
             }
         }
@@ -285,23 +283,22 @@ namespace ServerUeberwachungLight
             {
                 // Filled inside the try, so bad configured or passed addresses land in the same
                 // handlers as send failures.
-                MailMessage mailQueue = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
+                MailMessage msg = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
                 // Host from entry 3106; port and timeout stay at SmtpClient defaults.
-                string client_Name = INI_SMTPServer;
 
                 // SmtpClient parametrisieren
-                SmtpClient client = new SmtpClient(client_Name);
+                SmtpClient client = new SmtpClient(INI_SMTPServer);
 
                 // Sending exceptions
                 try
                 {
                     // EICAR-Testmail
-                    mailQueue.From = new MailAddress(INI_EICAR_Adressat, INI_MailAbsenderName + " an " + INI_MailAbsenderAdresse);           // ..... #EXCEPTION ARGUMENT_NULL
+                    msg.From = new MailAddress(INI_EICAR_Adressat, INI_MailAbsenderName + " an " + INI_MailAbsenderAdresse);           // ..... #EXCEPTION ARGUMENT_NULL
                     // The passed address is the only recipient; entry 3103 still serves as the
                     // From address above.
-                    mailQueue.To.Add(INI_EICAR_AdressatNeu);
-                    mailQueue.Subject = "EICAR-Testmail";
-                    mailQueue.Body = Body;
+                    msg.To.Add(INI_EICAR_AdressatNeu);
+                    msg.Subject = "EICAR-Testmail";
+                    msg.Body = Body;
 
                     // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                     if (SMTP_Auth == true)
@@ -315,22 +312,22 @@ namespace ServerUeberwachungLight
 
                     // Any exception skips the success log and pop-up, since each handler below
                     // returns.
-                    client.Send(mailQueue);
+                    client.Send(msg);
                 }
 
-                catch (SmtpFailedRecipientException sex)
+                catch (SmtpFailedRecipientException smtpex)
                 {
                     // Must stay above the SmtpException handler because it derives from
                     // SmtpException. It shows the exception's own message text.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "EICAR-Testmail konnte nicht versandt werden");
                     if (aufrufStatus == "/I")
                     {
-                        string exceptionMessage = sex.Message.ToString();
+                        string exceptionMessage = smtpex.Message.ToString();
                         MessageBox.Show(exceptionMessage, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         status = "FEHLER";
                         // The second field is the passed address. For example "D/Z Uhr: E, M, S,
                         // U, FEHLER" with E the EICAR entry and M the MailAdresse argument.
-                        Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                        Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                         MailtestProtokollEintrag_erstellen(Protokolleintrag);           // Alle Quick- und Testmail-Protokolleinträge in einer Datei
                         return;                                                         // zusammengefasst.
                     }
@@ -346,7 +343,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("EICAR-Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     status = "FEHLER";
-                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
                 }
@@ -361,7 +358,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("EICAR-Testmail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     status = "FEHLER";
-                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
                 }
@@ -377,7 +374,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("EICAR-Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     status = "FEHLER";
-                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
                 }
@@ -392,19 +389,19 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("EICAR-Testmail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     status = "FEHLER";
-                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                    Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                     MailtestProtokollEintrag_erstellen(Protokolleintrag);
                     return;    // Das bricht die Methode ab!
                 }
                 finally
                 {
-                    mailQueue.Dispose();
+                    msg.Dispose();
                     client.Dispose();
                 }
 
                 // Protokollierung der EICAR-Testmail
 
-                Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status; ;
+                Protokolleintrag = AktDate + "/" + AktZeit + " Uhr: " + INI_EICAR_Adressat + ", " + INI_EICAR_AdressatNeu + ", " + INI_SMTPServer + ", " + SMTP_User + ", " + status;
                 // Only reached after Send succeeded, so the status written is always "OK".
                 MailtestProtokollEintrag_erstellen(Protokolleintrag);
 
@@ -426,7 +423,6 @@ namespace ServerUeberwachungLight
                     // The confirmation pop-up appears only on success.
                     Info objekt = new Info();
                     PopUp PopFenster = new PopUp();
-                    PopFenster = new PopUp();
                     objekt.PopUp_anzeigen(PopFenster, "Mail an " + emailAdresse + " wurde versandt!", 5);
                 }
             }
@@ -514,12 +510,11 @@ namespace ServerUeberwachungLight
             {
                 // This message serves only the first recipient. The second gets its own message
                 // below, while both use the one SmtpClient created here.
-                MailMessage mailQueue = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
+                MailMessage msg = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
 
                 // SmtpClient parametrisieren
-                string client_Name = INI_HCMail_SMTPServer;          
                 // Only the host from entry 55 is given; the port stays at SmtpClient's default.
-                SmtpClient client = new SmtpClient(client_Name);  
+                SmtpClient client = new SmtpClient(INI_HCMail_SMTPServer);  
 
                 // Sending exceptions
                 try
@@ -529,10 +524,10 @@ namespace ServerUeberwachungLight
                     if (Empfaenger1 != "---")
                     {
                         // Empfänger 1
-                        mailQueue.From = new MailAddress(INI_HelpCall_Mailziel, INI_MailAbsenderName + " an " + INI_Werte[7]);           // ..... #EXCEPTION ARGUMENT NULL
-                        mailQueue.To.Add(Empfaenger1);
-                        mailQueue.Subject = "Helpcall von " + AdressatName;
-                        mailQueue.Body = Body;
+                        msg.From = new MailAddress(INI_HelpCall_Mailziel, INI_MailAbsenderName + " an " + INI_Werte[7]);           // ..... #EXCEPTION ARGUMENT NULL
+                        msg.To.Add(Empfaenger1);
+                        msg.Subject = "Helpcall von " + AdressatName;
+                        msg.Body = Body;
 
                         // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                         if (SMTP_Auth == true)
@@ -546,12 +541,11 @@ namespace ServerUeberwachungLight
 
                         // If this send throws, control jumps to the handlers and the second
                         // recipient is not tried at all.
-                        client.Send(mailQueue);                                   // Mailversand
+                        client.Send(msg);                                   // Mailversand
 
                         // Anwender-PopUp zur Bestätigung: Mail versandt an: ....                        
                         Info objekt = new Info();
                         PopUp PopFenster = new PopUp();
-                        PopFenster = new PopUp();
                         // One confirmation per successful send, so two recipients mean two
                         // pop-ups.
                         objekt.PopUp_anzeigen(PopFenster, "Mail wurde versandt ...", 5);
@@ -562,13 +556,13 @@ namespace ServerUeberwachungLight
                     if (Empfaenger2 != "---")
                     {
                         // Empfänger 2
-                        MailMessage mailQueue2 = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
+                        MailMessage msg2 = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
                         // A fresh message keeps the second recipient off the first mail's To list;
                         // sender, subject and body are the same.
-                        mailQueue2.From = new MailAddress(INI_HelpCall_Mailziel, INI_MailAbsenderName + " an " + INI_Werte[7]);           // ..... #EXCEPTION ARGUMENT NULL
-                        mailQueue2.To.Add(Empfaenger2);
-                        mailQueue2.Subject = "Helpcall von " + AdressatName;
-                        mailQueue2.Body = Body;
+                        msg2.From = new MailAddress(INI_HelpCall_Mailziel, INI_MailAbsenderName + " an " + INI_Werte[7]);           // ..... #EXCEPTION ARGUMENT NULL
+                        msg2.To.Add(Empfaenger2);
+                        msg2.Subject = "Helpcall von " + AdressatName;
+                        msg2.Body = Body;
 
                         // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                         if (SMTP_Auth == true)
@@ -584,26 +578,25 @@ namespace ServerUeberwachungLight
 
                         // A failure here still leaves the first mail sent and its pop-up shown;
                         // only the handlers below run.
-                        client.Send(mailQueue2);                                   // Mailversand
-                        mailQueue2.Dispose();
+                        client.Send(msg2);                                   // Mailversand
+                        msg2.Dispose();
 
                         // Anwender-PopUp zur Bestätigung: Mail versandt an: ....                        
                         Info objekt2 = new Info();
                         PopUp PopFenster2 = new PopUp();
-                        PopFenster2 = new PopUp();
                         objekt2.PopUp_anzeigen(PopFenster2, "Mail wurde versandt an ...", 5);
 
                     }                                      // Ende If-Schleife für Empfänger 2
                 }
 
-                catch (SmtpFailedRecipientException sex)
+                catch (SmtpFailedRecipientException smtpex)
                 {
                     // Only this handler returns, and the method ends after the others anyway. Help
                     // calls write no mail-test log line, only transmission-error entries.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Testmail konnte nicht versandt werden");
                     if (aufrufStatus == "/I")
                     {
-                        string exceptionMessage = sex.Message.ToString();
+                        string exceptionMessage = smtpex.Message.ToString();
                         MessageBox.Show(exceptionMessage, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
@@ -656,7 +649,7 @@ namespace ServerUeberwachungLight
                 }
                 finally
                 {
-                    mailQueue.Dispose();
+                    msg.Dispose();
                     client.Dispose();
                 }
 
@@ -704,16 +697,15 @@ namespace ServerUeberwachungLight
             if (test)                                   // IF-Schleife 4
             {
                 // Absender u. Adressaten werden im Try geklärt
-                MailMessage mailQueue = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
-                string client_Name = INI_SMTPServer;
+                MailMessage msg = new MailMessage(); // ... um im Fehlerfall mehr Infos zu erhalten
                 // Host only, from entry 3106; other settings stay at SmtpClient defaults.
-                SmtpClient client = new SmtpClient(client_Name);
+                SmtpClient client = new SmtpClient(INI_SMTPServer);
 
                 // Sending exceptions
                 try
                 {
                     // Mail an Admin / Support
-                    mailQueue.From = new MailAddress(INI_QuickAbsender);       // Absender   // ..... Exception: argument null
+                    msg.From = new MailAddress(INI_QuickAbsender);       // Absender   // ..... Exception: argument null
                     
                     // MailStufe-Umschalter
                     switch (MailStufe)
@@ -722,17 +714,17 @@ namespace ServerUeberwachungLight
                         // "IT-Betreuer" 3166 and "Andere" 3187. "Wichtig" and "Heiß" add no one
                         // here and get their recipients from the checks further down.
                         case "Normal":
-                            mailQueue.To.Add(INI_QuickTo_Normal);
+                            msg.To.Add(INI_QuickTo_Normal);
                             break;
                         case "IT-Betreuer":
                             // Overwriting the variable, not just reading 3166, makes the pop-up
                             // name the same address for this level.
                             INI_QuickTo_IT = INI_Werte[3166];
-                            mailQueue.To.Add(INI_QuickTo_IT);
+                            msg.To.Add(INI_QuickTo_IT);
                             break;
                         case "Andere":
                             INI_QuickTo_IT = INI_Werte[3187];
-                            mailQueue.To.Add(INI_QuickTo_IT);
+                            msg.To.Add(INI_QuickTo_IT);
                             break;
 
                         // An unknown level adds nobody, and no later rule applies to it. Send then
@@ -742,8 +734,8 @@ namespace ServerUeberwachungLight
                             break;
                     }
 
-                    mailQueue.Subject = WarnMailSubject;
-                    mailQueue.Body = WarnMailText;
+                    msg.Subject = WarnMailSubject;
+                    msg.Body = WarnMailText;
 
                     // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                     if (SMTP_Auth == true)
@@ -762,10 +754,10 @@ namespace ServerUeberwachungLight
                         // "Wichtig" the address is entry 3187, since the switch left
                         // INI_QuickTo_IT unchanged.
                         if (INI_QuickTo_IT != "---" && INI_QuickTo_IT != "")
-                        mailQueue.To.Add(INI_QuickTo_IT);
+                        msg.To.Add(INI_QuickTo_IT);
                     } else if (MailStufe == "Heiß" && INI_QuickTo_IT != "---" && INI_QuickTo_IT != "")
                     {
-                        mailQueue.To.Add(INI_QuickTo_IT);
+                        msg.To.Add(INI_QuickTo_IT);
                     }
 
                     // For "Heiß" the urgent address at 3190 is added on top. With both set, the
@@ -773,12 +765,12 @@ namespace ServerUeberwachungLight
                     // 3190 receives it.
                     if (MailStufe == "Heiß" && INI_QuickTo_Heiss != "---" && INI_QuickTo_Heiss != "")
                     {
-                        mailQueue.To.Add(INI_QuickTo_Heiss);
+                        msg.To.Add(INI_QuickTo_Heiss);
                     }
 
                     // One Send for all collected recipients. A refusal by the server ends in the
                     // handlers below.
-                    client.Send(mailQueue);
+                    client.Send(msg);
                 }
 
                 catch (SmtpFailedRecipientException)
@@ -793,14 +785,14 @@ namespace ServerUeberwachungLight
                     }
                 }
 
-                catch (SmtpException sex)
+                catch (SmtpException smtpex)
                 {
                     // Shows the SMTP exception's message as is, under the title "Fehler".
                     Fehler = true;
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Quickmail konnte nicht versandt werden");
                     if (Aufruf == "/I")
                     {
-                        MessageBox.Show(sex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(smtpex.Message.ToString(), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
 
@@ -839,7 +831,7 @@ namespace ServerUeberwachungLight
                 }
                 finally
                 {
-                    mailQueue.Dispose();
+                    msg.Dispose();
                     client.Dispose();
                 }
             }
@@ -848,34 +840,34 @@ namespace ServerUeberwachungLight
             // Anzeige einer Info-Box, sofern der Versand geklappt hat
             if (!Fehler)
             {
-                string adas = "";          // Variable für das Mailziel
+                string Mailziel = "";          // Variable für das Mailziel
                 if (Aufruf == "/I")
                 {
                     switch (MailStufe)
                     {
                         case "Normal":
-                            adas = INI_QuickTo_Normal;
+                            Mailziel = INI_QuickTo_Normal;
                             break;
                         case "Wichtig":
                             // The text names the recipients of the send above: for "Wichtig" the
                             // IT entry, for "Heiß" the IT and urgent entries that are set.
-                            adas = INI_QuickTo_IT;
+                            Mailziel = INI_QuickTo_IT;
                             break;
                         case "Heiß":
                             if (INI_QuickTo_IT != "---" && INI_QuickTo_IT != "")
-                                adas = INI_QuickTo_IT;
+                                Mailziel = INI_QuickTo_IT;
                             if (INI_QuickTo_Heiss != "---" && INI_QuickTo_Heiss != "")
-                                adas = (adas != "" ? adas + " u. " : "") + INI_QuickTo_Heiss;
+                                Mailziel = (Mailziel != "" ? Mailziel + " u. " : "") + INI_QuickTo_Heiss;
                             break;
                         // For "IT-Betreuer" INI_QuickTo_IT already holds entry 3166 from the
                         // switch above; for "Andere" it holds 3187.
                         case "IT-Betreuer":
-                            adas = INI_QuickTo_IT;
+                            Mailziel = INI_QuickTo_IT;
                             break;
                         case "Andere":
-                            adas = INI_QuickTo_IT;
+                            Mailziel = INI_QuickTo_IT;
                             break;
-                        // Unknown levels would leave adas empty, but Send has already failed for
+                        // Unknown levels would leave Mailziel empty, but Send has already failed for
                         // them, so this branch is never reached with Fehler false.
                         default: break;
                     }
@@ -883,8 +875,7 @@ namespace ServerUeberwachungLight
                     // Shown only when the call marker is "/I" and nothing was caught.
                     Info objekt = new Info();
                     PopUp PopFenster = new PopUp();
-                    PopFenster = new PopUp();
-                    objekt.PopUp_anzeigen(PopFenster, "Mail an " + adas + " wurde versandt!", 5);
+                    objekt.PopUp_anzeigen(PopFenster, "Mail an " + Mailziel + " wurde versandt!", 5);
                 }
             }
         }

@@ -49,12 +49,11 @@ namespace ServerUeberwachungLight
             // IndexOutOfRangeException straight to the caller.
             string Name1 = INI_Werte[4];
             string Name2 = INI_Werte[7];
-            string MAdress3Abs = INI_Werte[3103];
+            string MAdressAbs = INI_Werte[3103];
             string MAdress1Empf = INI_Werte[3166];
             string MAdress2Empf = INI_Werte[3169];
             string MAdress3Empf = INI_Werte[3172];
             string MSMTPserver = INI_Werte[3106];
-            string Zuordnung = INI_Werte[82];
 
             bool AuthNoetig = false;
             string AuthUser = "";
@@ -74,10 +73,9 @@ namespace ServerUeberwachungLight
             aktuelleZeit();
 
             // Mailtext mit aktueller Zeit ausbauen
-            string Info = MailText + "\n\n" + "Testzeitpunkt: " + AktDate + " / " + AktZeit + " Uhr";
+            MailText = MailText + "\n\n" + "Testzeitpunkt: " + AktDate + " / " + AktZeit + " Uhr";
             // Two line breaks separate the caller's text from the added line, so a body "CPU hoch"
             // becomes "CPU hoch", a blank line, then "Testzeitpunkt: <AktDate> / <AktZeit> Uhr".
-            MailText = Info;
 
             // Statusmail versenden!
             bool fehlerart1 = true;
@@ -97,7 +95,7 @@ namespace ServerUeberwachungLight
                     // The display name joins Name1 and Name2 with " an "; an empty sender address
                     // makes MailAddress throw ArgumentException and an unparsable one
                     // FormatException, both handled below.
-                    msg.From = new System.Net.Mail.MailAddress(MAdress3Abs, Name1 + " an " + Name2);
+                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, Name1 + " an " + Name2);
                     msg.To.Add(MAdress1Empf);
                     msg.Subject = MailSubject;
                     msg.Body = MailText;
@@ -264,7 +262,6 @@ namespace ServerUeberwachungLight
                     // kurzen PopUp anzeigen
                     Info inf = new Info();
                     PopUp MailInfoText1 = new PopUp();
-                    MailInfoText1 = new PopUp();
                     // The popup is shown through a new Info instance, not this one, with the
                     // recipient text built above.
                     inf.PopUp_anzeigen(MailInfoText1, "Mail an " + Empfaenger + " wurde versandt!", 5);
@@ -288,12 +285,11 @@ namespace ServerUeberwachungLight
 
             string Name1 = INI_Werte[4];
             string Name2 = INI_Werte[7];
-            string MAdress3Abs = INI_Werte[3103];
+            string MAdressAbs = INI_Werte[3103];
             string MAdress1Empf = INI_Werte[3166];
             string MAdress2Empf = INI_Werte[3169];
             string MAdress3Empf = INI_Werte[3172];
             string MSMTPserver = INI_Werte[3106];
-            string Zuordnung = INI_Werte[82];
 
             bool AuthNoetig = false;
             string AuthUser = "";
@@ -312,10 +308,9 @@ namespace ServerUeberwachungLight
             aktuelleZeit();
 
             // Mailtext mit aktueller Zeit ausbauen
-            string Info = MailText + "\n\n" + "Testzeitpunkt: " + AktDate + " / " + AktZeit + " Uhr";
+            MailText = MailText + "\n\n" + "Testzeitpunkt: " + AktDate + " / " + AktZeit + " Uhr";
             // The timestamp line is added for every mail, whatever the caller already put into
             // MailText.
-            MailText = Info;
 
             // Statusmail versenden!
             bool fehlerart1 = true;
@@ -329,7 +324,7 @@ namespace ServerUeberwachungLight
                 {
                     // Sender name and address come from the settings, not from a parameter, so
                     // every status mail shows the same sender.
-                    msg.From = new System.Net.Mail.MailAddress(MAdress3Abs, Name1 + " an " + Name2);
+                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, Name1 + " an " + Name2);
                     msg.To.Add(MAdress1Empf);
                     msg.Subject = MailSubject;
                     msg.Body = MailText;
@@ -489,7 +484,6 @@ namespace ServerUeberwachungLight
                     // kurzen PopUp anzeigen
                     Info inf = new Info();
                     PopUp MailInfoText1 = new PopUp();
-                    MailInfoText1 = new PopUp();
                     // The recipient text is built from the configured addresses, not from msg.To.
                     inf.PopUp_anzeigen(MailInfoText1, "Mail an " + Empfaenger + " wurde versandt!", 5);
 
@@ -510,12 +504,11 @@ namespace ServerUeberwachungLight
 
             string Name1 = INI_Werte[4];
             string Name2 = INI_Werte[7];
-            string MAdress3Abs = INI_Werte[3103];
+            string MAdressAbs = INI_Werte[3103];
             string MAdress1Empf = INI_Werte[3166];
             string MAdress2Empf = INI_Werte[3169];
             string MAdress3Empf = INI_Werte[3172];
             string MSMTPserver = INI_Werte[3106];
-            string Zuordnung = INI_Werte[82];
 
             bool AuthNoetig = false;
             string AuthUser = "";
@@ -533,10 +526,9 @@ namespace ServerUeberwachungLight
             aktuelleZeit();
 
             // Mailtext mit aktueller Zeit ausbauen
-            string Info = MailText + "\n\n" + "Testzeitpunkt: " + AktDate + " / " + AktZeit + " Uhr";
+            MailText = MailText + "\n\n" + "Testzeitpunkt: " + AktDate + " / " + AktZeit + " Uhr";
             // Example: "Dienst gestoppt" is sent as "Dienst gestoppt", a blank line,
             // "Testzeitpunkt: <AktDate> / <AktZeit> Uhr".
-            MailText = Info;
 
             // Statusmail versenden!
             bool fehlerart1 = true;
@@ -549,7 +541,7 @@ namespace ServerUeberwachungLight
                 {
                     // The sender is set first so that an invalid sender address fails before any
                     // recipient is added.
-                    msg.From = new System.Net.Mail.MailAddress(MAdress3Abs, Name1 + " an " + Name2);
+                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, Name1 + " an " + Name2);
                     msg.To.Add(MAdress1Empf);
                     msg.Subject = MailSubject;
                     msg.Body = MailText;
@@ -699,7 +691,6 @@ namespace ServerUeberwachungLight
                     // kurzen PopUp anzeigen
                     Info inf = new Info();
                     PopUp MailInfoText1 = new PopUp();
-                    MailInfoText1 = new PopUp();
                     // The popup text is always "Mail an " followed by the summary and " wurde
                     // versandt!".
                     inf.PopUp_anzeigen(MailInfoText1, "Mail an " + Empfaenger + " wurde versandt!", 5);
@@ -720,7 +711,7 @@ namespace ServerUeberwachungLight
 
             string Name1 = INI_Werte[4];
             string Name2 = INI_Werte[7];
-            string MAdress3Abs = INI_Werte[3103];
+            string MAdressAbs = INI_Werte[3103];
             string MAdress1Empf = INI_Werte[3166];
             string MAdress2Empf = INI_Werte[3169];
             string MAdress3Empf = INI_Werte[3172];
@@ -735,7 +726,6 @@ namespace ServerUeberwachungLight
             }
 
             string MSMTPserver = INI_Werte[3106];
-            string Zuordnung = INI_Werte[82];
 
             bool AuthNoetig = false;
             string AuthUser = "";
@@ -752,8 +742,7 @@ namespace ServerUeberwachungLight
             aktuelleZeit();
 
             // Mailtext mit aktueller Zeit ausbauen
-            string Info = MailText + "\n\n" + "Testzeitpunkt: " + AktDate + " / " + AktZeit + " Uhr";
-            MailText = Info;
+            MailText = MailText + "\n\n" + "Testzeitpunkt: " + AktDate + " / " + AktZeit + " Uhr";
 
             // Statusmail versenden!
             bool fehlerart1 = true;
@@ -766,7 +755,7 @@ namespace ServerUeberwachungLight
                 {
                     // For "Andere" the sender stays the same as for other mails; only the first
                     // recipient changes.
-                    msg.From = new System.Net.Mail.MailAddress(MAdress3Abs, Name1 + " an " + Name2);
+                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, Name1 + " an " + Name2);
                     msg.To.Add(MAdress1Empf);
                     msg.Subject = MailSubject;
                     msg.Body = MailText;
@@ -910,7 +899,6 @@ namespace ServerUeberwachungLight
                     // kurzen PopUp anzeigen
                     Info inf = new Info();
                     PopUp MailInfoText1 = new PopUp();
-                    MailInfoText1 = new PopUp();
                     // The summary names the recipients from the settings, which for "Andere" is
                     // the address from the other slot.
                     inf.PopUp_anzeigen(MailInfoText1, "Mail an " + Empfaenger + " wurde versandt!", 5);

@@ -26,8 +26,8 @@ namespace ServerUeberwachungLight
   {
     //Logfile-Eintrag erstellen
     Ini ini = new Ini ();
-    string[] Rb_Inhalt = new string [ 6000 ];
-    ini.INI_einlesen ( ref Rb_Inhalt );
+    string[] INI_Werte = new string [ 6000 ];
+    ini.INI_einlesen ( ref INI_Werte );
     aktuelleZeit ();
 
     // With ProtokollBereich "Mail" the live log is LogProt\Mailprotokoll.txt.
@@ -44,24 +44,24 @@ namespace ServerUeberwachungLight
      { //erstmal Logfile erstellen
       // false means create or overwrite; this branch is reached only when the file is absent, so
       // the header is written once per file.
-      StreamWriter louts = new StreamWriter ( protDatei, false );
-      louts.WriteLine ( ProtokollBereich + "protokoll " );
-      louts.WriteLine ( "=======================================================================" );
-      louts.WriteLine ( "" );
+      StreamWriter sw = new StreamWriter ( protDatei, false );
+      sw.WriteLine ( ProtokollBereich + "protokoll " );
+      sw.WriteLine ( "=======================================================================" );
+      sw.WriteLine ( "" );
       // Each call adds three lines: date and time, subject, and a blank separator.
-      louts.WriteLine ( "Übermittlungsfehler am " + AktDate + " um " + AktZeit + ":" );
-      louts.WriteLine ( "Betreff: " + Text );
-      louts.WriteLine ( "" );
-      louts.Close ();
+      sw.WriteLine ( "Übermittlungsfehler am " + AktDate + " um " + AktZeit + ":" );
+      sw.WriteLine ( "Betreff: " + Text );
+      sw.WriteLine ( "" );
+      sw.Close ();
      } //erstmal Logfile erstellen ENDE
      else
      { //nun vorhandenes Logfile öffnen
       // true opens the file for appending, so older entries stay above the new one.
-      StreamWriter lout = new StreamWriter ( protDatei, true );
-      lout.WriteLine ( "Übermittlungsfehler am " + AktDate + " um " + AktZeit + ":" );
-      lout.WriteLine ( "Betreff: " + Text );
-      lout.WriteLine ( "" );
-      lout.Close ();
+      StreamWriter sw = new StreamWriter ( protDatei, true );
+      sw.WriteLine ( "Übermittlungsfehler am " + AktDate + " um " + AktZeit + ":" );
+      sw.WriteLine ( "Betreff: " + Text );
+      sw.WriteLine ( "" );
+      sw.Close ();
      } //nun vorhandenes Logfile öffnen ENDE
     }
     catch { }
@@ -89,10 +89,10 @@ namespace ServerUeberwachungLight
 
    //Ini-Inhalt einlesen
    Ini ini = new Ini();
-   string[] Rb_Inhalt = new string[6000];
-   ini.INI_einlesen(ref Rb_Inhalt);
+   string[] INI_Werte = new string[6000];
+   ini.INI_einlesen(ref INI_Werte);
    // Slot 7 appears only in the header text, so it reaches the file only when the file is created.
-   string Alarmcomail = Rb_Inhalt[7];
+   string SystemStandort = INI_Werte[7];
    //Ini-Inhalt einlesen ENDE
 
    //Protokoll kopieren
@@ -111,7 +111,7 @@ namespace ServerUeberwachungLight
       if (File.Exists(Krit_Protokoll) == false)
       { //erstmal Logfile erstellen
        StreamWriter Krit_Protokoll_Eintrag = new StreamWriter(Krit_Protokoll);
-       Krit_Protokoll_Eintrag.WriteLine("Netzwerkfehler an " + Alarmcomail);
+       Krit_Protokoll_Eintrag.WriteLine("Netzwerkfehler an " + SystemStandort);
        Krit_Protokoll_Eintrag.WriteLine("====================================================================");
        Krit_Protokoll_Eintrag.WriteLine("");
        Krit_Protokoll_Eintrag.Close();
@@ -140,7 +140,7 @@ namespace ServerUeberwachungLight
    // Number of entries the file keeps beyond its header. Convert.ToInt32 turns a null slot into 0
    // and throws on non-numeric text; this line is outside any try, so that exception reaches the
    // caller.
-   int anzKritZeilfensterZeilen = Convert.ToInt32(Rb_Inhalt[3001]);
+   int anzKritZeilfensterZeilen = Convert.ToInt32(INI_Werte[3001]);
    // KritInhalt holds the file as read; KritInhaltN1 receives the entries shifted one index up,
    // leaving room for the new line.
    string[] KritInhalt = new string[1000];
@@ -203,7 +203,7 @@ namespace ServerUeberwachungLight
     if (File.Exists(Krit_Protokoll) == false)
     { //erstmal Logfile erstellen
      StreamWriter Krit_Protokoll_Eintrag = new StreamWriter(Krit_Protokoll);
-     Krit_Protokoll_Eintrag.WriteLine("Netzwerkfehler an " + Alarmcomail);
+     Krit_Protokoll_Eintrag.WriteLine("Netzwerkfehler an " + SystemStandort);
      Krit_Protokoll_Eintrag.WriteLine("====================================================================");
      Krit_Protokoll_Eintrag.WriteLine("");
 
@@ -251,8 +251,8 @@ namespace ServerUeberwachungLight
     //Logfile-Eintrag erstellen
     //EINTRÄGE AN DIESER STELLE AUCH BEI DER CHECKFUNKTION MIT ABBRUCH NÖTIG!!!
     Ini ini = new Ini ();
-    string[] Rb_Inhalt = new string [ 6000 ];
-    ini.INI_einlesen ( ref Rb_Inhalt );
+    string[] INI_Werte = new string [ 6000 ];
+    ini.INI_einlesen ( ref INI_Werte );
     aktuelleZeit ();
     string NetzwerkLogDat = "Netzwerklog.txt";
     string NetzwerkLogKopie = "Netzwerklog_" + AktDate + ".txt";
@@ -272,17 +272,17 @@ namespace ServerUeberwachungLight
 
         // Block for the address in slot 103: its heading row pairs the label in slot 193 with the
         // value in slot 196, and its rows take values from 2800 + i*30.
-        if (Rb_Inhalt[103] != "?")
+        if (INI_Werte[103] != "?")
         {
-        NetzwerkLog.WriteLine("Status der Tests auf IP " + Rb_Inhalt[103]);
-        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[196]);
+        NetzwerkLog.WriteLine("Status der Tests auf IP " + INI_Werte[103]);
+        NetzwerkLog.WriteLine(INI_Werte[193] + ": " + INI_Werte[196]);
         for (int i = 0; i < IpAnzahl; i++)
         {
          // Row labels come from 2818 + i*30 and are shared by all four blocks; a row with an empty
          // label is left out. For i = 2 the label is slot 2878 and the value slot 2860.
-         if (Rb_Inhalt[2818 + (i * 30)] != "")
+         if (INI_Werte[2818 + (i * 30)] != "")
          {
-          NetzwerkLog.WriteLine(Rb_Inhalt[2818 + (i * 30)] + ": " + Rb_Inhalt[2800 + (i * 30)]);
+          NetzwerkLog.WriteLine(INI_Werte[2818 + (i * 30)] + ": " + INI_Werte[2800 + (i * 30)]);
          }
         }
         NetzwerkLog.WriteLine("");
@@ -290,45 +290,45 @@ namespace ServerUeberwachungLight
                 
         // Same layout for the address in slot 106, with value slots shifted by 3: heading 199,
         // rows 2803 + i*30.
-        if (Rb_Inhalt[106] != "?")
+        if (INI_Werte[106] != "?")
         {
-        NetzwerkLog.WriteLine("Status der Tests auf IP " + Rb_Inhalt[106]);
-        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[199]);
+        NetzwerkLog.WriteLine("Status der Tests auf IP " + INI_Werte[106]);
+        NetzwerkLog.WriteLine(INI_Werte[193] + ": " + INI_Werte[199]);
         for (int i = 0; i < IpAnzahl; i++)
         {
-         if (Rb_Inhalt[2818 + (i * 30)] != "")
+         if (INI_Werte[2818 + (i * 30)] != "")
          {
-          NetzwerkLog.WriteLine(Rb_Inhalt[2818 + (i * 30)] + ": " + Rb_Inhalt[2803 + (i * 30)]);
+          NetzwerkLog.WriteLine(INI_Werte[2818 + (i * 30)] + ": " + INI_Werte[2803 + (i * 30)]);
          }
         }
         NetzwerkLog.WriteLine("");
         }
 
         // Address in slot 109: heading value 226, rows 2806 + i*30.
-        if (Rb_Inhalt[109] != "?")
+        if (INI_Werte[109] != "?")
         {
-        NetzwerkLog.WriteLine("Status der Tests auf IP " + Rb_Inhalt[109]);
-        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[226]);
+        NetzwerkLog.WriteLine("Status der Tests auf IP " + INI_Werte[109]);
+        NetzwerkLog.WriteLine(INI_Werte[193] + ": " + INI_Werte[226]);
         for (int i = 0; i < IpAnzahl; i++)
         {
-         if (Rb_Inhalt[2818 + (i * 30)] != "")
+         if (INI_Werte[2818 + (i * 30)] != "")
          {
-          NetzwerkLog.WriteLine(Rb_Inhalt[2818 + (i * 30)] + ": " + Rb_Inhalt[2806 + (i * 30)]);
+          NetzwerkLog.WriteLine(INI_Werte[2818 + (i * 30)] + ": " + INI_Werte[2806 + (i * 30)]);
          }
         }
         NetzwerkLog.WriteLine("");
         }
 
         // Address in slot 112: heading value 229, rows 2809 + i*30.
-        if (Rb_Inhalt[112] != "?")
+        if (INI_Werte[112] != "?")
         {
-        NetzwerkLog.WriteLine("Status der Tests auf IP " + Rb_Inhalt[112]);
-        NetzwerkLog.WriteLine(Rb_Inhalt[193] + ": " + Rb_Inhalt[229]);
+        NetzwerkLog.WriteLine("Status der Tests auf IP " + INI_Werte[112]);
+        NetzwerkLog.WriteLine(INI_Werte[193] + ": " + INI_Werte[229]);
         for (int i = 0; i < IpAnzahl; i++)
         {
-         if (Rb_Inhalt[2818 + (i * 30)] != "")
+         if (INI_Werte[2818 + (i * 30)] != "")
          {
-          NetzwerkLog.WriteLine(Rb_Inhalt[2818 + (i * 30)] + ": " + Rb_Inhalt[2809 + (i * 30)]);
+          NetzwerkLog.WriteLine(INI_Werte[2818 + (i * 30)] + ": " + INI_Werte[2809 + (i * 30)]);
          }
         }
         NetzwerkLog.WriteLine("");
@@ -361,9 +361,9 @@ namespace ServerUeberwachungLight
 
       //Ini-Inhalt einlesen
       Ini ini = new Ini();
-      string[] Rb_Inhalt = new string[6000];
-      ini.INI_einlesen(ref Rb_Inhalt);
-      string Alarmcomail = Rb_Inhalt[7];
+      string[] INI_Werte = new string[6000];
+      ini.INI_einlesen(ref INI_Werte);
+      string SystemStandort = INI_Werte[7];
       //Ini-Inhalt einlesen ENDE
 
       //Protokoll kopieren
@@ -380,7 +380,7 @@ namespace ServerUeberwachungLight
           StreamWriter Wip_Protokoll_Eintrag = new StreamWriter(wip_Protokoll);
           // This header names slot 7, while the one written in the rewrite step's create branch
           // does not, so a file recreated after rotation starts with the shorter title.
-          Wip_Protokoll_Eintrag.WriteLine("Statusinfos der weiteren gecheckten IP-Adressen an " + Alarmcomail);
+          Wip_Protokoll_Eintrag.WriteLine("Statusinfos der weiteren gecheckten IP-Adressen an " + SystemStandort);
           Wip_Protokoll_Eintrag.WriteLine("====================================================================");
           Wip_Protokoll_Eintrag.WriteLine("");
           Wip_Protokoll_Eintrag.Close();
@@ -404,7 +404,7 @@ namespace ServerUeberwachungLight
       int KritZeilfensterAnzahlZeilen = 0;
       // Shares slot 3001 with the network error log, so both rolling files keep the same number of
       // entries.
-      int anzKritZeilfensterZeilen = Convert.ToInt32(Rb_Inhalt[3001]);
+      int anzKritZeilfensterZeilen = Convert.ToInt32(INI_Werte[3001]);
       string[] KritInhalt = new string[1000];
       string[] KritInhaltN1 = new string[1000];
       //Protokoll lesen
@@ -506,10 +506,10 @@ namespace ServerUeberwachungLight
       //Ini-Inhalt einlesen
       Ini ini = new Ini();
       // Only 300 slots are allocated; slots 4 and 7 are the only ones read here.
-      string[] Rb_Inhalt = new string[300];
-      ini.INI_einlesen(ref Rb_Inhalt);
-      string Absendecomail = Rb_Inhalt[4];
-      string Alarmcomail = Rb_Inhalt[7];
+      string[] INI_Werte = new string[300];
+      ini.INI_einlesen(ref INI_Werte);
+      string SystemName = INI_Werte[4];
+      string SystemStandort = INI_Werte[7];
       //Ini-Inhalt einlesen ENDE
 
       //Protokoll kopieren
@@ -524,7 +524,7 @@ namespace ServerUeberwachungLight
           if (File.Exists(m_Protokoll) == false)
           { //erstmal Logfile erstellen
             StreamWriter Wip_Protokoll_Eintrag = new StreamWriter(m_Protokoll);
-            Wip_Protokoll_Eintrag.WriteLine("Aufzeichnungen über verschickte Testmails von " + Absendecomail + " an " + Alarmcomail);
+            Wip_Protokoll_Eintrag.WriteLine("Aufzeichnungen über verschickte Testmails von " + SystemName + " an " + SystemStandort);
             Wip_Protokoll_Eintrag.WriteLine("==========================================================================================================");
             Wip_Protokoll_Eintrag.WriteLine("");
             Wip_Protokoll_Eintrag.WriteLine("Datum/Uhrzeit: Absender, Empfänger, SMTP-Server, Auth_User, Versandstatus");
@@ -597,7 +597,7 @@ namespace ServerUeberwachungLight
         if (File.Exists(m_Protokoll) == false)
         { //erstmal Logfile erstellen
           StreamWriter m_Protokoll_Eintrag = new StreamWriter(m_Protokoll);
-          m_Protokoll_Eintrag.WriteLine("Aufzeichnungen über verschickte Testmails von " + Absendecomail + " an " + Alarmcomail);
+          m_Protokoll_Eintrag.WriteLine("Aufzeichnungen über verschickte Testmails von " + SystemName + " an " + SystemStandort);
           m_Protokoll_Eintrag.WriteLine("==========================================================================================================");
           m_Protokoll_Eintrag.WriteLine("");
           m_Protokoll_Eintrag.WriteLine("Datum/Uhrzeit: Absender, Empfänger, SMTP-Server, Auth_User, Versandstatus");
@@ -638,8 +638,8 @@ namespace ServerUeberwachungLight
   {
     //Logfile-Eintrag erstellen
     Ini ini = new Ini ();
-    string[] Rb_Inhalt = new string [ 6000 ];
-    ini.INI_einlesen ( ref Rb_Inhalt );
+    string[] INI_Werte = new string [ 6000 ];
+    ini.INI_einlesen ( ref INI_Werte );
     aktuelleZeit ();
     string Logfilename = LogfileBereich + ".log";
     string LogfilenameArch = LogfileBereich + "_" + AktDate + ".log";
@@ -712,8 +712,8 @@ namespace ServerUeberwachungLight
     // ProtokollName is used as the complete file path, relative to the current directory unless it
     // is absolute; nothing is placed in LogProt. A new file gets a title built from ProtokollName,
     // AktDate and AktZeit, a rule and a fixed sentence, then Text.
-    string[] Rb_Inhalt = new string [ 6000 ];
-    ini.INI_einlesen ( ref Rb_Inhalt );
+    string[] INI_Werte = new string [ 6000 ];
+    ini.INI_einlesen ( ref INI_Werte );
     aktuelleZeit ();
     string prot = ProtokollName;
     try
@@ -722,19 +722,19 @@ namespace ServerUeberwachungLight
      // ProtokollName collect all Text blocks under one title.
      if ( File.Exists ( prot ) == false )
      { //erstmal Logfile erstellen
-      StreamWriter louts = new StreamWriter ( prot, false );
-      louts.WriteLine ( ProtokollName + " vom " + AktDate + " um " + AktZeit );
-      louts.WriteLine ( "================================================================================" );
-      louts.WriteLine ( "Folgende Dateien sind in dem Update enthalten und wurden ins SOS116 eingebaut:" );
-      louts.WriteLine ();
-      louts.WriteLine ( Text );
-      louts.Close ();
+      StreamWriter sw = new StreamWriter ( prot, false );
+      sw.WriteLine ( ProtokollName + " vom " + AktDate + " um " + AktZeit );
+      sw.WriteLine ( "================================================================================" );
+      sw.WriteLine ( "Folgende Dateien sind in dem Update enthalten und wurden ins SOS116 eingebaut:" );
+      sw.WriteLine ();
+      sw.WriteLine ( Text );
+      sw.Close ();
      } //erstmal Logfile erstellen ENDE
      else
      { //nun vorhandenes Logfile öffnen
-      StreamWriter lout = new StreamWriter ( prot, true );
-      lout.WriteLine ( Text );
-      lout.Close ();
+      StreamWriter sw = new StreamWriter ( prot, true );
+      sw.WriteLine ( Text );
+      sw.Close ();
      } //nun vorhandenes Logfile öffnen ENDE
     }
     catch (Exception anEx)
@@ -761,9 +761,9 @@ namespace ServerUeberwachungLight
 
     //Ini-Inhalt einlesen
     Ini ini = new Ini();
-    string[] Rb_Inhalt = new string[6000];
-    ini.INI_einlesen(ref Rb_Inhalt);
-    string Alarmcomail = Rb_Inhalt[7];
+    string[] INI_Werte = new string[6000];
+    ini.INI_einlesen(ref INI_Werte);
+    string SystemStandort = INI_Werte[7];
     //Ini-Inhalt einlesen ENDE
 
     //Protokoll kopieren
@@ -778,7 +778,7 @@ namespace ServerUeberwachungLight
         if (File.Exists(Temp_Protokoll) == false)
         { //erstmal Logfile erstellen
           StreamWriter Tem_Protokoll_Eintrag = new StreamWriter(Temp_Protokoll);
-          Tem_Protokoll_Eintrag.WriteLine("TEMPERATURÜBERSICHT an " + Alarmcomail);
+          Tem_Protokoll_Eintrag.WriteLine("TEMPERATURÜBERSICHT an " + SystemStandort);
           Tem_Protokoll_Eintrag.WriteLine("===================================================");
           Tem_Protokoll_Eintrag.WriteLine("");
           Tem_Protokoll_Eintrag.Close();
@@ -801,7 +801,7 @@ namespace ServerUeberwachungLight
     int TempZeilfensterAnzahlZeilen = 0;
     // Entry limit for this file; as with slot 3001, null gives 0 and non-numeric text throws
     // outside any try.
-    int anzTempZeilfensterZeilen = Convert.ToInt32(Rb_Inhalt[1603]);
+    int anzTempZeilfensterZeilen = Convert.ToInt32(INI_Werte[1603]);
     string[] TempInhalt = new string[1000];
     string[] TempInhaltN1 = new string[1000];
     //Protokoll lesen
@@ -990,8 +990,8 @@ namespace ServerUeberwachungLight
   {
     //Logfile-Eintrag erstellen
     Ini ini = new Ini ();
-    string[] Rb_Inhalt = new string [ 6000 ];
-    ini.INI_einlesen ( ref Rb_Inhalt );
+    string[] INI_Werte = new string [ 6000 ];
+    ini.INI_einlesen ( ref INI_Werte );
     aktuelleZeit ();
     string TemplogDat = "Temperaturlog.txt";
     string TemplogKopie = "Temperaturlog_" + AktDate + ".txt";
@@ -1006,7 +1006,7 @@ namespace ServerUeberwachungLight
         TempLog.WriteLine("=======================================================================");
         TempLog.WriteLine("");
             // The whole sensor block is skipped when the first value slot, 1702, holds "---".
-            if (Rb_Inhalt[1702] != "---")
+            if (INI_Werte[1702] != "---")
             {
                 TempLog.WriteLine("Temperaturen an Sensor 1");
                 for (int i = 0; i < TempAnzahl; i++)
@@ -1014,9 +1014,9 @@ namespace ServerUeberwachungLight
                     // Row i takes its value from 1702 + i*24 and its label from 1714 + i*24; for i
                     // = 1 these are slots 1726 and 1738. Rows whose value is empty or "---" are
                     // left out.
-                    if (Rb_Inhalt[1702 + (i * 24)] != "" && Rb_Inhalt[1702 + (i * 24)] != "---")
+                    if (INI_Werte[1702 + (i * 24)] != "" && INI_Werte[1702 + (i * 24)] != "---")
                     {
-                        TempLog.WriteLine(Rb_Inhalt[1714 + (i * 24)] + ": " + Rb_Inhalt[1702 + (i * 24)] + " °C");
+                        TempLog.WriteLine(INI_Werte[1714 + (i * 24)] + ": " + INI_Werte[1702 + (i * 24)] + " °C");
                     }
                 }
                 TempLog.WriteLine("");
@@ -1039,8 +1039,8 @@ namespace ServerUeberwachungLight
   {
     //Logfile-Eintrag erstellen
     Ini ini = new Ini ();
-    string[] Rb_Inhalt = new string [ 6000 ];
-    ini.INI_einlesen ( ref Rb_Inhalt );
+    string[] INI_Werte = new string [ 6000 ];
+    ini.INI_einlesen ( ref INI_Werte );
     aktuelleZeit ();
     string SpeiAnzDat = "Speicherlog.txt";
     string SpeiAnzKopie = "Speicherlog_" + AktDate + ".txt";
@@ -1049,7 +1049,7 @@ namespace ServerUeberwachungLight
     // and null gives 0 rows. Rows step 39 slots, so label slot 286 + i*39 stays inside the
     // 6000-slot array for at most 147 rows. A larger count throws inside the try and is shown in a
     // message box.
-    Int16 SpeiAnz = Convert.ToInt16(Rb_Inhalt[1471]);
+    Int16 SpeiAnz = Convert.ToInt16(INI_Werte[1471]);
 
     SpeiAnzDatei = applicationPath + "\\LogProt\\" + SpeiAnzDat;
     string SpeiAnzKopieDatei = applicationPath + "\\LogProt\\" + SpeiAnzKopie;
@@ -1068,106 +1068,106 @@ namespace ServerUeberwachungLight
       // Drive in slot 1474: rows take values from 262 + i*39 and labels from 286 + i*39. Each
       // further drive moves the value slot up by 3 (265, 268 and so on up to 283), while the
       // labels stay shared. For i = 2 the label slot is 364 and the value slot 340.
-      if (Rb_Inhalt[1474] != "---")
+      if (INI_Werte[1474] != "---")
       {
-        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + Rb_Inhalt[1474]);
+        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + INI_Werte[1474]);
         for (int i = 0; i < SpeiAnz; i++)
         {
           // A row with an empty label is left out, here as for every other drive.
-          if (Rb_Inhalt[286 + (i * 39)] != "")
+          if (INI_Werte[286 + (i * 39)] != "")
           {
-            SpeiAnzLog.WriteLine(Rb_Inhalt[286 + (i * 39)] + ": " + Rb_Inhalt[262 + (i * 39)] + " MB");
+            SpeiAnzLog.WriteLine(INI_Werte[286 + (i * 39)] + ": " + INI_Werte[262 + (i * 39)] + " MB");
           }
         }
         SpeiAnzLog.WriteLine("");
       }
                 
-      if (Rb_Inhalt[1477] != "---")
+      if (INI_Werte[1477] != "---")
       {
-        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + Rb_Inhalt[1477]);
+        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + INI_Werte[1477]);
         for (int i = 0; i < SpeiAnz; i++)
         {
-          if (Rb_Inhalt[286 + (i * 39)] != "")
+          if (INI_Werte[286 + (i * 39)] != "")
           {
-            SpeiAnzLog.WriteLine(Rb_Inhalt[286 + (i * 39)] + ": " + Rb_Inhalt[265 + (i * 39)] + " MB");
+            SpeiAnzLog.WriteLine(INI_Werte[286 + (i * 39)] + ": " + INI_Werte[265 + (i * 39)] + " MB");
           }
         }
         SpeiAnzLog.WriteLine("");
       }
 
-      if (Rb_Inhalt[1480] != "---")
+      if (INI_Werte[1480] != "---")
       {
-        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + Rb_Inhalt[1480]);
+        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + INI_Werte[1480]);
         for (int i = 0; i < SpeiAnz; i++)
         {
-          if (Rb_Inhalt[286 + (i * 39)] != "")
+          if (INI_Werte[286 + (i * 39)] != "")
           {
-            SpeiAnzLog.WriteLine(Rb_Inhalt[286 + (i * 39)] + ": " + Rb_Inhalt[268 + (i * 39)] + " MB");
+            SpeiAnzLog.WriteLine(INI_Werte[286 + (i * 39)] + ": " + INI_Werte[268 + (i * 39)] + " MB");
           }
         }
         SpeiAnzLog.WriteLine("");
       }
 
-      if (Rb_Inhalt[1483] != "---")
+      if (INI_Werte[1483] != "---")
       {
-        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + Rb_Inhalt[1483]);
+        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + INI_Werte[1483]);
         for (int i = 0; i < SpeiAnz; i++)
         {
-          if (Rb_Inhalt[286 + (i * 39)] != "")
+          if (INI_Werte[286 + (i * 39)] != "")
           {
-            SpeiAnzLog.WriteLine(Rb_Inhalt[286 + (i * 39)] + ": " + Rb_Inhalt[271 + (i * 39)] + " MB");
+            SpeiAnzLog.WriteLine(INI_Werte[286 + (i * 39)] + ": " + INI_Werte[271 + (i * 39)] + " MB");
           }
         }
         SpeiAnzLog.WriteLine("");
       }
 
-      if (Rb_Inhalt[1486] != "---")
+      if (INI_Werte[1486] != "---")
       {
-        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + Rb_Inhalt[1486]);
+        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + INI_Werte[1486]);
         for (int i = 0; i < SpeiAnz; i++)
         {
-          if (Rb_Inhalt[286 + (i * 39)] != "")
+          if (INI_Werte[286 + (i * 39)] != "")
           {
-            SpeiAnzLog.WriteLine(Rb_Inhalt[286 + (i * 39)] + ": " + Rb_Inhalt[274 + (i * 39)] + " MB");
+            SpeiAnzLog.WriteLine(INI_Werte[286 + (i * 39)] + ": " + INI_Werte[274 + (i * 39)] + " MB");
           }
         }
         SpeiAnzLog.WriteLine("");
       }
 
-      if (Rb_Inhalt[1489] != "---")
+      if (INI_Werte[1489] != "---")
       {
-        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + Rb_Inhalt[1489]);
+        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + INI_Werte[1489]);
         for (int i = 0; i < SpeiAnz; i++)
         {
-          if (Rb_Inhalt[286 + (i * 39)] != "")
+          if (INI_Werte[286 + (i * 39)] != "")
           {
-            SpeiAnzLog.WriteLine(Rb_Inhalt[286 + (i * 39)] + ": " + Rb_Inhalt[277 + (i * 39)] + " MB");
+            SpeiAnzLog.WriteLine(INI_Werte[286 + (i * 39)] + ": " + INI_Werte[277 + (i * 39)] + " MB");
           }
         }
         SpeiAnzLog.WriteLine("");
       }
 
-      if (Rb_Inhalt[1492] != "---")
+      if (INI_Werte[1492] != "---")
       {
-        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + Rb_Inhalt[1492]);
+        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + INI_Werte[1492]);
         for (int i = 0; i < SpeiAnz; i++)
         {
-          if (Rb_Inhalt[286 + (i * 39)] != "")
+          if (INI_Werte[286 + (i * 39)] != "")
           {
-            SpeiAnzLog.WriteLine(Rb_Inhalt[286 + (i * 39)] + ": " + Rb_Inhalt[280 + (i * 39)] + " MB");
+            SpeiAnzLog.WriteLine(INI_Werte[286 + (i * 39)] + ": " + INI_Werte[280 + (i * 39)] + " MB");
           }
         }
         SpeiAnzLog.WriteLine("");
       }
 
-      if (Rb_Inhalt[1495] != "---")
+      if (INI_Werte[1495] != "---")
       {
-        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + Rb_Inhalt[1495]);
+        SpeiAnzLog.WriteLine("Speicherplatz auf LW " + INI_Werte[1495]);
         for (int i = 0; i < SpeiAnz; i++)
         {
-          if (Rb_Inhalt[286 + (i * 39)] != "")
+          if (INI_Werte[286 + (i * 39)] != "")
           {
-            SpeiAnzLog.WriteLine(Rb_Inhalt[286 + (i * 39)] + ": " + Rb_Inhalt[283 + (i * 39)] + " MB");
+            SpeiAnzLog.WriteLine(INI_Werte[286 + (i * 39)] + ": " + INI_Werte[283 + (i * 39)] + " MB");
           }
         }
         SpeiAnzLog.WriteLine("");
@@ -1192,8 +1192,8 @@ namespace ServerUeberwachungLight
   {
     //Logfile-Eintrag erstellen
     Ini ini = new Ini ();
-    string[] Rb_Inhalt = new string [ 6000 ];
-    ini.INI_einlesen ( ref Rb_Inhalt );
+    string[] INI_Werte = new string [ 6000 ];
+    ini.INI_einlesen ( ref INI_Werte );
     aktuelleZeit ();
     string SpeiAnzDat = "RAMlog.txt";
     string SpeiAnzKopie = "RAMlog_" + AktDate + ".txt";
@@ -1203,7 +1203,7 @@ namespace ServerUeberwachungLight
     string SpeiAnzKopieDatei = LogPfad + "\\" + SpeiAnzKopie;
     // Read before the try as in SpeicherplatzInfos_erstellen, with the same 147-row bound from the
     // 6000-slot array.
-    Int16 SpeiAnz = Convert.ToInt16(Rb_Inhalt[1471]);
+    Int16 SpeiAnz = Convert.ToInt16(INI_Werte[1471]);
 
     try
     { //nun vorhandenes Logfile öffnen (überschreiben falls bereits vorhanden)
@@ -1219,9 +1219,9 @@ namespace ServerUeberwachungLight
       SpeiAnzLog.WriteLine("");
       for (int i = 0; i < SpeiAnz; i++)
       {
-        if (Rb_Inhalt[286 + (i * 39)] != "")
+        if (INI_Werte[286 + (i * 39)] != "")
         {
-          SpeiAnzLog.WriteLine(Rb_Inhalt[286 + (i * 39)] + ": " + Rb_Inhalt[289 + (i * 39)] + " MB");
+          SpeiAnzLog.WriteLine(INI_Werte[286 + (i * 39)] + ": " + INI_Werte[289 + (i * 39)] + " MB");
         }
       }
       SpeiAnzLog.WriteLine("");
