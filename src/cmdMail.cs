@@ -63,7 +63,7 @@ namespace ServerUeberwachungLight
 
 			Speicherort = this.applicationPath + "\\LogProt\\" + ProtBereichDatei;
 			string OrdnerLogProt_T_Speicherort = 
-				this.applicationPath + "\\LogProt\\" + ProtBereichDateiStamped;;
+				this.applicationPath + "\\LogProt\\" + ProtBereichDateiStamped;
 
 			try
 			{

@@ -108,7 +108,7 @@ namespace ServerUeberwachungLight
             foreach (DriveInfo lw in alleLW)
             {
                 //lokale und nur aktive
-                if (((object)lw.DriveType).ToString() == "Fixed" && counter < 8)
+                if (lw.DriveType.ToString() == "Fixed" && counter < 8)
                 {
                     counter++;
                     // Name is like "C:\", so without its backslash it gives the drive letter with
@@ -475,11 +475,11 @@ namespace ServerUeberwachungLight
                 MACAddresse = MACAddresse.Insert(14, ":");
                 // In "00:1A:2B:3C:4D:5E" index 12 gives "4D" and index 15 gives "5E", the last two
                 // octets.
-                string stelle_neu1 = MACAddresse.Substring(12, 2);
-                string stelle_neu2 = MACAddresse.Substring(15, 2);
+                string MacTeil1 = MACAddresse.Substring(12, 2);
+                string MacTeil2 = MACAddresse.Substring(15, 2);
                 // The first four octets are replaced by fixed letters, so the example mail shows
                 // "AA:BB:CC:DD:4D:5E".
-                MACAddresse = "AA:BB:CC:DD:" + stelle_neu1 + ":" + stelle_neu2;
+                MACAddresse = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
 
                 //Ausgabe vorbereiten
                 string Inhalt = "";
@@ -674,7 +674,6 @@ namespace ServerUeberwachungLight
                         check = new Info();
 
                         PopUp dialog = new PopUp();
-                        dialog = new PopUp();
                         // The popup confirms delivery to the user; the 5 is passed unchanged to
                         // PopUp_anzeigen together with the dialog.
                         check.PopUp_anzeigen(dialog, "Mail an " + MailEmpfaenger + " wurde versandt!", 5);

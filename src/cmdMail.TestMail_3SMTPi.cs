@@ -345,31 +345,31 @@ namespace ServerUeberwachungLight
             // Example: "001A2B3C4D5E" becomes "00:1A:2B:3C:4D:5E". Substring(12,2) gives "4D" and
             // Substring(15,2) gives "5E", so the mail shows "AA:BB:CC:DD:4D:5E". Only the last two
             // bytes of the real address are kept.
-            string Hex1 = MAC_Adresse.Substring(12, 2);
-            string Hex2 = MAC_Adresse.Substring(15, 2);
-            MAC_Adresse = "AA:BB:CC:DD:" + Hex1 + ":" + Hex2;
+            string MacTeil1 = MAC_Adresse.Substring(12, 2);
+            string MacTeil2 = MAC_Adresse.Substring(15, 2);
+            MAC_Adresse = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
 
 
 
             // Message in Abhängigkeit von Authentifizierung
-            string Textment = "";
+            string Mailtext = "";
             // The two bodies differ only in the Auth-User line, which shows the login name when
             // entry 82 is "J" and "---" otherwise. Only this first body ends with the receipt line
             // naming the first sender.
             if (Authentifiziert == true)
             {
-                Textment = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
+                Mailtext = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
                             "SMTP-Server: " + Ziel_SMTP + "\n" + "Auth-User: " + Mail_login + "\n\n" + "IP-Adresse: " + ip + "\n" + "MAC-Adresse: " + MAC_Adresse + "\n" + "\n" + "Bestätigung über Erhalt des Mails: " + Absender;
 
             }
             else
             {
-                Textment = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
+                Mailtext = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
                             "SMTP-Server: " + Ziel_SMTP + "\n" + "Auth-User: ---" + "\n\n" + "IP-Adresse: " + ip + "\n" + "MAC-Adresse: " + MAC_Adresse + "\n" + "\n" + "Bestätigung über Erhalt des Mails: " + Absender;
             }
             if (Rueckruf)
             {
-                Textment = Textment + "\n\n" + "Bitte um  R ü c k r u f!";
+                Mailtext = Mailtext + "\n\n" + "Bitte um  R ü c k r u f!";
             }
 
             // These two values hold the result line written after the first attempt. Its format is
@@ -409,7 +409,7 @@ namespace ServerUeberwachungLight
 
 
                     // set the body of the mail message 
-                    mMailMessage.Body = Textment;
+                    mMailMessage.Body = Mailtext;
 
                     //SMTP-Versand
                     if (Authentifiziert)
@@ -557,7 +557,6 @@ namespace ServerUeberwachungLight
                    
                     Info PopUp1 = new Info();
                     PopUp ZeigLog2 = new PopUp();
-                    ZeigLog2 = new PopUp();
                     PopUp1.PopUp_anzeigen(ZeigLog2, "Mail an " + Bestaetigung1 + " wurde versandt.", 5);
 
 
@@ -752,7 +751,6 @@ namespace ServerUeberwachungLight
                         Bestaetigung2 = Empfaenger1;
                         PopUp1 = new Info();
                         PopUp PU1 = new PopUp();
-                        PU1 = new PopUp();
                         PopUp1.PopUp_anzeigen(PU1, "Mail an " + Bestaetigung2 + " wurde versandt.", 5);
                     }
 
@@ -956,7 +954,6 @@ namespace ServerUeberwachungLight
                         Bestaetigung3 = Empfaenger1;
                         PopUp1 = new Info();
                         PopUp PU1 = new PopUp();
-                        PU1 = new PopUp();
                         PopUp1.PopUp_anzeigen(PU1, "Mail an " + Bestaetigung3 + " wurde versandt.", 5);
                     }
 

@@ -431,7 +431,6 @@ namespace ServerUeberwachungLight
                     }
                     Info inf = new Info();
                     PopUp popUp1 = new PopUp();
-                    popUp1 = new PopUp();
                     // Shows the success popup naming the recipient, with 5 as the last argument.
                     inf.PopUp_anzeigen(popUp1, "Mail an " + EmpfaengerPopUp + " wurde versandt.", 5);
                 }
@@ -589,7 +588,6 @@ namespace ServerUeberwachungLight
                         // This reuses the inf declared for the pause at the top of this block.
                         inf = new Info();
                         PopUp popUp1 = new PopUp();
-                        popUp1 = new PopUp();
                         inf.PopUp_anzeigen(popUp1, "Mail an " + EmpfaengerPopUp2 + " wurde versandt.", 5);
                     }
                 }
@@ -742,7 +740,6 @@ namespace ServerUeberwachungLight
                         }
                         inf = new Info();
                         PopUp popUp1 = new PopUp();
-                        popUp1 = new PopUp();
                         inf.PopUp_anzeigen(popUp1, "Mail an " + EmpfaengerPopUp3 + " wurde versandt.", 5);
                     }
                 }

@@ -202,9 +202,9 @@ namespace ServerUeberwachungLight
             // In the colon form, the fifth octet starts at index 12 and the sixth at index 15. In
             // the example these are 4D and 5E, so the mail shows AA:BB:CC:DD:4D:5E and only the
             // last two octets come from the real address.
-            string MAC_NIC_1 = MACAdress.Substring(12, 2);    //NIC=NetworkInterfaceController
-            string MAC_NIC_2 = MACAdress.Substring(15, 2);
-            MACAdress = "AA:BB:CC:DD:" + MAC_NIC_1 + ":" + MAC_NIC_2;
+            string MacTeil1 = MACAdress.Substring(12, 2);
+            string MacTeil2 = MACAdress.Substring(15, 2);
+            MACAdress = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
 
             //Mailtext zusammensetzen
 
@@ -263,7 +263,7 @@ namespace ServerUeberwachungLight
                         string loginPass = authPass;
                         // The password goes only to the client's credentials and never into the
                         // body or a log line, while the login name appears in both.
-                        serverUnterVerbindung.Credentials = (ICredentialsByHost)new NetworkCredential(loginName, loginPass);
+                        serverUnterVerbindung.Credentials = new NetworkCredential(loginName, loginPass);
                         serverUnterVerbindung.EnableSsl = true;
                         serverUnterVerbindung.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
@@ -545,9 +545,9 @@ namespace ServerUeberwachungLight
             MACAdress = MACAdress.Insert(14, ":");
             // Indexes 12 and 15 are the starts of the fifth and sixth pairs; the first four pairs
             // are replaced by the fixed AA:BB:CC:DD prefix.
-            string MAC_NIC_1 = MACAdress.Substring(12, 2);    //NIC=NetworkInterfaceController
-            string MAC_NIC_2 = MACAdress.Substring(15, 2);
-            MACAdress = "AA:BB:CC:DD:" + MAC_NIC_1 + ":" + MAC_NIC_2;
+            string MacTeil1 = MACAdress.Substring(12, 2);
+            string MacTeil2 = MACAdress.Substring(15, 2);
+            MACAdress = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
 
             //Mailtext zusammensetzen
 
@@ -602,7 +602,7 @@ namespace ServerUeberwachungLight
                         string loginPass = authPass;
                         // Credentials are set only when authentication is on; the password is
                         // never written to the body or a log.
-                        serverUnterVerbindung.Credentials = (ICredentialsByHost)new NetworkCredential(loginName, loginPass);
+                        serverUnterVerbindung.Credentials = new NetworkCredential(loginName, loginPass);
                         serverUnterVerbindung.EnableSsl = true;
                         serverUnterVerbindung.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }

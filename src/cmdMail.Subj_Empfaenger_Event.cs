@@ -30,9 +30,9 @@ namespace ServerUeberwachungLight
             // The array has 300 slots, and INI_einlesen fills it by reference. Every setting below
             // is read from a fixed slot index, so those indices must match the layout that Ini
             // reads and writes.
-            string[] STRINI_Content = new string[300];
+            string[] INI_Werte = new string[300];
             Ini gIni = new Ini();
-            gIni.INI_einlesen(ref STRINI_Content);
+            gIni.INI_einlesen(ref INI_Werte);
             // This lookup is outside the try, so if resolution fails the exception leaves the
             // method. The try below only guards reading HostName, and falls back to the bare
             // machine name.
@@ -47,25 +47,25 @@ namespace ServerUeberwachungLight
                 hostName = Environment.MachineName;
             }
             string senderAnzeigeName = hostName;
-            string recipientAnzeigeName = STRINI_Content[7];
-            string senderMail = STRINI_Content[52];
+            string recipientAnzeigeName = INI_Werte[7];
+            string senderMail = INI_Werte[52];
             // An empty subject becomes a test subject, so callers can pass "" for a test mail.
             if (Betreff == "")
             {
                 Betreff = "Eventmailtest";
             }
-            string Receipient = "";
+            string Empfaengeradresse = "";
             // "---" acts as a marker meaning "use the configured default recipient from slot 64".
             // Any other value is used as the address as given.
             if (Empfaenger == "---")
             {
-                Receipient = STRINI_Content[64];
+                Empfaengeradresse = INI_Werte[64];
             }
             else
             {
-                Receipient = Empfaenger;
+                Empfaengeradresse = Empfaenger;
             }
-            string SMTPServer = STRINI_Content[55];
+            string SMTPServer = INI_Werte[55];
             string versionString = Environment.OSVersion.ToString();
             string Betriebssystem = "";
             // Environment.OSVersion.ToString() starts with "Microsoft Windows ", which is 18
@@ -90,23 +90,23 @@ namespace ServerUeberwachungLight
             bool UseAccount = false;
             // SMTP credentials are used only when slot 0x52 holds exactly "J". Otherwise the
             // client sends without credentials and Account stays empty in the log line.
-            if (STRINI_Content[0x52] == "J")
+            if (INI_Werte[0x52] == "J")
             {
                 UseAccount = true;
-                Account = STRINI_Content[0x55];
-                SMTPAccountPW = STRINI_Content[0x58];
+                Account = INI_Werte[0x55];
+                SMTPAccountPW = INI_Werte[0x58];
             }
             // This runs before this.AktDate is read in the mail body and in every log line below.
             this.aktuelleZeit();
             // Protokollieren is always "/I" here, so every "/I" check below is true: message boxes
             // and the popup are always shown.
             string Protokollieren = "/I";
-            string MaxProHour = STRINI_Content[0xa3];
-            string MaxProDay = STRINI_Content[0xa6];
+            string MaxProHour = INI_Werte[0xa3];
+            string MaxProDay = INI_Werte[0xa6];
             int MaxPerHour = 0;
             int MaxPerDay = 0;
-            string HourCounter = STRINI_Content[0x9a];
-            string DayCounter = STRINI_Content[160];
+            string HourCounter = INI_Werte[0x9a];
+            string DayCounter = INI_Werte[160];
             int ActHourCounter = 0;
             int ActDayCounter = 0;
             // All four values share one try, so a parse failure stops the rest at that point. For
@@ -138,8 +138,8 @@ namespace ServerUeberwachungLight
             // Slots 0x97 and 0x9d hold the hour and day of month of the last counted mail. If they
             // cannot be parsed they stay 0, and the resets below then decide whether the counters
             // start over.
-            string HourString = STRINI_Content[0x97];
-            string DayString = STRINI_Content[0x9d];
+            string HourString = INI_Werte[0x97];
+            string DayString = INI_Werte[0x9d];
             int ActHour = 0;
             int ActDay = 0;
             try
@@ -191,11 +191,11 @@ namespace ServerUeberwachungLight
             {
                 // The counters and the current hour and day are saved before sending. A mail that
                 // later fails to send therefore still counts against the limits.
-                STRINI_Content[0x97] = currentHour.ToString();
-                STRINI_Content[0x9a] = ActHourCounter.ToString();
-                STRINI_Content[0x9d] = currentDay.ToString();
-                STRINI_Content[160] = ActDayCounter.ToString();
-                gIni.INI_neu_schreiben(ref STRINI_Content);
+                INI_Werte[0x97] = currentHour.ToString();
+                INI_Werte[0x9a] = ActHourCounter.ToString();
+                INI_Werte[0x9d] = currentDay.ToString();
+                INI_Werte[160] = ActDayCounter.ToString();
+                gIni.INI_neu_schreiben(ref INI_Werte);
                 IPAddress address = null;
                 // The second address in the list is preferred. If the list has only one entry,
                 // indexing 1 throws, and the catch falls back to index 0.
@@ -230,9 +230,9 @@ namespace ServerUeberwachungLight
                 // Offsets 12 and 15 select the last two octets of the colon form. In the example
                 // above these are "44" and "55", so the mail shows "AA:BB:CC:DD:44:55", and the
                 // first four octets are replaced by fixed text.
-                string zwFirstHalf = MACAdr.Substring(12, 2);
-                string zwSecondHalf = MACAdr.Substring(15, 2);
-                MACAdr = "AA:BB:CC:DD:" + zwFirstHalf + ":" + zwSecondHalf;
+                string MacTeil1 = MACAdr.Substring(12, 2);
+                string MacTeil2 = MACAdr.Substring(15, 2);
+                MACAdr = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
                 // The body uses this.AktDate for the date but the time taken locally from now, so
                 // both parts come from separate clock reads.
                 string MailContents = "Dieses Mail wurde von " + senderAnzeigeName + " unter " + Betriebssystem + " generiert und versandt!\nEreigniszeitpunkt: " + this.AktDate + " / " + CurrentTime + " Uhr\n\nIP-Adresse: " + address.ToString() + "\nMAC-Adresse: " + MACAdr;
@@ -256,7 +256,7 @@ namespace ServerUeberwachungLight
                         // An empty recipient makes MailAddressCollection.Add throw an
                         // ArgumentException, and a malformed one throws a FormatException. Both
                         // are handled by the catch blocks below.
-                        message.To.Add(Receipient);
+                        message.To.Add(Empfaengeradresse);
                         message.Subject = Betreff;
                         message.Body = MailContents;
                         if (UseAccount)
@@ -279,7 +279,7 @@ namespace ServerUeberwachungLight
                             string MyErrString = exception.Message.ToString();
                             MessageBox.Show(MyErrString, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             SMTPTest = "FEHLER";
-                            LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                            LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                             this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                             return;
                         }
@@ -294,7 +294,7 @@ namespace ServerUeberwachungLight
                             MessageBox.Show("Mail konnte nicht versendet werden!\n\n" + exception2.Message + "\n\nStatus-Code: " + exception2.StatusCode, "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                         SMTPTest = "FEHLER";
-                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                         this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                         return;
                     }
@@ -307,7 +307,7 @@ namespace ServerUeberwachungLight
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                         SMTPTest = "FEHLER";
-                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                         this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                         return;
                     }
@@ -320,7 +320,7 @@ namespace ServerUeberwachungLight
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                         SMTPTest = "FEHLER";
-                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                         this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                         return;
                     }
@@ -333,7 +333,7 @@ namespace ServerUeberwachungLight
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                         SMTPTest = "FEHLER";
-                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                         this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                         return;
                     }
@@ -346,22 +346,20 @@ namespace ServerUeberwachungLight
                 // This is reached only after a successful Send, so SMTPTest is still "OK". The
                 // format is date/time, sender, recipient, server, account and status, the same as
                 // in the error branches.
-                LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                 this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                 string stNachrichtenmodus = "Normal";
                 if (Protokollieren == "/I")
                 {
                     string ZielEmpfaenger = "";
-                    string pzActMessageSpeed = stNachrichtenmodus;
                     // stNachrichtenmodus is always "Normal", so the popup always names the actual
                     // recipient.
-                    if ((pzActMessageSpeed != null) && (pzActMessageSpeed == "Normal"))
+                    if ((stNachrichtenmodus != null) && (stNachrichtenmodus == "Normal"))
                     {
-                        ZielEmpfaenger = Receipient;
+                        ZielEmpfaenger = Empfaengeradresse;
                     }
                     Info info2 = new Info();
                     PopUp PopUpObj = new PopUp();
-                    PopUpObj = new PopUp();
                     info2.PopUp_anzeigen(PopUpObj, "Mail an " + ZielEmpfaenger + " wurde versandt!", 5);
                 }
             }
@@ -406,14 +404,14 @@ namespace ServerUeberwachungLight
         public void Event_Mail_versenden(string Betreff, string ZeitDiff)
         {
             string StrName;
-            string[] STRINI_Content = new string[300];
+            string[] INI_Werte = new string[300];
             Ini gIni = new Ini();
-            gIni.INI_einlesen(ref STRINI_Content);
-            string senderAnzeigeName = STRINI_Content[4];
-            string recipientAnzeigeName = STRINI_Content[7];
-            string senderMail = STRINI_Content[52];
-            string Receipient = STRINI_Content[0x40];
-            string SMTPServer = STRINI_Content[0x37];
+            gIni.INI_einlesen(ref INI_Werte);
+            string senderAnzeigeName = INI_Werte[4];
+            string recipientAnzeigeName = INI_Werte[7];
+            string senderMail = INI_Werte[52];
+            string Empfaengeradresse = INI_Werte[0x40];
+            string SMTPServer = INI_Werte[0x37];
             string stNachrichtenmodus = "Normal";
             bool MailOK = false;
             // ZeitDiff must be numeric text within Int16 range. This parse sits outside any try,
@@ -587,11 +585,11 @@ namespace ServerUeberwachungLight
             string Account = "";
             string SMTPAccountPW = "";
             bool UseAccount = false;
-            if (STRINI_Content[0x52] == "J")
+            if (INI_Werte[0x52] == "J")
             {
                 UseAccount = true;
-                Account = STRINI_Content[0x55];
-                SMTPAccountPW = STRINI_Content[0x58];
+                Account = INI_Werte[0x55];
+                SMTPAccountPW = INI_Werte[0x58];
             }
             this.aktuelleZeit();
             string Protokollieren = "/I";
@@ -612,7 +610,7 @@ namespace ServerUeberwachungLight
                     string Username;
                     string userPW;
                     message.From = new MailAddress(senderMail, senderAnzeigeName + " an " + recipientAnzeigeName);
-                    message.To.Add(Receipient);
+                    message.To.Add(Empfaengeradresse);
                     message.Subject = Betreff;
                     message.Body = MailContents;
                     if (UseAccount)
@@ -633,7 +631,7 @@ namespace ServerUeberwachungLight
                         string MyErrString = exception4.Message.ToString();
                         MessageBox.Show(MyErrString, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         SMTPTest = "FEHLER";
-                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                        LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                         this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                         return;
                     }
@@ -646,7 +644,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Mail konnte nicht versendet werden!\n\n" + exception5.Message + "\n\nStatus-Code: " + exception5.StatusCode, "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     SMTPTest = "FEHLER";
-                    LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                    LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                     this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                     return;
                 }
@@ -659,7 +657,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     SMTPTest = "FEHLER";
-                    LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                    LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                     this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                     return;
                 }
@@ -672,7 +670,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     SMTPTest = "FEHLER";
-                    LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                    LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                     this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                     return;
                 }
@@ -685,7 +683,7 @@ namespace ServerUeberwachungLight
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     SMTPTest = "FEHLER";
-                    LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                    LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                     this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                     return;
                 }
@@ -695,19 +693,17 @@ namespace ServerUeberwachungLight
                     client.Dispose();
                 }
                 // Only the success path reaches this point, so the log status is "OK".
-                LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Receipient + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
+                LogAddString = this.AktDate + "/" + CurrentTime + " Uhr: " + senderMail + ", " + Empfaengeradresse + ", " + SMTPServer + ", " + Account + ", " + SMTPTest;
                 this.cmdMail_ProtokollEintrag_erstellen(LogAddString);
                 string ZielEmpfaenger = "";
                 if (Protokollieren == "/I")
                 {
-                    string pzActMessageSpeed = stNachrichtenmodus;
-                    if ((pzActMessageSpeed != null) && (pzActMessageSpeed == "Normal"))
+                    if ((stNachrichtenmodus != null) && (stNachrichtenmodus == "Normal"))
                     {
-                        ZielEmpfaenger = Receipient;
+                        ZielEmpfaenger = Empfaengeradresse;
                     }
                     Info info6 = new Info();
                     PopUp PopUpObj = new PopUp();
-                    PopUpObj = new PopUp();
                     info6.PopUp_anzeigen(PopUpObj, "Mail an " + ZielEmpfaenger + " wurde versandt!", 5);
                 }
             }

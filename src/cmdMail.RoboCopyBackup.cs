@@ -50,23 +50,23 @@ namespace ServerUeberwachungLight
             System.IO.StreamReader file = null;
             try
             {
-                // Only up to ten lines are stored. A longer script overflows Conts, the catch
+                // Only up to ten lines are stored. A longer script overflows Zeilen, the catch
                 // below closes the file, and source, target and parameters stay null.
-                string[] Conts = new string[10];
+                string[] Zeilen = new string[10];
                 int zeile = 0;
                 file = new System.IO.StreamReader(RoboFile);
                 do
                 {
                     // The do/while reads one line before it checks Peek. An empty file therefore
-                    // stores a null first line, and Conts[1] stays null.
-                    Conts[zeile] = file.ReadLine();
+                    // stores a null first line, and Zeilen[1] stays null.
+                    Zeilen[zeile] = file.ReadLine();
                     zeile++;
                 }
                 while (file.Peek() != -1);
 
                 // The second script line is expected to hold the command, the source and the
                 // target separated by single spaces, followed by the options.
-                string Zeile = Conts[1];
+                string Zeile = Zeilen[1];
                 string[] Words = Zeile.Split(' ');
                 SicherungsQuelle = Words[1];
                 SicherungsZiel = Words[2];
@@ -124,14 +124,14 @@ namespace ServerUeberwachungLight
 
 
             Boolean bAuthent = false;
-            string Diensto_Name = "";
+            string SMTP_User = "";
             string Diensto_PW = "";
             // Only the exact value "J" switches on authentication. Any other value leaves user
             // name and password empty and sets no credentials.
             if (CfgIni[82] == "J")
             {
                 bAuthent = true;
-                Diensto_Name = CfgIni[85];
+                SMTP_User = CfgIni[85];
                 Diensto_PW = CfgIni[88];
             }
 
@@ -392,8 +392,8 @@ namespace ServerUeberwachungLight
             DateTime currentDateTime = DateTime.Now;
             string akt_Zeit = currentDateTime.ToShortTimeString();
             string akt_Datum = currentDateTime.ToShortDateString();
-            int aktuelleStunde = currentDateTime.Hour; ;
-            int aktuellerTag = currentDateTime.Day; ;
+            int aktuelleStunde = currentDateTime.Hour;
+            int aktuellerTag = currentDateTime.Day;
 
             // A different day of the month resets both counters. A different hour resets only the
             // hourly one. For example, a stored hour of 14 with count 5 read at 15:10 becomes 0,
@@ -468,9 +468,9 @@ namespace ServerUeberwachungLight
             macAdressen = macAdressen.Insert(14, ":");
             // Offsets 12 and 15 pick the last two octets, "4D" and "5E" in the example. The first
             // four octets are replaced by the fixed text, giving "AA:BB:CC:DD:4D:5E".
-            string Teil1 = macAdressen.Substring(12, 2);
-            string Teil2 = macAdressen.Substring(15, 2);
-            macAdressen = "AA:BB:CC:DD:" + Teil1 + ":" + Teil2;
+            string MacTeil1 = macAdressen.Substring(12, 2);
+            string MacTeil2 = macAdressen.Substring(15, 2);
+            macAdressen = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
 
             // Text für Nachricht erstellen
             string nachricht = "RoboCopy-Kopiersicherung an " + MailHost + " wurde durchgeführt!" +
@@ -520,7 +520,7 @@ namespace ServerUeberwachungLight
                     // SmtpClient sends with its default settings.
                     if (bAuthent == true)
                     {
-                        string user_name = Diensto_Name;
+                        string user_name = SMTP_User;
                         string passwort = Diensto_PW;
                         smtpClient.Credentials = new System.Net.NetworkCredential(user_name, passwort);
                         smtpClient.EnableSsl = true;
@@ -540,7 +540,7 @@ namespace ServerUeberwachungLight
                         Erfolg = "FEHLER";
                         // The log line lists the date and time, the sender, the recipient, the
                         // server, the user name and the result. The password is not included.
-                        MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + Diensto_Name + ", " + Erfolg;
+                        MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + SMTP_User + ", " + Erfolg;
                         cmdMail_ProtokollEintrag_erstellen(MessageText);
                         return;
                     }
@@ -550,7 +550,7 @@ namespace ServerUeberwachungLight
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     if (Modus == "/I") { MessageBox.Show("Mail konnte nicht versendet werden!\n\n" + ex.Message + "\n\nStatus-Code: " + ex.StatusCode, "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     Erfolg = "FEHLER";
-                    MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + Diensto_Name + ", " + Erfolg;
+                    MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + SMTP_User + ", " + Erfolg;
                     cmdMail_ProtokollEintrag_erstellen(MessageText);
                     return;
                 }
@@ -561,7 +561,7 @@ namespace ServerUeberwachungLight
                     NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
                     if (Modus == "/I") { MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     Erfolg = "FEHLER";
-                    MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + Diensto_Name + ", " + Erfolg;
+                    MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + SMTP_User + ", " + Erfolg;
                     cmdMail_ProtokollEintrag_erstellen(MessageText);
                     return;
                 }
@@ -572,7 +572,7 @@ namespace ServerUeberwachungLight
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
                     if (Modus == "/I") { MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     Erfolg = "FEHLER";
-                    MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + Diensto_Name + ", " + Erfolg;
+                    MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + SMTP_User + ", " + Erfolg;
                     cmdMail_ProtokollEintrag_erstellen(MessageText);
                     return;
                 }
@@ -583,7 +583,7 @@ namespace ServerUeberwachungLight
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
                     if (Modus == "/I") { MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     Erfolg = "FEHLER";
-                    MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + Diensto_Name + ", " + Erfolg;
+                    MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + SMTP_User + ", " + Erfolg;
                     cmdMail_ProtokollEintrag_erstellen(MessageText);
 
                     return;
@@ -595,7 +595,7 @@ namespace ServerUeberwachungLight
                 }
                 // This line is only reached after a send with no exception, so Erfolg is still
                 // "OK".
-                MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + Diensto_Name + ", " + Erfolg;
+                MessageText = AktDate + "/" + akt_Zeit + " Uhr: " + Absender1 + ", " + Empfaenger1 + ", " + AndererMailServer + ", " + SMTP_User + ", " + Erfolg;
                 cmdMail_ProtokollEintrag_erstellen(MessageText);
 
                 string Empf = "";
@@ -610,7 +610,6 @@ namespace ServerUeberwachungLight
                     }
                     myInfo = new Info();
                     PopUp nPopUp = new PopUp();
-                    nPopUp = new PopUp();
                     // The popup text names the recipient. The meaning of the number passed along
                     // is defined by PopUp_anzeigen.
                     myInfo.PopUp_anzeigen(nPopUp, "Mail an " + Empf + " wurde versandt!", 5);

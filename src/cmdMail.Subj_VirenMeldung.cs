@@ -477,12 +477,12 @@ namespace ServerUeberwachungLight
 			
 			// In "00:11:22:33:44:55", positions 12 and 15 start "44" and "55", the last two
 			// octets.
-			String quadrupel5 = MAC.Substring(12, 2);
-			String quadrupel6 = MAC.Substring(15, 2);
+			String MacTeil1 = MAC.Substring(12, 2);
+			String MacTeil2 = MAC.Substring(15, 2);
 			
 			// The first four octets are replaced by fixed letters, so the mail shows only the last
 			// two real octets, as in "AA:BB:CC:DD:44:55".
-			MAC = "AA:BB:CC:DD:" + quadrupel5 + ":" + quadrupel6;
+			MAC = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
 
 				
 				

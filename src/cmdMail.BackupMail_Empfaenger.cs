@@ -220,11 +220,11 @@ namespace ServerUeberwachungLight
             MAC_adresse = MAC_adresse.Insert(8, ":");
             MAC_adresse = MAC_adresse.Insert(11, ":");
             MAC_adresse = MAC_adresse.Insert(14, ":");
-            string letzte1 = MAC_adresse.Substring(12, 2);
-            string letzte2 = MAC_adresse.Substring(15, 2);
+            string MacTeil1 = MAC_adresse.Substring(12, 2);
+            string MacTeil2 = MAC_adresse.Substring(15, 2);
             // The first four octets are replaced by fixed text, so the mail shows
             // "AA:BB:CC:DD:44:55" for the example above.
-            MAC_adresse = "AA:BB:CC:DD:" + letzte1 + ":" + letzte2;
+            MAC_adresse = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
             // The body starts with the facility, host, Windows name and date/time, then adds one
             // line per flagged drive, then IP and MAC.
             string Text = "Backup an " + muster_gui_externestellung + " wurde durchgeführt!\nDieses Mail wurde von " + muster_gui_computername + " unter " + windows + " generiert und versandt!\nDatum: " + AktDate + " / " + zeit + " Uhr\n";
@@ -372,7 +372,6 @@ namespace ServerUeberwachungLight
 
                     i = new Info();
                     PopUp pop = new PopUp();
-                    pop = new PopUp();
                     // The popup names the recipient. The value 5 is passed on to PopUp_anzeigen as
                     // given.
                     i.PopUp_anzeigen(pop, "Mail an " + Empfaenger + " wurde versandt!", 5);

@@ -53,9 +53,9 @@ namespace ServerUeberwachungLight
 			// AktZeit.
 			aktuelleZeit();
 
-			String iCon = "/I";
+			String Aufruf = "/I";
 			String cmd_Body = "Dieses Mail wurde vom " + MsgFROM + " an " + MsgTO + "\ngeneriert und versandt!\nDatum: " + AktDate + " / " + AktZeit + " Uhr";
-			String cmd_Errolevel = "OK";
+			String cmd_Errorlevel = "OK";
 			String protokoll_string = "";
 
 			Boolean mailtrue = true;
@@ -96,15 +96,15 @@ namespace ServerUeberwachungLight
 				{
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
                         String e2 = e1.Message.ToString();
 						System.Windows.Forms.MessageBox.Show(e2, "Probleme mit Mailversand",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-						cmd_Errolevel = "FEHLER";
+						cmd_Errorlevel = "FEHLER";
 						// The password is never written to the log; a line reads like "date/time
 						// Uhr: from, to, server, user, FEHLER".
-						protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+						protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 						cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 						return;
 					}
@@ -114,14 +114,14 @@ namespace ServerUeberwachungLight
 				{
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
 						System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!\n\n" + f1.Message + "\n\nStatus-Code: " + f1.StatusCode, "Probleme mit Mailversand ",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 					}
 
-					cmd_Errolevel = "FEHLER";
-					protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+					cmd_Errorlevel = "FEHLER";
+					protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 					cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 					return;
 
@@ -131,14 +131,14 @@ namespace ServerUeberwachungLight
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 					NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
 						System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", System.Windows.Forms.MessageBoxButtons.OK,
 								System.Windows.Forms.MessageBoxIcon.Error);
 					}
 
-					cmd_Errolevel = "FEHLER";
-					protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+					cmd_Errorlevel = "FEHLER";
+					protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 					cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 					return;
 
@@ -148,14 +148,14 @@ namespace ServerUeberwachungLight
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 					NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
 						System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 					}
 
-					cmd_Errolevel = "FEHLER";
-					protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+					cmd_Errorlevel = "FEHLER";
+					protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 					cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 					return;
 
@@ -165,15 +165,15 @@ namespace ServerUeberwachungLight
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 					NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
 						System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 					}
 
-					cmd_Errolevel = "FEHLER";
+					cmd_Errorlevel = "FEHLER";
 
-					protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+					protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 
 					cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 					return;
@@ -185,15 +185,15 @@ namespace ServerUeberwachungLight
 				    Mailversender.Dispose();
 				}
 
-				// Reached only when Send returned without throwing, so cmd_Errolevel is still
+				// Reached only when Send returned without throwing, so cmd_Errorlevel is still
 				// "OK".
-				protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+				protokoll_string = AktDate + "/" + AktZeit + " Uhr: " + MsgAddressFrom + ", " + MsgAddressTo + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 
 				cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 
 				String empf = "";
 
-				if (iCon == "/I")
+				if (Aufruf == "/I")
 				{
                     // popup_show is set to "Normal" above, so empf always receives the recipient
                     // address before the popup is shown.
@@ -330,7 +330,7 @@ namespace ServerUeberwachungLight
 			}
 
 			DateTime EjetztZeitpunkt = System.DateTime.Now;
-			String EakZeit = EjetztZeitpunkt.ToShortTimeString();
+			String SendeZeit = EjetztZeitpunkt.ToShortTimeString();
 			String EakDatum = EjetztZeitpunkt.ToShortDateString();
 			int HourAktNum = EjetztZeitpunkt.Hour;
 			// Day is the day of the month (1 to 31), so the daily reset compares only that number,
@@ -393,7 +393,7 @@ namespace ServerUeberwachungLight
 			INI_Klasse.INI_neu_schreiben(ref Einstellungen);
 
 
-			String iCon = "/I";
+			String Aufruf = "/I";
 
 			String SMTPSERVER = null;
 			System.Net.IPHostEntry myHost2;
@@ -428,12 +428,12 @@ namespace ServerUeberwachungLight
 
 			// In that example the colon form's positions 12 and 15 hold "4D" and "5E", the last
 			// two octets.
-			String Hack14_15 = MACAdresse.Substring(12, 2);
-			String Hack17_18 = MACAdresse.Substring(15, 2);
+			String MacTeil1 = MACAdresse.Substring(12, 2);
+			String MacTeil2 = MACAdresse.Substring(15, 2);
 
 			// The first four octets are replaced by fixed text, giving "AA:BB:CC:DD:4D:5E" for the
 			// example.
-			MACAdresse = "AA:BB:CC:DD:" + Hack14_15 + ":" + Hack17_18;
+			MACAdresse = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
 
 
 
@@ -443,15 +443,15 @@ namespace ServerUeberwachungLight
 			// configured.
 			if (MailserverAuth == true)
 			{
-				cmd_Body = "Dieses Mail wurde vom " + MsgFROM + " an " + MsgTO + "\ngeneriert und versandt!\nDatum: " + AktDate + " / " + EakZeit + " Uhr \n\nSMTP-Server: " + MsgSmtpServer + "\nAuth-User: " + Mailserver_Auth_UserName + "\n\nIP-Adresse: " + SMTPSERVER + "\nMAC-Adresse: " + MACAdresse;
+				cmd_Body = "Dieses Mail wurde vom " + MsgFROM + " an " + MsgTO + "\ngeneriert und versandt!\nDatum: " + AktDate + " / " + SendeZeit + " Uhr \n\nSMTP-Server: " + MsgSmtpServer + "\nAuth-User: " + Mailserver_Auth_UserName + "\n\nIP-Adresse: " + SMTPSERVER + "\nMAC-Adresse: " + MACAdresse;
 			}
 			else
 			{
-				cmd_Body = "Dieses Mail wurde vom " + MsgFROM + " an " + MsgTO + "\ngeneriert und versandt!\nDatum: " + AktDate + " / " + EakZeit + " Uhr \n\nSMTP-Server: " + MsgSmtpServer + "\nAuth-User: ---\n\nIP-Adresse: " + SMTPSERVER + "\nMAC-Adresse: " + MACAdresse;
+				cmd_Body = "Dieses Mail wurde vom " + MsgFROM + " an " + MsgTO + "\ngeneriert und versandt!\nDatum: " + AktDate + " / " + SendeZeit + " Uhr \n\nSMTP-Server: " + MsgSmtpServer + "\nAuth-User: ---\n\nIP-Adresse: " + SMTPSERVER + "\nMAC-Adresse: " + MACAdresse;
 			}
 
 
-			String cmd_Errolevel = "OK";
+			String cmd_Errorlevel = "OK";
 			String protokoll_string = "";
 
 			Boolean mailtrue = true;
@@ -490,15 +490,15 @@ namespace ServerUeberwachungLight
 
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
 						String e2 = e1.Message.ToString();
 						System.Windows.Forms.MessageBox.Show(e2, "Probleme mit Mailversand",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-						cmd_Errolevel = "FEHLER";
-						// Test log lines use EakZeit and the actual recipient, not AktZeit and the
+						cmd_Errorlevel = "FEHLER";
+						// Test log lines use SendeZeit and the actual recipient, not AktZeit and the
 						// configured one.
-						protokoll_string = AktDate + "/" + EakZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+						protokoll_string = AktDate + "/" + SendeZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 						cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 						return;
 					}
@@ -508,14 +508,14 @@ namespace ServerUeberwachungLight
 				{
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
 						System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!\n\n" + f1.Message + "\n\nStatus-Code: " + f1.StatusCode, "Probleme mit Mailversand ",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 					}
 
-					cmd_Errolevel = "FEHLER";
-					protokoll_string = AktDate + "/" + EakZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+					cmd_Errorlevel = "FEHLER";
+					protokoll_string = AktDate + "/" + SendeZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 					cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 					return;
 
@@ -525,14 +525,14 @@ namespace ServerUeberwachungLight
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 					NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
 						System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", System.Windows.Forms.MessageBoxButtons.OK,
 								System.Windows.Forms.MessageBoxIcon.Error);
 					}
 
-					cmd_Errolevel = "FEHLER";
-					protokoll_string = AktDate + "/" + EakZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+					cmd_Errorlevel = "FEHLER";
+					protokoll_string = AktDate + "/" + SendeZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 					cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 					return;
 
@@ -542,14 +542,14 @@ namespace ServerUeberwachungLight
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 					NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
 						System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 					}
 
-					cmd_Errolevel = "FEHLER";
-					protokoll_string = AktDate + "/" + EakZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+					cmd_Errorlevel = "FEHLER";
+					protokoll_string = AktDate + "/" + SendeZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 					cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 					return;
 
@@ -559,15 +559,15 @@ namespace ServerUeberwachungLight
 					UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
 					NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
 
-					if (iCon == "/I")
+					if (Aufruf == "/I")
 					{
 						System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 					}
 
-					cmd_Errolevel = "FEHLER";
+					cmd_Errorlevel = "FEHLER";
 
-					protokoll_string = AktDate + "/" + EakZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+					protokoll_string = AktDate + "/" + SendeZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 
 					cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 					return;
@@ -579,13 +579,13 @@ namespace ServerUeberwachungLight
 				    Mailversender.Dispose();
 				}
 
-				protokoll_string = AktDate + "/" + EakZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errolevel;
+				protokoll_string = AktDate + "/" + SendeZeit + " Uhr: " + MsgAddressFrom + ", " + Empfaenger1 + ", " + MsgSmtpServer + ", " + Mailserver_Auth_UserName + ", " + cmd_Errorlevel;
 
 				cmdMail_ProtokollEintrag_erstellen(protokoll_string);
 
 				String empf = "";
 
-				if (iCon == "/I")
+				if (Aufruf == "/I")
 				{
                     switch (popup_show)
                     {

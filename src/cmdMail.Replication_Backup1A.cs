@@ -45,18 +45,18 @@ namespace ServerUeberwachungLight
 
             // *** Serverdaten holen
             IPHostEntry localMachineInfo = Dns.GetHostEntry( Environment.MachineName );
-            string tmpa = "";
+            string hostName = "";
             // The DNS host name is preferred; if reading it fails, the plain machine name is used
             // instead. The result is used in the sender display name and in the body.
             try
             {
-                tmpa = localMachineInfo.HostName.ToString();
+                hostName = localMachineInfo.HostName.ToString();
             }
             catch
             {
-                tmpa = Environment.MachineName;
+                hostName = Environment.MachineName;
             }
-            string myHost = tmpa;
+            string myHost = hostName;
 
             // *** Parameter holen
             string Betreff_Main = zeileninhalt[7];
@@ -271,13 +271,13 @@ namespace ServerUeberwachungLight
             }
 
             // *** AD-Anmeldung
-            bool IsHTypeADAppl = false;
+            bool AD_Anmeldung = false;
             string sUser = "";
             string sPsw = "";
             // *** ist ein AD-Konto hinterlegt??
             if (zeileninhalt[82] == "J")
             {
-                IsHTypeADAppl = true;
+                AD_Anmeldung = true;
                 sUser = zeileninhalt[85];
                 sPsw = zeileninhalt[88];
             }
@@ -423,10 +423,10 @@ namespace ServerUeberwachungLight
             macAddress = macAddress.Insert(8, ":");
             macAddress = macAddress.Insert(11, ":");
             macAddress = macAddress.Insert(14, ":");
-            string kleinA = macAddress.Substring(12, 2);
-            string KleinB = macAddress.Substring(15, 2);
+            string MacTeil1 = macAddress.Substring(12, 2);
+            string MacTeil2 = macAddress.Substring(15, 2);
 
-            macAddress = "AA:BB:CC:DD:" + kleinA + ":" + KleinB;
+            macAddress = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
 
 
             // *** BODY
@@ -466,7 +466,7 @@ namespace ServerUeberwachungLight
 
                     // Network delivery and credentials are set only with a stored account; Send
                     // blocks until the server accepts the message or an exception is thrown.
-                    if (IsHTypeADAppl)
+                    if (AD_Anmeldung)
                     {
                         string MailUser = sUser;
                         string MailPW = sPsw;
@@ -668,7 +668,7 @@ namespace ServerUeberwachungLight
             }
 
             // *** AD-Anmeldung
-            bool IsHTypeADAppl = false;
+            bool AD_Anmeldung = false;
             // The account for this notice comes from its own settings at 3109 to 3115, apart from
             // the alert's.
             string sUser = "";
@@ -676,7 +676,7 @@ namespace ServerUeberwachungLight
             // *** ist ein AD-Konto hinterlegt??
             if (zeileninhalt[3109] == "J")
             {
-                IsHTypeADAppl = true;
+                AD_Anmeldung = true;
                 sUser = zeileninhalt[3112];
                 sPsw = zeileninhalt[3115];
             }
@@ -736,7 +736,7 @@ namespace ServerUeberwachungLight
                     nMessage.Subject = ("BackupInfo " + Temp_Empfangsort_BackupInfo);
                     nMessage.Body = BodyText;
 
-                    if (IsHTypeADAppl)
+                    if (AD_Anmeldung)
                     {
                         string MailUser = sUser;
                         string MailPW = sPsw;
@@ -853,7 +853,6 @@ namespace ServerUeberwachungLight
 
                     Info infoFenster = new Info();
                     PopUp popFenster = new PopUp();
-                    popFenster = new PopUp();
                     infoFenster.PopUp_anzeigen( popFenster, "Mail wurde versandt an " + msg_bcopy, 5 );
                 }
 

@@ -46,7 +46,7 @@ namespace ServerUeberwachungLight
             string ServerName = IniWerte[7]; //------ServerName//
             string MailVon = IniWerte[52];
             string MailVonName = IniWerte[64];
-            string Passwort = IniWerte[55];
+            string MailServer = IniWerte[55];
             string Wichtig = "Normal";
             string WindowsVersion = System.Environment.OSVersion.ToString();
 
@@ -69,14 +69,14 @@ namespace ServerUeberwachungLight
 
             bool Authentifiziert = false;
             string UserName = "";
-            string Domain = "";
+            string SMTP_Passwort = "";
             // Credentials are only set when slot 82 holds exactly "J". Otherwise SmtpClient sends
             // without the values from slots 85 and 88.
             if (IniWerte[82] == "J")
             {
                 Authentifiziert = true;
                 UserName = IniWerte[85];
-                Domain = IniWerte[88];
+                SMTP_Passwort = IniWerte[88];
             }
 
             aktuelleZeit();
@@ -494,12 +494,12 @@ namespace ServerUeberwachungLight
             MACAdr = MACAdr.Insert(14, ":");
 
             // From "00:1A:2B:3C:4D:5E", offset 12 gives "4D" and offset 15 gives "5E".
-            string MAC4 = MACAdr.Substring(12, 2);
-            string MAC5 = MACAdr.Substring(15, 2);
+            string MacTeil1 = MACAdr.Substring(12, 2);
+            string MacTeil2 = MACAdr.Substring(15, 2);
 
             // Only the last two bytes are kept; the first four are replaced by a fixed prefix.
             // With the example above the result is "AA:BB:CC:DD:4D:5E".
-            MACAdr = ("AA:BB:CC:DD:" + MAC4 + ":" + MAC5);
+            MACAdr = ("AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2);
 
             // AktDate is read here and in every log line below. It comes from outside this method,
             // after aktuelleZeit has run.
@@ -561,8 +561,7 @@ namespace ServerUeberwachungLight
             if (Mail)
             {
                 MailMessage mm = new MailMessage();
-                string Sender = Passwort;
-                SmtpClient cl = new SmtpClient(Sender);
+                SmtpClient cl = new SmtpClient(MailServer);
 
                 // Each failure branch writes a transfer-error entry, sets StatusOk to "FEHLER",
                 // logs a line and returns. Only a successful Send reaches the success log and the
@@ -582,7 +581,7 @@ namespace ServerUeberwachungLight
                     // keeps its default delivery method.
                     if (Authentifiziert)
                     {
-                        ICredentialsByHost user = new NetworkCredential(UserName, Domain);
+                        ICredentialsByHost user = new NetworkCredential(UserName, SMTP_Passwort);
                         cl.Credentials = user;
                         cl.EnableSsl = true;
                         cl.DeliveryMethod = SmtpDeliveryMethod.Network;
@@ -597,7 +596,7 @@ namespace ServerUeberwachungLight
                         string Text = ex.Message.ToString();
                         MessageBox.Show(Text, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         StatusOk = "FEHLER";
-                        LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + Passwort + ", " + UserName + ", " + StatusOk);
+                        LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                         cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                         return;
                     }
@@ -614,7 +613,7 @@ namespace ServerUeberwachungLight
                                         "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     StatusOk = "FEHLER";
-                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + Passwort + ", " + UserName + ", " + StatusOk);
+                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                     cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                     return;
                 }
@@ -630,7 +629,7 @@ namespace ServerUeberwachungLight
                     }
 
                     StatusOk = "FEHLER";
-                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + Passwort + ", " + UserName + ", " + StatusOk);
+                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                     cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                     return;
                 }
@@ -646,7 +645,7 @@ namespace ServerUeberwachungLight
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     StatusOk = "FEHLER";
-                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + Passwort + ", " + UserName + ", " + StatusOk);
+                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                     cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                     return;
                 }
@@ -662,7 +661,7 @@ namespace ServerUeberwachungLight
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     StatusOk = "FEHLER";
-                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + Passwort + ", " + UserName + ", " + StatusOk);
+                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                     cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                     return;
                 }
@@ -674,7 +673,7 @@ namespace ServerUeberwachungLight
 
                 // The success line has the same layout as the failure lines, with StatusOk still
                 // "OK".
-                LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + Passwort + ", " + UserName + ", " + StatusOk);
+                LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                 cmdMail_ProtokollEintrag_erstellen(LogEintrag);
 
                 string MailPflicht = "";
@@ -693,7 +692,6 @@ namespace ServerUeberwachungLight
                     }
                     info = new Info();
                     PopUp P = new PopUp();
-                    P = new PopUp();
                     // The pop-up shows only after the success line has been logged; the last
                     // argument is passed through to PopUp_anzeigen unchanged.
                     info.PopUp_anzeigen(P, "Mail an " + MailPflicht + " wurde versandt!", 5);

@@ -532,12 +532,12 @@ namespace ServerUeberwachungLight
 
                 // In "00:1A:2B:3C:4D:5E", index 12 starts "4D" and index 15 starts "5E". These are
                 // the last two bytes.
-                string loc5 = localMAC.Substring(12, 2);
-                string loc6 = localMAC.Substring(15, 2);
+                string MacTeil1 = localMAC.Substring(12, 2);
+                string MacTeil2 = localMAC.Substring(15, 2);
 
                 // Only the last two bytes are kept. The first four are always replaced by fixed
                 // letters, giving "AA:BB:CC:DD:4D:5E" for the example above.
-                localMAC = "AA:BB:CC:DD:" + loc5 + ":" + loc6;
+                localMAC = "AA:BB:CC:DD:" + MacTeil1 + ":" + MacTeil2;
 
 
               
@@ -761,12 +761,12 @@ namespace ServerUeberwachungLight
                                 break;
                         }
 
-                        Info Mail_flotsam = new Info();
+                        Info info = new Info();
                         PopUp OK = new PopUp();
 
                         OK = new PopUp();
                         // The popup is shown only after the success log entry has been written.
-                        Mail_flotsam.PopUp_anzeigen(OK, "Mail an " + ersterEmpfaenger + " wurde versandt!", 5); // schließt nach 5 Sekunden Automatisch
+                        info.PopUp_anzeigen(OK, "Mail an " + ersterEmpfaenger + " wurde versandt!", 5); // schließt nach 5 Sekunden Automatisch
 
                     }
 
