@@ -99,11 +99,9 @@ namespace ServerUeberwachungLight
                     // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                     if (SMTP_Auth == true)
                     {
-                        string user = SMTP_User;
-                        string pass = SMTP_Pass;
                         // Credentials are attached only when "J" was found. Without them the
                         // client sends unauthenticated.
-                        client.Credentials = new System.Net.NetworkCredential(user, pass);
+                        client.Credentials = new System.Net.NetworkCredential(SMTP_User, SMTP_Pass);
                         client.EnableSsl = true;
                         // Network is already SmtpClient's default delivery method, so this keeps
                         // the same transport as the unauthenticated case.
@@ -303,9 +301,7 @@ namespace ServerUeberwachungLight
                     // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                     if (SMTP_Auth == true)
                     {
-                        string user = SMTP_User;
-                        string pass = SMTP_Pass;
-                        client.Credentials = new System.Net.NetworkCredential(user, pass);
+                        client.Credentials = new System.Net.NetworkCredential(SMTP_User, SMTP_Pass);
                         client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     };
@@ -532,9 +528,7 @@ namespace ServerUeberwachungLight
                         // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                         if (SMTP_Auth == true)
                         {
-                            string user = SMTP_User;
-                            string pass = SMTP_Pass;
-                            client.Credentials = new System.Net.NetworkCredential(user, pass);
+                            client.Credentials = new System.Net.NetworkCredential(SMTP_User, SMTP_Pass);
                             client.EnableSsl = true;
                             client.DeliveryMethod = SmtpDeliveryMethod.Network;
                         };
@@ -567,11 +561,9 @@ namespace ServerUeberwachungLight
                         // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                         if (SMTP_Auth == true)
                         {
-                            string user = SMTP_User;
-                            string pass = SMTP_Pass;
                             // Assigns the same credentials again. When the first block already
                             // ran, the client's settings are unchanged.
-                            client.Credentials = new System.Net.NetworkCredential(user, pass);
+                            client.Credentials = new System.Net.NetworkCredential(SMTP_User, SMTP_Pass);
                             client.EnableSsl = true;
                             client.DeliveryMethod = SmtpDeliveryMethod.Network;
                         };
@@ -740,9 +732,7 @@ namespace ServerUeberwachungLight
                     // Testen, ob SMTP-Authentifizierung benötigt wird... (Methode einkürzbar ...)
                     if (SMTP_Auth == true)
                     {
-                        string user = SMTP_User;
-                        string pass = SMTP_Pass;
-                        client.Credentials = new System.Net.NetworkCredential(user, pass);
+                        client.Credentials = new System.Net.NetworkCredential(SMTP_User, SMTP_Pass);
                         client.EnableSsl = true;
                         client.DeliveryMethod = SmtpDeliveryMethod.Network;
                     };

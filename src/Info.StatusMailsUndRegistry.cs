@@ -47,8 +47,8 @@ namespace ServerUeberwachungLight
             // Every setting comes from a fixed position in INI_Werte; this code runs before the
             // try block, so an array too short for the highest slot throws
             // IndexOutOfRangeException straight to the caller.
-            string Name1 = INI_Werte[4];
-            string Name2 = INI_Werte[7];
+            string SystemName = INI_Werte[4];
+            string SystemStandort = INI_Werte[7];
             string MAdressAbs = INI_Werte[3103];
             string MAdress1Empf = INI_Werte[3166];
             string MAdress2Empf = INI_Werte[3169];
@@ -83,19 +83,18 @@ namespace ServerUeberwachungLight
             if (fehlerart1)
             {
                 System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage();
-                string MailServer = MSMTPserver;
                 // Each call builds its own MailMessage and SmtpClient; nothing about the
                 // connection is kept between calls.
-                System.Net.Mail.SmtpClient SC = new System.Net.Mail.SmtpClient(MailServer);
+                System.Net.Mail.SmtpClient SC = new System.Net.Mail.SmtpClient(MSMTPserver);
                 // The catch clauses run from specific to general: SmtpFailedRecipientException
                 // derives from SmtpException, so it must stand first to be reached at all, and
                 // anything unmatched falls to the final Exception handler.
                 try
                 {
-                    // The display name joins Name1 and Name2 with " an "; an empty sender address
+                    // The display name joins SystemName and SystemStandort with " an "; an empty sender address
                     // makes MailAddress throw ArgumentException and an unparsable one
                     // FormatException, both handled below.
-                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, Name1 + " an " + Name2);
+                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, SystemName + " an " + SystemStandort);
                     msg.To.Add(MAdress1Empf);
                     msg.Subject = MailSubject;
                     msg.Body = MailText;
@@ -113,9 +112,7 @@ namespace ServerUeberwachungLight
                     // otherwise the client sends without a login.
                     if (AuthNoetig)
                     {
-                        string requireduser = AuthUser;
-                        string requiredpass = AuthPasswort;
-                        SC.Credentials = new System.Net.NetworkCredential(requireduser, requiredpass);
+                        SC.Credentials = new System.Net.NetworkCredential(AuthUser, AuthPasswort);
                         SC.EnableSsl = true;
                         // Network is also the SmtpClient default delivery method, so sends without
                         // a login go over the network too.
@@ -261,10 +258,10 @@ namespace ServerUeberwachungLight
 
                     // kurzen PopUp anzeigen
                     Info inf = new Info();
-                    PopUp MailInfoText1 = new PopUp();
+                    PopUp PopFenster = new PopUp();
                     // The popup is shown through a new Info instance, not this one, with the
                     // recipient text built above.
-                    inf.PopUp_anzeigen(MailInfoText1, "Mail an " + Empfaenger + " wurde versandt!", 5);
+                    inf.PopUp_anzeigen(PopFenster, "Mail an " + Empfaenger + " wurde versandt!", 5);
 
                 }
 
@@ -283,8 +280,8 @@ namespace ServerUeberwachungLight
             // Must run before the slot reads below, which see the array as INI_einlesen leaves it.
             INIclass.INI_einlesen(ref INI_Werte);
 
-            string Name1 = INI_Werte[4];
-            string Name2 = INI_Werte[7];
+            string SystemName = INI_Werte[4];
+            string SystemStandort = INI_Werte[7];
             string MAdressAbs = INI_Werte[3103];
             string MAdress1Empf = INI_Werte[3166];
             string MAdress2Empf = INI_Werte[3169];
@@ -318,13 +315,12 @@ namespace ServerUeberwachungLight
             {
 
                 System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage();
-                string MailServer = MSMTPserver;
-                System.Net.Mail.SmtpClient SC = new System.Net.Mail.SmtpClient(MailServer);
+                System.Net.Mail.SmtpClient SC = new System.Net.Mail.SmtpClient(MSMTPserver);
                 try
                 {
                     // Sender name and address come from the settings, not from a parameter, so
                     // every status mail shows the same sender.
-                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, Name1 + " an " + Name2);
+                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, SystemName + " an " + SystemStandort);
                     msg.To.Add(MAdress1Empf);
                     msg.Subject = MailSubject;
                     msg.Body = MailText;
@@ -340,9 +336,7 @@ namespace ServerUeberwachungLight
 
                     if (AuthNoetig)
                     {
-                        string requireduser = AuthUser;
-                        string requiredpass = AuthPasswort;
-                        SC.Credentials = new System.Net.NetworkCredential(requireduser, requiredpass);
+                        SC.Credentials = new System.Net.NetworkCredential(AuthUser, AuthPasswort);
                         SC.EnableSsl = true;
                         // Credentials and delivery method are set before Send reads them; setting
                         // them after Send would have no effect on this mail.
@@ -483,9 +477,9 @@ namespace ServerUeberwachungLight
 
                     // kurzen PopUp anzeigen
                     Info inf = new Info();
-                    PopUp MailInfoText1 = new PopUp();
+                    PopUp PopFenster = new PopUp();
                     // The recipient text is built from the configured addresses, not from msg.To.
-                    inf.PopUp_anzeigen(MailInfoText1, "Mail an " + Empfaenger + " wurde versandt!", 5);
+                    inf.PopUp_anzeigen(PopFenster, "Mail an " + Empfaenger + " wurde versandt!", 5);
 
                 }
             }
@@ -502,8 +496,8 @@ namespace ServerUeberwachungLight
             // next mail without a restart.
             INIclass.INI_einlesen(ref INI_Werte);
 
-            string Name1 = INI_Werte[4];
-            string Name2 = INI_Werte[7];
+            string SystemName = INI_Werte[4];
+            string SystemStandort = INI_Werte[7];
             string MAdressAbs = INI_Werte[3103];
             string MAdress1Empf = INI_Werte[3166];
             string MAdress2Empf = INI_Werte[3169];
@@ -535,13 +529,12 @@ namespace ServerUeberwachungLight
             if (fehlerart1)
             {
                 System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage();
-                string MailServer = MSMTPserver;
-                System.Net.Mail.SmtpClient SC = new System.Net.Mail.SmtpClient(MailServer);
+                System.Net.Mail.SmtpClient SC = new System.Net.Mail.SmtpClient(MSMTPserver);
                 try
                 {
                     // The sender is set first so that an invalid sender address fails before any
                     // recipient is added.
-                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, Name1 + " an " + Name2);
+                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, SystemName + " an " + SystemStandort);
                     msg.To.Add(MAdress1Empf);
                     msg.Subject = MailSubject;
                     msg.Body = MailText;
@@ -550,9 +543,7 @@ namespace ServerUeberwachungLight
                     // of the sequence matches the other overloads.
                     if (AuthNoetig)
                     {
-                        string requireduser = AuthUser;
-                        string requiredpass = AuthPasswort;
-                        SC.Credentials = new System.Net.NetworkCredential(requireduser, requiredpass);
+                        SC.Credentials = new System.Net.NetworkCredential(AuthUser, AuthPasswort);
                         SC.EnableSsl = true;
                         SC.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     }
@@ -690,10 +681,10 @@ namespace ServerUeberwachungLight
 
                     // kurzen PopUp anzeigen
                     Info inf = new Info();
-                    PopUp MailInfoText1 = new PopUp();
+                    PopUp PopFenster = new PopUp();
                     // The popup text is always "Mail an " followed by the summary and " wurde
                     // versandt!".
-                    inf.PopUp_anzeigen(MailInfoText1, "Mail an " + Empfaenger + " wurde versandt!", 5);
+                    inf.PopUp_anzeigen(PopFenster, "Mail an " + Empfaenger + " wurde versandt!", 5);
                 }
             }
         }
@@ -709,8 +700,8 @@ namespace ServerUeberwachungLight
             Ini INIclass = new Ini();
             INIclass.INI_einlesen(ref INI_Werte);
 
-            string Name1 = INI_Werte[4];
-            string Name2 = INI_Werte[7];
+            string SystemName = INI_Werte[4];
+            string SystemStandort = INI_Werte[7];
             string MAdressAbs = INI_Werte[3103];
             string MAdress1Empf = INI_Werte[3166];
             string MAdress2Empf = INI_Werte[3169];
@@ -749,22 +740,19 @@ namespace ServerUeberwachungLight
             if (fehlerart1)
             {
                 System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage();
-                string MailServer = MSMTPserver;
-                System.Net.Mail.SmtpClient SC = new System.Net.Mail.SmtpClient(MailServer);
+                System.Net.Mail.SmtpClient SC = new System.Net.Mail.SmtpClient(MSMTPserver);
                 try
                 {
                     // For "Andere" the sender stays the same as for other mails; only the first
                     // recipient changes.
-                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, Name1 + " an " + Name2);
+                    msg.From = new System.Net.Mail.MailAddress(MAdressAbs, SystemName + " an " + SystemStandort);
                     msg.To.Add(MAdress1Empf);
                     msg.Subject = MailSubject;
                     msg.Body = MailText;
 
                     if (AuthNoetig)
                     {
-                        string requireduser = AuthUser;
-                        string requiredpass = AuthPasswort;
-                        SC.Credentials = new System.Net.NetworkCredential(requireduser, requiredpass);
+                        SC.Credentials = new System.Net.NetworkCredential(AuthUser, AuthPasswort);
                         SC.EnableSsl = true;
                         SC.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     }
@@ -898,10 +886,10 @@ namespace ServerUeberwachungLight
 
                     // kurzen PopUp anzeigen
                     Info inf = new Info();
-                    PopUp MailInfoText1 = new PopUp();
+                    PopUp PopFenster = new PopUp();
                     // The summary names the recipients from the settings, which for "Andere" is
                     // the address from the other slot.
-                    inf.PopUp_anzeigen(MailInfoText1, "Mail an " + Empfaenger + " wurde versandt!", 5);
+                    inf.PopUp_anzeigen(PopFenster, "Mail an " + Empfaenger + " wurde versandt!", 5);
 
                 }
 

@@ -42,9 +42,7 @@ namespace ServerUeberwachungLight
                 // Without Auth the client sends with no credentials set on it.
                 if (Auth)
                 {
-                    string User = SMTP_User;
-                    string PWD = SMTP_KW;
-                    smtp.Credentials = new System.Net.NetworkCredential(User, PWD);
+                    smtp.Credentials = new System.Net.NetworkCredential(SMTP_User, SMTP_KW);
                     smtp.EnableSsl = true;
                     smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                 }
@@ -279,9 +277,7 @@ namespace ServerUeberwachungLight
 
                     if (Auth)
                     {
-                        string SMTPuser = User;
-                        string pwd = KW;
-                        smtp.Credentials = new System.Net.NetworkCredential(SMTPuser, pwd);
+                        smtp.Credentials = new System.Net.NetworkCredential(User, KW);
                         smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
@@ -557,9 +553,7 @@ namespace ServerUeberwachungLight
 
                     if (Auth)
                     {
-                        string SMTPuser = User;
-                        string pwd = KW;
-                        smtp.Credentials = new System.Net.NetworkCredential(SMTPuser, pwd);
+                        smtp.Credentials = new System.Net.NetworkCredential(User, KW);
                         smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
@@ -789,9 +783,7 @@ namespace ServerUeberwachungLight
                     // that case.
                     if (Auth)
                     {
-                        string SMTPuser = User1;
-                        string pwd = KW1;
-                        smtp.Credentials = new System.Net.NetworkCredential(SMTPuser, pwd);
+                        smtp.Credentials = new System.Net.NetworkCredential(User1, KW1);
                         smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
