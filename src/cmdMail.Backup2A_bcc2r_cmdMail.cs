@@ -116,9 +116,7 @@ namespace ServerUeberwachungLight
                     // the client sends without them.
                     if (SMTPAuth == true)
                     {
-                        string TestUser = SMTPUser;
-                        string TestPW = SMTPPW;
-                        smtp.Credentials = new System.Net.NetworkCredential(TestUser, TestPW);
+                        smtp.Credentials = new System.Net.NetworkCredential(SMTPUser, SMTPPW);
                         smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
@@ -325,9 +323,7 @@ namespace ServerUeberwachungLight
 
                     if (SMTPAuth == true)
                     {
-                        string TestUser = SMTPUser;
-                        string TestPW = SMTPPW;
-                        smtp.Credentials = new System.Net.NetworkCredential(TestUser, TestPW);
+                        smtp.Credentials = new System.Net.NetworkCredential(SMTPUser, SMTPPW);
                         smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
@@ -493,9 +489,7 @@ namespace ServerUeberwachungLight
 
                     if (SMTPAuth == true)
                     {
-                        string TestUser = SMTPUser;
-                        string TestPW = SMTPPW;
-                        smtp.Credentials = new System.Net.NetworkCredential(TestUser, TestPW);
+                        smtp.Credentials = new System.Net.NetworkCredential(SMTPUser, SMTPPW);
                         smtp.EnableSsl = true;
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }

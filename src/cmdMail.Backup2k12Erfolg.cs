@@ -465,15 +465,15 @@ namespace ServerUeberwachungLight
             {
                 // A separate log entry is written for each limit that is exceeded, so both can
                 // appear for one attempt.
-                Info wasfehlt = new Info();
+                Info info = new Info();
 
                 if (Mails_Std > Max_Mail_Std)
                 {
-                    wasfehlt.ProtokollEintrag_erstellen("Fehler", "Die max. pro Stunde erlaubte Anzahl an Mails wurde überschritten.");
+                    info.ProtokollEintrag_erstellen("Fehler", "Die max. pro Stunde erlaubte Anzahl an Mails wurde überschritten.");
                 }
                 if (Mails_Tag > Max_Mail_Tag)
                 {
-                    wasfehlt.ProtokollEintrag_erstellen("Fehler", "Die max. pro Tag erlaubte Anzahl an Mails wurde überschritten.");
+                    info.ProtokollEintrag_erstellen("Fehler", "Die max. pro Tag erlaubte Anzahl an Mails wurde überschritten.");
                 }
                 // The method leaves before the file is written, so a refused attempt does not
                 // raise the stored counters, and nothing is sent.
@@ -639,11 +639,9 @@ namespace ServerUeberwachungLight
                         // Das muss der SMTP-Server natürlich auch erlauben (und Ports müssen passen: Port 587 und 25 sind zwischen Absender und SMTP-Server offen)
                         if (Authentifizierung == true)
                         {
-                            string Benutzer = benutzername;
-                            string Passwort = pwd;
                             // Credentials are attached only when login is turned on. Without them
                             // the client sends without logging in.
-                            client2.Credentials = new System.Net.NetworkCredential(Benutzer, Passwort);
+                            client2.Credentials = new System.Net.NetworkCredential(benutzername, pwd);
                             client2.EnableSsl = true;
                             
 

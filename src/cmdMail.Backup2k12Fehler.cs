@@ -58,7 +58,7 @@ namespace ServerUeberwachungLight
                 Empfaenger1 = wert[64];
             }
             string smtpServer = wert[55];
-            string Austabben = "Normal";
+            string MailStufe = "Normal";
 
             // OSVersion.ToString() has the form "Microsoft Windows NT 6.1.7601 Service Pack 1",
             // where the 18-character prefix "Microsoft Windows " puts "NT 6.1" at index 18; any
@@ -88,9 +88,9 @@ namespace ServerUeberwachungLight
 
             // Called once before any mail text or log line that uses AktDate is built.
             aktuelleZeit();
-            // command is fixed to "/I" here, so every "/I" branch below runs and its message boxes
+            // Aufruf is fixed to "/I" here, so every "/I" branch below runs and its message boxes
             // are shown.
-            string command = "/I";
+            string Aufruf = "/I";
             string LW1;
             string LW2;
             string LW3;
@@ -557,9 +557,7 @@ namespace ServerUeberwachungLight
 
                         if (alte_Smtp == true)
                         {
-                            string smtpUserInfo = alte_Smtp_UserName;
-                            string passwort = alte_Smtp_passwort;
-                            SmtpServer.Credentials = new NetworkCredential(smtpUserInfo, passwort);
+                            SmtpServer.Credentials = new NetworkCredential(alte_Smtp_UserName, alte_Smtp_passwort);
                             SmtpServer.EnableSsl = true;
                             SmtpServer.DeliveryMethod = SmtpDeliveryMethod.Network;
                         }
@@ -570,11 +568,11 @@ namespace ServerUeberwachungLight
                     }
                     catch (SmtpFailedRecipientException ex)
                     {
-                        // With command fixed to "/I" this handler always returns; the log line
+                        // With Aufruf fixed to "/I" this handler always returns; the log line
                         // repeats source, recipient, server and SMTP user so a failed attempt can
                         // be traced.
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                        if (command == "/I")
+                        if (Aufruf == "/I")
                         {
                             string fehlermeldung1 = ex.Message.ToString();
                             MessageBox.Show(fehlermeldung1, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -588,7 +586,7 @@ namespace ServerUeberwachungLight
                     catch (SmtpException ex)
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                        if (command == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!" + "\n\n" + ex.Message +
                                             "\n\nStatus-Code: " + ex.StatusCode, "Probleme mit Mailversand ",
@@ -604,7 +602,7 @@ namespace ServerUeberwachungLight
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                         NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
-                        if (command == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -619,7 +617,7 @@ namespace ServerUeberwachungLight
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                         NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
-                        if (command == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -635,7 +633,7 @@ namespace ServerUeberwachungLight
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                         NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
-                        if (command == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -660,11 +658,11 @@ namespace ServerUeberwachungLight
                     cmdMail_ProtokollEintrag_erstellen(xMessage);
 
                     string MailEmpfaenger = "";
-                    if (command == "/I")
+                    if (Aufruf == "/I")
                     {
-                        // Austabben is fixed to "Normal", so the popup always names Empfaenger1,
+                        // MailStufe is fixed to "Normal", so the popup always names Empfaenger1,
                         // which already holds the slot 64 address when "---" was passed.
-                        switch (Austabben)
+                        switch (MailStufe)
                         {
                             case "Normal":
                                 MailEmpfaenger = Empfaenger1;

@@ -50,7 +50,7 @@ namespace ServerUeberwachungLight
             string IN_Empfaenger_Mailadresse = IN[64];
             string IN_ExchangeServer = IN[55];
 
-            string PF = "Normal";
+            string MailStufe = "Normal";
 
             // Characters 18 to 23 of the OS version string are taken as the version key. For
             // "Microsoft Windows NT 6.1.7601 Service Pack 1" that gives "NT 6.1", which maps to
@@ -82,7 +82,7 @@ namespace ServerUeberwachungLight
             aktuelleZeit();
 
             //Eingabevariable
-            string DATENEINGABE = "/I";
+            string Aufruf = "/I";
 
             //Laufwerke
             string LW1 = null;
@@ -346,11 +346,9 @@ namespace ServerUeberwachungLight
                 // E_Mail absenden
                 if (AuthMail)
                 {
-                    string SSL_Nutzer = AuthMail_Nutzer;
-                    string SSL_Pwd = AuthMail_Pwd;
                     // Credentials are attached only when login is switched on. Without them the
                     // client sends with no login.
-                    Exchange.Credentials = new NetworkCredential(SSL_Nutzer, SSL_Pwd);
+                    Exchange.Credentials = new NetworkCredential(AuthMail_Nutzer, AuthMail_Pwd);
                     Exchange.EnableSsl = true;
                     Exchange.DeliveryMethod = SmtpDeliveryMethod.Network;
                 }
@@ -368,7 +366,7 @@ namespace ServerUeberwachungLight
 				// because it derives from that type and C# rejects a catch order where the base
 				// type comes first.
 				UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                if (DATENEINGABE == "/I")
+                if (Aufruf == "/I")
                 {
 					
                     System.Windows.Forms.MessageBox.Show(e.Message.ToString(), "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -385,7 +383,7 @@ namespace ServerUeberwachungLight
                // log line records only "FEHLER", without the code.
                UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                 
-                if (DATENEINGABE == "/I")
+                if (Aufruf == "/I")
                 {
                     System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!" + "\n\n" + e.Message + "\n\n" + "Status-Code: " + e.StatusCode, "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -401,7 +399,7 @@ namespace ServerUeberwachungLight
                 UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                 NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
                 
-                if (DATENEINGABE == "/I")
+                if (Aufruf == "/I")
                 {
                     System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -416,7 +414,7 @@ namespace ServerUeberwachungLight
                 UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                 NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
                 
-				if (DATENEINGABE == "/I")
+				if (Aufruf == "/I")
                 {
                     System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -432,7 +430,7 @@ namespace ServerUeberwachungLight
                 UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                 NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
                 
-                if (DATENEINGABE == "/I")
+                if (Aufruf == "/I")
                 {
                     System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -453,16 +451,16 @@ namespace ServerUeberwachungLight
 
             cmdMail_ProtokollEintrag_erstellen(ProtokollEintrag);
 
-            // PF is fixed at "Normal", so the pop-up always names the recipient address.
+            // MailStufe is fixed at "Normal", so the pop-up always names the recipient address.
             string PopUp_Nutzer = "";
-            if (DATENEINGABE == "/I" )
+            if (Aufruf == "/I" )
             {
-                if (PF == "Normal" )
+                if (MailStufe == "Normal" )
                 {
                 PopUp_Nutzer = IN_Empfaenger_Mailadresse;
 				}
                 // Reached only after a successful send.
-                info = new Info(); PopUp p2 = new PopUp(); p2 = new PopUp(); info.PopUp_anzeigen(p2, "Mail wurde versandt an " + PopUp_Nutzer+"", 5);
+                info = new Info(); PopUp p2 = new PopUp(); info.PopUp_anzeigen(p2, "Mail wurde versandt an " + PopUp_Nutzer+"", 5);
 
             }
             }

@@ -85,8 +85,8 @@ namespace ServerUeberwachungLight
                 muster_gui_passwort = INI_settings[88];
             }
             aktuelleZeit();
-            // Autoexec is fixed to "/I", so every message box and popup branch that tests it runs.
-            string Autoexec = "/I";
+            // Aufruf is fixed to "/I", so every message box and popup branch that tests it runs.
+            string Aufruf = "/I";
 
             // ermitteln der bis zu 8 Laufwerke
             string LW1, LW2, LW3, LW4, LW5, LW6, LW7, LW8; LW1 = null; LW2 = null; LW3 = null; LW4 = null; LW5 = null; LW6 = null; LW7 = null; LW8 = null;
@@ -257,11 +257,9 @@ namespace ServerUeberwachungLight
 
                     if (PasswortNotwendig == true)  // Anmeldeinformationen notwendig?
                     {
-                        string ACCOUNT = muster_gui_accountname;
-                        string PASSWORD = muster_gui_passwort;
                         // The network delivery method is set only on this login path; without
                         // login the client keeps its default.
-                        SmtpServer.Credentials = new System.Net.NetworkCredential(ACCOUNT, PASSWORD);
+                        SmtpServer.Credentials = new System.Net.NetworkCredential(muster_gui_accountname, muster_gui_passwort);
                         SmtpServer.EnableSsl = true;
                         SmtpServer.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     }
@@ -274,7 +272,7 @@ namespace ServerUeberwachungLight
                     // SmtpFailedRecipientException derives from SmtpException, so this handler has
                     // to come before the general SMTP one to be reached.
                     this.UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                    if (Autoexec == "/I")
+                    if (Aufruf == "/I")
                     {
                         string fehler = ex3.Message.ToString();
                         System.Windows.Forms.MessageBox.Show(fehler, "Probleme mit Mailversand", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -290,7 +288,7 @@ namespace ServerUeberwachungLight
                     // The status code from the SMTP server is shown next to the message to help
                     // tell server refusals apart.
                     this.UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                    if (Autoexec == "/I")
+                    if (Aufruf == "/I")
                     {
                         System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!\n\n" + ex4.Message + "\n\nStatus-Code: " + ex4.StatusCode, "Probleme mit Mailversand ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }
@@ -306,7 +304,7 @@ namespace ServerUeberwachungLight
                     // or in To.Add, which ends up here.
                     this.UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     this.NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
-                    if (Autoexec == "/I")
+                    if (Aufruf == "/I")
                     {
                         System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }
@@ -321,7 +319,7 @@ namespace ServerUeberwachungLight
                     // A malformed sender or recipient address raises FormatException.
                     this.UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     this.NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
-                    if (Autoexec == "/I")
+                    if (Aufruf == "/I")
                     {
                         System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }
@@ -337,7 +335,7 @@ namespace ServerUeberwachungLight
                     // that SmtpClient raises when no host is set.
                     this.UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     this.NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
-                    if (Autoexec == "/I")
+                    if (Aufruf == "/I")
                     {
                         System.Windows.Forms.MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }
@@ -358,7 +356,7 @@ namespace ServerUeberwachungLight
                 protokolltext = AktDate + "/" + zeit + " Uhr: " + muster_gui_absender + ", " + Empfaenger1 + ", " + muster_gui_smtppadresse + ", " + muster_gui_accountname + ", " + gemailt;
                 cmdMail_ProtokollEintrag_erstellen(protokolltext);
                 string Empfaenger = "";
-                if (Autoexec == "/I")
+                if (Aufruf == "/I")
                 {
                     
                     

@@ -51,17 +51,17 @@ namespace ServerUeberwachungLight
             string WindowsVersion = System.Environment.OSVersion.ToString();
 
 
-            string ForN = "";
+            string OSName = "";
             // Takes six characters from index 18 of the OS version string. For "Microsoft Windows
             // NT 6.1.7601 Service Pack 1" that is "NT 6.1", which gives "Windows 7". Any other
-            // version leaves ForN empty in the mail text.
+            // version leaves OSName empty in the mail text.
             switch (WindowsVersion.PadRight(24).Substring(18, 6))
             {
                 case "NT 6.1":
-                    ForN = "Windows 7";
+                    OSName = "Windows 7";
                     break;
                 case "NT 6.2":
-                    ForN = "Windows 8";
+                    OSName = "Windows 8";
                     break;
                 default:
                     break;
@@ -95,18 +95,18 @@ namespace ServerUeberwachungLight
             // Slot 0 is never filled; slots 1 to 8 receive drive names in enumeration order. Slots
             // that are not reached keep their placeholder text.
             string[] DriveL = { " ", "LW1", "LW2", "LW3", "LW4", "LW5", "LW6", "LW7", "LW8" };
-            int Integer = 0;
+            int Anzahl = 0;
 
-            // Counts fixed drives and stops storing after the eighth. Integer ends as the number
+            // Counts fixed drives and stops storing after the eighth. Anzahl ends as the number
             // of drives found, from 0 to 8, and it decides which LW variables below get a real
             // name.
             foreach (System.IO.DriveInfo LWInfo in DriveInfo.GetDrives())
             {
-                if (LWInfo.DriveType.ToString() == "Fixed" && Integer < 8)
+                if (LWInfo.DriveType.ToString() == "Fixed" && Anzahl < 8)
                 {
-                    Integer++;
+                    Anzahl++;
                     // Keeps only the drive letter and colon, so "C:\" becomes "C:".
-                    DriveL[Integer] = LWInfo.Name.TrimEnd('\\');
+                    DriveL[Anzahl] = LWInfo.Name.TrimEnd('\\');
                 }
             }
 
@@ -115,7 +115,7 @@ namespace ServerUeberwachungLight
             // many drives were found; otherwise they are set to "---". For example, with three
             // drives LW4 to LW8 are "---" and are skipped below.
             LW1 = DriveL[1];
-            if (Integer > 1)
+            if (Anzahl > 1)
             {
                 LW2 = DriveL[2];
             }
@@ -123,7 +123,7 @@ namespace ServerUeberwachungLight
             {
                 LW2 = "---";
             }
-            if (Integer > 2)
+            if (Anzahl > 2)
             {
                 LW3 = DriveL[3];
             }
@@ -131,7 +131,7 @@ namespace ServerUeberwachungLight
             {
                 LW3 = "---";
             }
-            if (Integer > 3)
+            if (Anzahl > 3)
             {
                 LW4 = DriveL[4];
             }
@@ -139,7 +139,7 @@ namespace ServerUeberwachungLight
             {
                 LW4 = "---";
             }
-            if (Integer > 4)
+            if (Anzahl > 4)
             {
                 LW5 = DriveL[5];
             }
@@ -147,7 +147,7 @@ namespace ServerUeberwachungLight
             {
                 LW5 = "---";
             }
-            if (Integer > 5)
+            if (Anzahl > 5)
             {
                 LW6 = DriveL[6];
             }
@@ -155,7 +155,7 @@ namespace ServerUeberwachungLight
             {
                 LW6 = "---";
             }
-            if (Integer > 6)
+            if (Anzahl > 6)
             {
                 LW7 = DriveL[7];
             }
@@ -163,7 +163,7 @@ namespace ServerUeberwachungLight
             {
                 LW7 = "---";
             }
-            if (Integer > 7)
+            if (Anzahl > 7)
             {
                 LW8 = DriveL[8];
             }
@@ -348,7 +348,7 @@ namespace ServerUeberwachungLight
             }
 
             //Taegliche  stuendliche Maximalzahl
-            string MailStuendlch = IniWerte[163];
+            string MailStuendlich = IniWerte[163];
             // The two limits come from slots 163 and 166. If either one is empty or fails to
             // parse, its maximum stays 0 and the check below refuses every attempt.
             string MailTaeglich = IniWerte[166];
@@ -377,9 +377,9 @@ namespace ServerUeberwachungLight
                     aktNummerTag = Convert.ToInt16(T_taeglich);
                 }
 
-                if (MailStuendlch != "")
+                if (MailStuendlich != "")
                 {
-                    MaxEmailStunde = Convert.ToInt16(MailStuendlch);
+                    MaxEmailStunde = Convert.ToInt16(MailStuendlich);
                 }
 
                 if (MailTaeglich != "")
@@ -409,7 +409,7 @@ namespace ServerUeberwachungLight
             { }
 
             DateTime ZeitHeute = DateTime.Now;
-            string Akuelle_Zeit = ZeitHeute.ToShortTimeString();
+            string Aktuelle_Zeit = ZeitHeute.ToShortTimeString();
             string Heute = ZeitHeute.ToShortDateString();
 
             int Stunde = ZeitHeute.Hour;
@@ -504,8 +504,8 @@ namespace ServerUeberwachungLight
             // AktDate is read here and in every log line below. It comes from outside this method,
             // after aktuelleZeit has run.
             string MailText = ("Backup an " + ServerName + " wurde durchgeführt!\n" +
-                                 "Dieses Mail wurde von " + OwnName + " unter " + ForN + " generiert und versandt!\n" +
-                                 "Datum: " + AktDate + " / " + Akuelle_Zeit + " Uhr\n");
+                                 "Dieses Mail wurde von " + OwnName + " unter " + OSName + " generiert und versandt!\n" +
+                                 "Datum: " + AktDate + " / " + Aktuelle_Zeit + " Uhr\n");
 
             // Lines are added in drive order, and only for drives that passed the check above.
             // Values are labelled MB as Freien_Speicher_ermitteln returns them.
@@ -596,7 +596,7 @@ namespace ServerUeberwachungLight
                         string Text = ex.Message.ToString();
                         MessageBox.Show(Text, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         StatusOk = "FEHLER";
-                        LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
+                        LogEintrag = (AktDate + "/" + Aktuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                         cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                         return;
                     }
@@ -613,7 +613,7 @@ namespace ServerUeberwachungLight
                                         "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     StatusOk = "FEHLER";
-                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
+                    LogEintrag = (AktDate + "/" + Aktuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                     cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                     return;
                 }
@@ -629,7 +629,7 @@ namespace ServerUeberwachungLight
                     }
 
                     StatusOk = "FEHLER";
-                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
+                    LogEintrag = (AktDate + "/" + Aktuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                     cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                     return;
                 }
@@ -645,7 +645,7 @@ namespace ServerUeberwachungLight
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     StatusOk = "FEHLER";
-                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
+                    LogEintrag = (AktDate + "/" + Aktuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                     cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                     return;
                 }
@@ -661,7 +661,7 @@ namespace ServerUeberwachungLight
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     StatusOk = "FEHLER";
-                    LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
+                    LogEintrag = (AktDate + "/" + Aktuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                     cmdMail_ProtokollEintrag_erstellen(LogEintrag);
                     return;
                 }
@@ -673,7 +673,7 @@ namespace ServerUeberwachungLight
 
                 // The success line has the same layout as the failure lines, with StatusOk still
                 // "OK".
-                LogEintrag = (AktDate + "/" + Akuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
+                LogEintrag = (AktDate + "/" + Aktuelle_Zeit + " Uhr: " + MailVon + ", " + MailVonName + ", " + MailServer + ", " + UserName + ", " + StatusOk);
                 cmdMail_ProtokollEintrag_erstellen(LogEintrag);
 
                 string MailPflicht = "";

@@ -468,9 +468,7 @@ namespace ServerUeberwachungLight
                     // blocks until the server accepts the message or an exception is thrown.
                     if (AD_Anmeldung)
                     {
-                        string MailUser = sUser;
-                        string MailPW = sPsw;
-                        nSMTPClient.Credentials = new NetworkCredential(MailUser, MailPW);
+                        nSMTPClient.Credentials = new NetworkCredential(sUser, sPsw);
                         nSMTPClient.EnableSsl = true;
                         nSMTPClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
@@ -563,7 +561,7 @@ namespace ServerUeberwachungLight
                 eMailProt = (AktDate + "/" + sysShortHour + " Uhr: " + eMailadresse + ", " + Empfaenger1 + ", " + SMTPServeradresse + ", " + sUser + ", " + Test);
                 cmdMail_ProtokollEintrag_erstellen(eMailProt);
 
-                string msg_bcopy = "";
+                string EmpfaengerAnzeige = "";
 
                 if (GUImode == "/I")
                 {
@@ -571,12 +569,12 @@ namespace ServerUeberwachungLight
                     // MailType is fixed to "Normal" here, so the popup always names the recipient.
                     if (str == "Normal")
                     {
-                        msg_bcopy = (Empfaenger1);
+                        EmpfaengerAnzeige = (Empfaenger1);
                     }
 
                     Info infoFenster3 = new Info();
                     PopUp popFenster1 = new PopUp();
-                    infoFenster3.PopUp_anzeigen( popFenster1, "Mail an " + msg_bcopy + " wurde versandt.", 5 );
+                    infoFenster3.PopUp_anzeigen( popFenster1, "Mail an " + EmpfaengerAnzeige + " wurde versandt.", 5 );
                 }
             }
             }
@@ -738,9 +736,7 @@ namespace ServerUeberwachungLight
 
                     if (AD_Anmeldung)
                     {
-                        string MailUser = sUser;
-                        string MailPW = sPsw;
-                        nSMTPClient.Credentials = new NetworkCredential(MailUser, MailPW);
+                        nSMTPClient.Credentials = new NetworkCredential(sUser, sPsw);
                         nSMTPClient.EnableSsl = true;
                         nSMTPClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
@@ -833,7 +829,7 @@ namespace ServerUeberwachungLight
                 eMailProt = (AktDate + "/" + AktZeit + " Uhr: " + SenderMailaddr + ", " + EmpfangMailaddr + ", " + SMTPServer + ", " + sUser + ", " + Test);
                 cmdMail_ProtokollEintrag_erstellen(eMailProt);
 
-                string msg_bcopy = "";
+                string EmpfaengerAnzeige = "";
 
                 if (GUImode == "/I")
                 {
@@ -842,7 +838,7 @@ namespace ServerUeberwachungLight
                     // shows no recipient, while the message box still names it.
                     if (str == "Normal")
                     {
-                        msg_bcopy = (EmpfangMailaddr);
+                        EmpfaengerAnzeige = (EmpfangMailaddr);
                     }
 
 
@@ -853,7 +849,7 @@ namespace ServerUeberwachungLight
 
                     Info infoFenster = new Info();
                     PopUp popFenster = new PopUp();
-                    infoFenster.PopUp_anzeigen( popFenster, "Mail wurde versandt an " + msg_bcopy, 5 );
+                    infoFenster.PopUp_anzeigen( popFenster, "Mail wurde versandt an " + EmpfaengerAnzeige, 5 );
                 }
 
 

@@ -99,7 +99,6 @@ namespace ServerUeberwachungLight
             { VonPC = HostInfo.HostName.ToString(); }
             catch { VonPC = Environment.MachineName; }
 
-            string MeinPC = VonPC;
 
             string MailHost = CfgIni[7];
             string Absender1 = CfgIni[52];
@@ -125,14 +124,14 @@ namespace ServerUeberwachungLight
 
             Boolean bAuthent = false;
             string SMTP_User = "";
-            string Diensto_PW = "";
+            string SMTP_Passwort = "";
             // Only the exact value "J" switches on authentication. Any other value leaves user
             // name and password empty and sets no credentials.
             if (CfgIni[82] == "J")
             {
                 bAuthent = true;
                 SMTP_User = CfgIni[85];
-                Diensto_PW = CfgIni[88];
+                SMTP_Passwort = CfgIni[88];
             }
 
             // The script is started only after the configuration is read, so its output is not
@@ -477,7 +476,7 @@ namespace ServerUeberwachungLight
                         "\n     SicherungsQuelle: " + SicherungsQuelle + "\n     SicherungsZiel: " + SicherungsZiel +
                         "\n     SicherungsParameter: " + SicherungsParameter +
                         "\n     Skriptdatei:  " + RoboFile + "\n\n" +
-                        "Dieses Mail wurde von " + MeinPC + " unter " + CorrWindowsVersion + " generiert und versandt!\n" +
+                        "Dieses Mail wurde von " + VonPC + " unter " + CorrWindowsVersion + " generiert und versandt!\n" +
                         "Datum: " + AktDate + " / " + akt_Zeit + " Uhr\n";
             // Only drives flagged above get a line, in LW1 to LW8 order. The value is printed as
             // returned, with the text "MB" added.
@@ -511,7 +510,7 @@ namespace ServerUeberwachungLight
                 {
                     // The sender display name joins the host name and MailHost. The address comes
                     // from configuration entry 52.
-                    Message.From = new MailAddress(Absender1, MeinPC + " an " + MailHost);
+                    Message.From = new MailAddress(Absender1, VonPC + " an " + MailHost);
                     Message.To.Add(Empfaenger1);
                     Message.Subject = "BackupInfo " + MailHost;
                     Message.Body = nachricht;
@@ -520,9 +519,7 @@ namespace ServerUeberwachungLight
                     // SmtpClient sends with its default settings.
                     if (bAuthent == true)
                     {
-                        string user_name = SMTP_User;
-                        string passwort = Diensto_PW;
-                        smtpClient.Credentials = new System.Net.NetworkCredential(user_name, passwort);
+                        smtpClient.Credentials = new System.Net.NetworkCredential(SMTP_User, SMTP_Passwort);
                         smtpClient.EnableSsl = true;
                         smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }

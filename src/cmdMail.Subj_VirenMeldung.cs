@@ -104,9 +104,7 @@ namespace ServerUeberwachungLight
 			    	objMail.Body = Nachrichteninhalt;
 			    	if (SMTPAuth == true)
 			    	{
-						String UserName = AccountName;
-						String Password = AccountPWD;
-						objSmtp.Credentials = new System.Net.NetworkCredential(UserName,Password);
+						objSmtp.Credentials = new System.Net.NetworkCredential(AccountName,AccountPWD);
 						objSmtp.EnableSsl = true;
 						objSmtp.DeliveryMethod = SmtpDeliveryMethod.Network;
 			    	}
@@ -233,11 +231,11 @@ namespace ServerUeberwachungLight
 						
 					}
 					
-					Info frmBox = new Info();
+					Info info = new Info();
 					PopUp PopUp_fenster = new PopUp();
 					PopUp_fenster = new PopUp();
 				    // The pop-up is shown only after the log entry has been written.
-				    frmBox.PopUp_anzeigen(PopUp_fenster, "Mail an " + Mailweiterleiten + " wurde versandt!", 5);
+				    info.PopUp_anzeigen(PopUp_fenster, "Mail an " + Mailweiterleiten + " wurde versandt!", 5);
 				}
 			}
 		}	
@@ -519,9 +517,7 @@ namespace ServerUeberwachungLight
 			    	objMail.Body = Nachrichteninhalt;
 			    	if (SMTPAuth == true)
 			    	{
-						String UserName = AccountName;
-						String Password = AccountPWD;
-						objSmtp.Credentials = new System.Net.NetworkCredential(UserName,Password);
+						objSmtp.Credentials = new System.Net.NetworkCredential(AccountName,AccountPWD);
 						objSmtp.EnableSsl = true;
 						objSmtp.DeliveryMethod = SmtpDeliveryMethod.Network;
 			    	}
@@ -643,10 +639,10 @@ namespace ServerUeberwachungLight
 						
 					}
 					
-					Info frmBox = new Info();
+					Info info = new Info();
 					PopUp PopUp_fenster = new PopUp();
 					PopUp_fenster = new PopUp();
-				    frmBox.PopUp_anzeigen(PopUp_fenster, "Mail an " + Mailweiterleiten + " wurde versandt!", 5);
+				    info.PopUp_anzeigen(PopUp_fenster, "Mail an " + Mailweiterleiten + " wurde versandt!", 5);
 				}
 			}
 		}	

@@ -48,7 +48,7 @@ namespace ServerUeberwachungLight
             string Rechner2Kurz = strIniEinstellungen[7];
             // This is always "Normal", so the switch statements on it below always pick
             // Empfaenger1 for the popup text.
-            string rechner1Compellent = "Normal";
+            string MailStufe = "Normal";
             // This is the sender address for server 1. MailAddress rejects it with
             // ArgumentException when it is empty and with FormatException when it is malformed,
             // and both are caught at the send.
@@ -221,7 +221,7 @@ namespace ServerUeberwachungLight
             //ENDE - SPAMSCHUTZ / MAIL-VERSENDUNGSLIMIT
 
 
-            string varSwitch = "/I";
+            string Aufruf = "/I";
 
             string SMTPIpZiel = null;
             // The local host is resolved again to report an address in the body. The second entry
@@ -317,9 +317,7 @@ namespace ServerUeberwachungLight
                     // otherwise the client keeps its defaults.
                     if (NetwSmtpServerAuthentifizierung1)
                     {
-                        string VersandMailSMTPUser = NetwUserName1;
-                        string VersandMailSMTPPass = NetwUserKennwort1;
-                        SmtpServer.Credentials = new System.Net.NetworkCredential(VersandMailSMTPUser, VersandMailSMTPPass);
+                        SmtpServer.Credentials = new System.Net.NetworkCredential(NetwUserName1, NetwUserKennwort1);
                         SmtpServer.EnableSsl = true;
                         SmtpServer.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     }
@@ -333,9 +331,9 @@ namespace ServerUeberwachungLight
                     // stay above the SmtpException catch or it would never be reached. It shows
                     // the exception text alone, with no status code.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                    // varSwitch is always "/I", so this branch and its return always run; every
-                    // other varSwitch check below is also always true.
-                    if (varSwitch == "/I")
+                    // Aufruf is always "/I", so this branch and its return always run; every
+                    // other Aufruf check below is also always true.
+                    if (Aufruf == "/I")
                     {
                         string nachricht = exc.Message.ToString();
                         MessageBox.Show(nachricht, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -352,7 +350,7 @@ namespace ServerUeberwachungLight
                 catch (System.Net.Mail.SmtpException exc)
                 {
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                    if (varSwitch == "/I")
+                    if (Aufruf == "/I")
                     {
                         // StatusCode is the SmtpStatusCode value of the server reply, shown next
                         // to the exception message.
@@ -370,7 +368,7 @@ namespace ServerUeberwachungLight
                     // a network error entry.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
-                    if (varSwitch == "/I")
+                    if (Aufruf == "/I")
                     {
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -385,7 +383,7 @@ namespace ServerUeberwachungLight
                     // mail address form.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
-                    if (varSwitch == "/I")
+                    if (Aufruf == "/I")
                     {
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -400,7 +398,7 @@ namespace ServerUeberwachungLight
                     // Send throws when the client has no host.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
-                    if (varSwitch == "/I")
+                    if (Aufruf == "/I")
                     {
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -419,11 +417,11 @@ namespace ServerUeberwachungLight
                 ProtokollMeldung = AktDate + "/" + Time + " Uhr: " + Rechner1 + ", " + Empfaenger1 + ", " + SMTPServer1 + ", " + NetwUserName1 + ", " + versendet;
                 cmdMail_ProtokollEintrag_erstellen(ProtokollMeldung);
                 string EmpfaengerPopUp = "";
-                if (varSwitch == "/I")
+                if (Aufruf == "/I")
                 {
-                    // "Normal" is the only case and rechner1Compellent always holds it, so the
+                    // "Normal" is the only case and MailStufe always holds it, so the
                     // popup always names Empfaenger1.
-                    switch (rechner1Compellent)
+                    switch (MailStufe)
                     {
                         case "Normal":
                             EmpfaengerPopUp = Empfaenger1;
@@ -493,9 +491,7 @@ namespace ServerUeberwachungLight
                         message.Body = NachrichtMailBody2;
                         if (NetwSmtpServerAuthentifizierung2)
                         {
-                            string VersandMailSMTPUser = NetwUserName2;
-                            string VersandMailSMTPPass = NetwUserKennwort2;
-                            SmtpServer.Credentials = new System.Net.NetworkCredential(VersandMailSMTPUser, VersandMailSMTPPass);
+                            SmtpServer.Credentials = new System.Net.NetworkCredential(NetwUserName2, NetwUserKennwort2);
                             SmtpServer.EnableSsl = true;
                             SmtpServer.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                         }
@@ -506,7 +502,7 @@ namespace ServerUeberwachungLight
                         // The catch order and handling are the same as for server 1; each branch
                         // returns, so a failure here also skips server 3.
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             string nachricht = exc.Message.ToString();
                             MessageBox.Show(nachricht, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -520,7 +516,7 @@ namespace ServerUeberwachungLight
                     catch (System.Net.Mail.SmtpException exc)
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!" + "\n\n" + exc.Message + "\n\n" + "Status-Code: " + exc.StatusCode, "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -533,7 +529,7 @@ namespace ServerUeberwachungLight
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                         NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -546,7 +542,7 @@ namespace ServerUeberwachungLight
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                         NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -559,7 +555,7 @@ namespace ServerUeberwachungLight
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                         NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -577,9 +573,9 @@ namespace ServerUeberwachungLight
                     ProtokollMeldung2 = AktDate + "/" + Time + " Uhr: " + Rechner1_2 + ", " + Empfaenger1 + ", " + SMTPServer1_2 + ", " + NetwUserName2 + ", " + versendet2;
                     cmdMail_ProtokollEintrag_erstellen(ProtokollMeldung2);
                     string EmpfaengerPopUp2 = "";
-                    if (varSwitch == "/I")
+                    if (Aufruf == "/I")
                     {
-                        switch (rechner1Compellent)
+                        switch (MailStufe)
                         {
                             case "Normal":
                                 EmpfaengerPopUp2 = Empfaenger1;
@@ -647,9 +643,7 @@ namespace ServerUeberwachungLight
                         message.Body = NachrichtMailBody3;
                         if (NetwSmtpServerAuthentifizierung3)
                         {
-                            string VersandMailSMTPUser = NetwUserName3;
-                            string VersandMailSMTPPass = NetwUserKennwort3;
-                            SmtpServer.Credentials = new System.Net.NetworkCredential(VersandMailSMTPUser, VersandMailSMTPPass);
+                            SmtpServer.Credentials = new System.Net.NetworkCredential(NetwUserName3, NetwUserKennwort3);
                             SmtpServer.EnableSsl = true;
                             SmtpServer.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                         }
@@ -660,7 +654,7 @@ namespace ServerUeberwachungLight
                         // Failures here end the method in the same way; since this is the last
                         // server, nothing further is skipped.
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             string nachricht = exc.Message.ToString();
                             MessageBox.Show(nachricht, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -673,7 +667,7 @@ namespace ServerUeberwachungLight
                     catch (System.Net.Mail.SmtpException exc)
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!" + "\n\n" + exc.Message + "\n\n" + "Status-Code: " + exc.StatusCode, "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -686,7 +680,7 @@ namespace ServerUeberwachungLight
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                         NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -699,7 +693,7 @@ namespace ServerUeberwachungLight
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                         NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -712,7 +706,7 @@ namespace ServerUeberwachungLight
                     {
                         UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                         NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
-                        if (varSwitch == "/I")
+                        if (Aufruf == "/I")
                         {
                             MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -730,9 +724,9 @@ namespace ServerUeberwachungLight
                     ProtokollMeldung3 = AktDate + "/" + Time + " Uhr: " + Rechner1_3 + ", " + Empfaenger1 + ", " + SMTPServer1_3 + ", " + NetwUserName3 + ", " + versendet3;
                     cmdMail_ProtokollEintrag_erstellen(ProtokollMeldung3);
                     string EmpfaengerPopUp3 = "";
-                    if (varSwitch == "/I")
+                    if (Aufruf == "/I")
                     {
-                        switch (rechner1Compellent)
+                        switch (MailStufe)
                         {
                             case "Normal":
                                 EmpfaengerPopUp3 = Empfaenger1;

@@ -281,17 +281,17 @@ namespace ServerUeberwachungLight
             if ((Mailzaehler2 > Stunde2) || (Mailzaehl_Tag2 > Tag2))
             {
                 // Protokolleintrag erstellen
-                Info Info1 = new Info();
+                Info info = new Info();
                 // Both checks run on their own, so when both limits are exceeded, both protocol
                 // entries are written.
                 if (Mailzaehler2 > Stunde2)
                 {
-                    Info1.ProtokollEintrag_erstellen("Fehler", "Die max. pro Stunde erlaubte Anzahl an Mails wurde überschritten.");
+                    info.ProtokollEintrag_erstellen("Fehler", "Die max. pro Stunde erlaubte Anzahl an Mails wurde überschritten.");
                 }
 
                 if (Mailzaehl_Tag2 > Tag2)
                 {
-                    Info1.ProtokollEintrag_erstellen("Fehler", "Die max. pro Tag erlaubte Anzahl an Mails wurde überschritten.");
+                    info.ProtokollEintrag_erstellen("Fehler", "Die max. pro Tag erlaubte Anzahl an Mails wurde überschritten.");
                 }
 
                 return;
@@ -439,9 +439,7 @@ namespace ServerUeberwachungLight
 
                         if (IP_Adresse == "/I")
                     {
-                        string Prob1;
-                        Prob1 = Message.Message.ToString();
-                        MessageBox.Show(Prob1, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Message.Message, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         Testergebnis = "FEHLER";
                         Protokolleintrag = AktDate + "/" + Uhrzeit + " Uhr: " + Absender + ", " + Empfaenger1 + ", " + Ziel_SMTP + ", " + Mail_login + ", " + Testergebnis;
@@ -556,8 +554,8 @@ namespace ServerUeberwachungLight
                     Bestaetigung1 = Empfaenger1;
                    
                     Info PopUp1 = new Info();
-                    PopUp ZeigLog2 = new PopUp();
-                    PopUp1.PopUp_anzeigen(ZeigLog2, "Mail an " + Bestaetigung1 + " wurde versandt.", 5);
+                    PopUp PU1 = new PopUp();
+                    PopUp1.PopUp_anzeigen(PU1, "Mail an " + Bestaetigung1 + " wurde versandt.", 5);
 
 
                 }
@@ -571,19 +569,19 @@ namespace ServerUeberwachungLight
                 Info PopUp1 = new Info();
                 // Info.Pause(5) is called between two sends, before the next body is built.
                 PopUp1.Pause(5);
-                string Textment2 = "";
+                string Mailtext2 = "";
                 // Message in Abhängigkeit von Authentifizierung
                 if (Authentifiziert_2 == true)
                 {
                     // The second body has no callback request and no receipt line. It reuses the
                     // host, time, IP and masked MAC captured for the first mail, and differs only
                     // in the server and login lines.
-                    Textment2 = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
+                    Mailtext2 = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
                             "SMTP-Server: " + Ziel_SMTP_2 + "\n" + "Auth-User: " + Mail_login2 + "\n\n" + "IP-Adresse: " + ip + "\n" + "MAC-Adresse: " + MAC_Adresse;
                 }
                 else
                 {
-                    Textment2 = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
+                    Mailtext2 = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
                             "SMTP-Server: " + Ziel_SMTP_2 + "\n" + "Auth-User: ---" + "\n\n" + "IP-Adresse: " + ip + "\n" + "MAC-Adresse: " + MAC_Adresse;
                 }
                 string Testergebnis2 = "OK";
@@ -617,7 +615,7 @@ namespace ServerUeberwachungLight
 
                                                
                         // set the body of the mail message 
-                        mMailMessage2.Body = Textment2;
+                        mMailMessage2.Body = Mailtext2;
 
                         //SMTP-Versand
                         if (Authentifiziert_2)
@@ -643,9 +641,7 @@ namespace ServerUeberwachungLight
 
                         if (IP_Adresse == "/I")
                         {
-                            string Prob1;
-                            Prob1 = Message.Message.ToString();
-                            MessageBox.Show(Prob1, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(Message.Message, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                             Testergebnis2 = "FEHLER";
                             Protokolleintrag2 = AktDate + "/" + Uhrzeit + " Uhr: " + Absender_2 + ", " + Empfaenger1 + ", " + Ziel_SMTP_2 + ", " + Mail_login2 + ", " + Testergebnis2;
@@ -769,18 +765,18 @@ namespace ServerUeberwachungLight
                 // The same Info.Pause(5) call separates the second and third sends, or the first
                 // and third when mail 2 is skipped.
                 PopUp1.Pause(5);
-                string Textment3 = "";
+                string Mailtext3 = "";
                 // Message in Abhängigkeit von Authentifizierung
                 if (Authentifiziert_3 == true)
                 {
                     // The third body is built like the second: the same header and device data,
                     // with only the server and Auth-User lines taken from the third configuration.
-                    Textment3 = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
+                    Mailtext3 = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
                             "SMTP-Server: " + Ziel_SMTP_3 + "\n" + "Auth-User: " + Mail_login3 + "\n\n" + "IP-Adresse: " + ip + "\n" + "MAC-Adresse: " + MAC_Adresse;
                 }
                 else
                 {
-                    Textment3 = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
+                    Mailtext3 = "Dieses Mail wurde vom " + Hostname + " an " + Mitteilungsinhalt + "\n" + "generiert und versandt!" + "\n" + "Datum: " + AktDate + " / " + Uhrzeit + " Uhr " + "\n\n" +
                             "SMTP-Server: " + Ziel_SMTP_3 + "\n" + "Auth-User: ---" + "\n\n" + "IP-Adresse: " + ip + "\n" + "MAC-Adresse: " + MAC_Adresse;
                 }
                 string Testergebnis3= "OK";
@@ -814,7 +810,7 @@ namespace ServerUeberwachungLight
                         mMailMessage3.Subject = "TestMail";
 
                         // set the body of the mail message 
-                        mMailMessage3.Body = Textment3;
+                        mMailMessage3.Body = Mailtext3;
 
                        
                         //SMTP-Übermittlung
@@ -842,9 +838,7 @@ namespace ServerUeberwachungLight
 
                         if (IP_Adresse == "/I")
                         {
-                            string Prob1;
-                            Prob1 = Message.Message.ToString();
-                            MessageBox.Show(Prob1, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(Message.Message, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                             Testergebnis3 = "FEHLER";
                             Protokolleintrag3 = AktDate + "/" + Uhrzeit + " Uhr: " + Absender_3 + ", " + Empfaenger1 + ", " + Ziel_SMTP_3 + ", " + Mail_login3 + ", " + Testergebnis3;

@@ -165,9 +165,9 @@ namespace ServerUeberwachungLight
             ZeileINI[160] = Convert.ToString(Mailanzahl_d);
             rini.INI_neu_schreiben(ref ZeileINI);
 
-            // ibSendInfo is fixed to "/I", so every check against it below is true and every
+            // Aufruf is fixed to "/I", so every check against it below is true and every
             // message box and the pop-up are shown.
-            string ibSendInfo = "/I";
+            string Aufruf = "/I";
 
             //Die IP-Adresse des Arbeitsplatzes ermitteln                           
             string LocalIp = null;
@@ -259,11 +259,9 @@ namespace ServerUeberwachungLight
                     //Konfig.
                     if (mitAuth)
                     {
-                        string loginName = authUser;
-                        string loginPass = authPass;
                         // The password goes only to the client's credentials and never into the
                         // body or a log line, while the login name appears in both.
-                        serverUnterVerbindung.Credentials = new NetworkCredential(loginName, loginPass);
+                        serverUnterVerbindung.Credentials = new NetworkCredential(authUser, authPass);
                         serverUnterVerbindung.EnableSsl = true;
                         serverUnterVerbindung.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
@@ -278,7 +276,7 @@ namespace ServerUeberwachungLight
                     // stay above the SmtpException catch or it would never be reached. Its FEHLER
                     // log line and its return sit inside the /I check, which always holds here.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                     {
                         string s = exSmtpFlrcNt.Message.ToString();
                         MessageBox.Show(s, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -291,9 +289,9 @@ namespace ServerUeberwachungLight
                 catch (SmtpException exSmtp)
                 {
                     // For other SMTP errors the message box also shows the status code from the
-                    // server reply. The logging and the return run whatever ibSendInfo holds.
+                    // server reply. The logging and the return run whatever Aufruf holds.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                     {
                         MessageBox.Show("Mail konnte nicht versendet werden!\n\n" + exSmtp.Message + "\n\n" + "Status-Code: " + exSmtp.StatusCode, "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -309,7 +307,7 @@ namespace ServerUeberwachungLight
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
                     //*.rtf-Fenster soll "eingeklappt werden" - Tickbox darf nicht akiviert sein
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Meldung_Mail = "FEHLER";
                     Meldungstext = AktDate + "/" + aktuell_D + " Uhr: " + from + ", " + Empfaenger1 + ", " + smtpclient + ", " + authUser + ", " + Meldung_Mail;
@@ -323,7 +321,7 @@ namespace ServerUeberwachungLight
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
                     //*.rtf-Fenster soll "eingeklappt werden" - Tickbox darf nicht akiviert sein
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Meldung_Mail = "FEHLER";
                     Meldungstext = AktDate + "/" + aktuell_D + " Uhr: " + from + ", " + Empfaenger1 + ", " + smtpclient + ", " + authUser + ", " + Meldung_Mail;
@@ -336,7 +334,7 @@ namespace ServerUeberwachungLight
                     // and a generic message.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Meldung_Mail = "FEHLER";
                     Meldungstext = AktDate + "/" + aktuell_D + " Uhr: " + from + ", " + Empfaenger1 + ", " + smtpclient + ", " + authUser + ", " + Meldung_Mail;
@@ -357,7 +355,7 @@ namespace ServerUeberwachungLight
 
                 //Infofenster abfeuern
                 string vEmpfaenger = "";
-                if (ibSendInfo == "/I")
+                if (Aufruf == "/I")
                 {
                     string z = alarmtyp;
                     string NormalerTestMail = z;
@@ -512,7 +510,7 @@ namespace ServerUeberwachungLight
             ZeileINI[160] = Convert.ToString(Mailanzahl_d);
             rini.INI_neu_schreiben(ref ZeileINI);
 
-            string ibSendInfo = "/I";
+            string Aufruf = "/I";
 
             //Die IP-Adresse des Arbeitsplatzes ermitteln                           
             string LocalIp = null;
@@ -598,11 +596,9 @@ namespace ServerUeberwachungLight
                     //Konfig.
                     if (mitAuth)
                     {
-                        string loginName = authUser;
-                        string loginPass = authPass;
                         // Credentials are set only when authentication is on; the password is
                         // never written to the body or a log.
-                        serverUnterVerbindung.Credentials = new NetworkCredential(loginName, loginPass);
+                        serverUnterVerbindung.Credentials = new NetworkCredential(authUser, authPass);
                         serverUnterVerbindung.EnableSsl = true;
                         serverUnterVerbindung.DeliveryMethod = SmtpDeliveryMethod.Network;
                     }
@@ -617,7 +613,7 @@ namespace ServerUeberwachungLight
                     // of it. The log line and the return depend on the /I check, which always
                     // holds here.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                     {
                         string s = exSmtpFlrcNt.Message.ToString();
                         MessageBox.Show(s, "Probleme mit Mailversand", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -630,9 +626,9 @@ namespace ServerUeberwachungLight
                 catch (SmtpException exSmtp)
                 {
                     // The message box adds the SMTP status code; the log line and the return do
-                    // not depend on ibSendInfo.
+                    // not depend on Aufruf.
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                     {
                         MessageBox.Show("Mail konnte nicht versendet werden!\n\n" + exSmtp.Message + "\n\n" + "Status-Code: " + exSmtp.StatusCode, "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -648,7 +644,7 @@ namespace ServerUeberwachungLight
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     NetzwerkFehlerprotokollEintrag_erstellen("Keine oder falsche Angaben? --> Mail konnte nicht versendet werden!");
                     //*.rtf-Fenster soll "eingeklappt werden" - Tickbox darf nicht akiviert sein
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Keine oder falsche Angaben?", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Meldung_Mail = "FEHLER";
                     Meldungstext = AktDate + "/" + aktuell_D + " Uhr: " + from + ", " + Empfaenger1 + ", " + smtpclient + ", " + authUser + ", " + Meldung_Mail;
@@ -662,7 +658,7 @@ namespace ServerUeberwachungLight
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem --> Mail konnte nicht versendet werden!");
                     //*.rtf-Fenster soll "eingeklappt werden" - Tickbox darf nicht akiviert sein
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Meldung_Mail = "FEHLER";
                     Meldungstext = AktDate + "/" + aktuell_D + " Uhr: " + from + ", " + Empfaenger1 + ", " + smtpclient + ", " + authUser + ", " + Meldung_Mail;
@@ -674,7 +670,7 @@ namespace ServerUeberwachungLight
                     // Any remaining exception is logged with the generic text "Netzwerkproblem 3".
                     UebermittlungsfehlerProtokollEintrag_erstellen("Uebermittlungsfehler", "Mail konnte nicht versandt werden");
                     NetzwerkFehlerprotokollEintrag_erstellen("Netzwerkproblem 3 --> Mail konnte nicht versendet werden!");
-                    if (ibSendInfo == "/I")
+                    if (Aufruf == "/I")
                         MessageBox.Show("Mail konnte nicht versendet werden!", "Probleme mit Mailversand ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Meldung_Mail = "FEHLER";
                     Meldungstext = AktDate + "/" + aktuell_D + " Uhr: " + from + ", " + Empfaenger1 + ", " + smtpclient + ", " + authUser + ", " + Meldung_Mail;
@@ -695,7 +691,7 @@ namespace ServerUeberwachungLight
 
                 //Infofenster abfeuern
                 string vEmpfaenger = "";
-                if (ibSendInfo == "/I")
+                if (Aufruf == "/I")
                 {
                     string z = alarmtyp;
                     string NormalerTestMail = z;

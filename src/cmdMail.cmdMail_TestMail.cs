@@ -79,9 +79,7 @@ namespace ServerUeberwachungLight
 
 					if (MailserverAuth)
 					{
-						string cmdMailuserName = Mailserver_Auth_UserName;
-						String cmdMailuserPass = Mailserver_Auth_UserPass;
-						Mailversender.Credentials = new NetworkCredential(cmdMailuserName, cmdMailuserPass);
+						Mailversender.Credentials = new NetworkCredential(Mailserver_Auth_UserName, Mailserver_Auth_UserPass);
 						Mailversender.EnableSsl = true;
 						Mailversender.DeliveryMethod = SmtpDeliveryMethod.Network;
 					}
@@ -98,8 +96,7 @@ namespace ServerUeberwachungLight
 
 					if (Aufruf == "/I")
 					{
-                        String e2 = e1.Message.ToString();
-						System.Windows.Forms.MessageBox.Show(e2, "Probleme mit Mailversand",
+						System.Windows.Forms.MessageBox.Show(e1.Message, "Probleme mit Mailversand",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 						cmd_Errorlevel = "FEHLER";
 						// The password is never written to the log; a line reads like "date/time
@@ -206,10 +203,9 @@ namespace ServerUeberwachungLight
                             }
                     }
 
-					Info Klasse1 = new Info();
-					PopUp Form1 = new PopUp();
-					Form1 = new ServerUeberwachungLight.PopUp();
-					Klasse1.PopUp_anzeigen(Form1, "Mail wurde versandt an " + empf, 5);
+					Info info = new Info();
+					PopUp popFenster = new PopUp();
+					info.PopUp_anzeigen(popFenster, "Mail wurde versandt an " + empf, 5);
 
 				}
 
@@ -331,7 +327,6 @@ namespace ServerUeberwachungLight
 
 			DateTime EjetztZeitpunkt = System.DateTime.Now;
 			String SendeZeit = EjetztZeitpunkt.ToShortTimeString();
-			String EakDatum = EjetztZeitpunkt.ToShortDateString();
 			int HourAktNum = EjetztZeitpunkt.Hour;
 			// Day is the day of the month (1 to 31), so the daily reset compares only that number,
 			// not the full date.
@@ -366,16 +361,16 @@ namespace ServerUeberwachungLight
 			if (HourCheck_aktuell > HourLimit || DayCheck_aktuell > DayLimit)
 			{
 
-				Info cls_info_klasse = new Info();
+				Info info = new Info();
 
 				if (HourCheck_aktuell > HourLimit)
 				{
-					cls_info_klasse.ProtokollEintrag_erstellen("Fehler", "Die max. pro Stunde erlaubte Anzahl an Mails wurde überschritten.");
+					info.ProtokollEintrag_erstellen("Fehler", "Die max. pro Stunde erlaubte Anzahl an Mails wurde überschritten.");
 				}
 
 				if (DayCheck_aktuell > DayLimit)
 				{
-					cls_info_klasse.ProtokollEintrag_erstellen("Fehler", "Die max. pro Tag erlaubte Anzahl an Mails wurde überschritten.");
+					info.ProtokollEintrag_erstellen("Fehler", "Die max. pro Tag erlaubte Anzahl an Mails wurde überschritten.");
 				}
 
 				// Returns before the counters are written back, so a blocked attempt does not
@@ -475,9 +470,7 @@ namespace ServerUeberwachungLight
 
 					if (MailserverAuth == true)
 					{
-						String cmdMailuserName = Mailserver_Auth_UserName;
-						String cmdMailuserPass = Mailserver_Auth_UserPass;
-						Mailversender.Credentials = new NetworkCredential(cmdMailuserName, cmdMailuserPass);
+						Mailversender.Credentials = new NetworkCredential(Mailserver_Auth_UserName, Mailserver_Auth_UserPass);
 						Mailversender.EnableSsl = true;
 						Mailversender.DeliveryMethod = SmtpDeliveryMethod.Network;
 					}
@@ -492,8 +485,7 @@ namespace ServerUeberwachungLight
 
 					if (Aufruf == "/I")
 					{
-						String e2 = e1.Message.ToString();
-						System.Windows.Forms.MessageBox.Show(e2, "Probleme mit Mailversand",
+						System.Windows.Forms.MessageBox.Show(e1.Message, "Probleme mit Mailversand",
 								System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 						cmd_Errorlevel = "FEHLER";
 						// Test log lines use SendeZeit and the actual recipient, not AktZeit and the
@@ -596,10 +588,9 @@ namespace ServerUeberwachungLight
                             }
                     }
 
-					Info Klasse1 = new Info();
-					PopUp Form1 = new PopUp();
-					Form1 = new ServerUeberwachungLight.PopUp();
-					Klasse1.PopUp_anzeigen(Form1, "Mail an " + empf + " wurde versandt.", 5);
+					Info info = new Info();
+					PopUp popFenster = new PopUp();
+					info.PopUp_anzeigen(popFenster, "Mail an " + empf + " wurde versandt.", 5);
 
 				}
 
