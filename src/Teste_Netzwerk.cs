@@ -56,7 +56,7 @@ namespace ServerUeberwachungLight
                     else
                     {
                         PopUp_jetzt = new PopUp();
-                        infoanzeige.PopUp_anzeigen(PopUp_jetzt, antwort.Status.ToString() + " bei IP " + IP, (short)2);
+                        infoanzeige.PopUp_anzeigen(PopUp_jetzt, antwort.Status.ToString() + " bei IP " + IP, 2);
                         erfolg = false;
                         Error = Error + 1;
                     }
@@ -1508,7 +1508,7 @@ namespace ServerUeberwachungLight
                 neustartstunde = abzuziehendeStundenneustart.Hour.ToString();
                 DateTime abzuziehendeMinutenneustart = jetzt.AddMinutes(-System.Convert.ToDouble(rebootminute));
                 neustartminute = abzuziehendeMinutenneustart.Minute.ToString();
-                if (abzuziehendeMinutenneustart.Minute > System.Convert.ToByte(jetzt.Minute))
+                if (abzuziehendeMinutenneustart.Minute > jetzt.Minute)
                 {
                     neustartstunde = ((System.Convert.ToByte(neustartstunde) + 23) % 24).ToString();
                 }
@@ -1527,7 +1527,7 @@ namespace ServerUeberwachungLight
                 neustartstunde = abzuziehendeStundenneustart.Hour.ToString();
                 DateTime abzuziehendeMinutenneustart = jetzt.AddMinutes(-System.Convert.ToDouble(rebootminute));
                 neustartminute = abzuziehendeMinutenneustart.Minute.ToString();
-                if (abzuziehendeMinutenneustart.Minute > System.Convert.ToByte(jetzt.Minute))
+                if (abzuziehendeMinutenneustart.Minute > jetzt.Minute)
                 {
                     neustartstunde = ((System.Convert.ToByte(neustartstunde) + 23) % 24).ToString();
                 }
