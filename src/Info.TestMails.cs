@@ -246,10 +246,9 @@ namespace ServerUeberwachungLight
 
                 #region zu verwendetenSMTPServer verbinden
 
-                string smtpHost = MailServer;
                 // The client is created before the try, but the host string is not checked until
                 // the send.
-                SmtpClient smtp = new SmtpClient(smtpHost);
+                SmtpClient smtp = new SmtpClient(MailServer);
                 #endregion
 
 
@@ -535,8 +534,7 @@ namespace ServerUeberwachungLight
 
                 #region zu verwendetenSMTPServer verbinden
 
-                string smtpHost = MailServer;
-                SmtpClient smtp = new SmtpClient(smtpHost);
+                SmtpClient smtp = new SmtpClient(MailServer);
                 #endregion
 
 
@@ -761,10 +759,9 @@ namespace ServerUeberwachungLight
 
                 #region zu verwendetenSMTPServer verbinden
 
-                string smtpHost = MailServer1;
                 // MailServer1 is a copy of MailServer, so the host sent to and the server named in
                 // the log lines are the same string.
-                SmtpClient smtp = new SmtpClient(smtpHost);
+                SmtpClient smtp = new SmtpClient(MailServer1);
                 #endregion
 
 

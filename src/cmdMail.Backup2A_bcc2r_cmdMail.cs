@@ -91,10 +91,9 @@ namespace ServerUeberwachungLight
             {
                 MailMessage msg = new MailMessage();
 
-                string Server = SMTPserver;
                 // The client gets only the host name from the configuration; port and other
                 // connection settings come from SmtpClient's own defaults.
-                SmtpClient smtp = new SmtpClient(Server);
+                SmtpClient smtp = new SmtpClient(SMTPserver);
                 try
                 {
                     // The attachments are added before the addresses are set, and the mail carries
@@ -307,8 +306,7 @@ namespace ServerUeberwachungLight
             {
                 MailMessage msg = new MailMessage();
 
-                string Server = SMTPserver;
-                SmtpClient smtp = new SmtpClient(Server);
+                SmtpClient smtp = new SmtpClient(SMTPserver);
                 try
                 {
                     msg.Attachments.Add(new System.Net.Mail.Attachment(Copy2RemoteLog));
@@ -476,8 +474,7 @@ namespace ServerUeberwachungLight
             {
                 MailMessage msg = new MailMessage();
 
-                string Server = SMTPserver;
-                SmtpClient smtp = new SmtpClient(Server);
+                SmtpClient smtp = new SmtpClient(SMTPserver);
 
                 try
                 {

@@ -542,10 +542,9 @@ namespace ServerUeberwachungLight
                 if (ohne_Fehler)
                 {
                     MailMessage email = new MailMessage();
-                    string smtpServer1 = smtpServer;
                     // The client gets only the host from slot 55, so it uses SmtpClient's default
                     // port.
-                    SmtpClient SmtpServer = new SmtpClient(smtpServer1);
+                    SmtpClient SmtpServer = new SmtpClient(smtpServer);
                     try
                     {
                         // The display name tells the recipient which host sent the mail and which

@@ -324,9 +324,8 @@ namespace ServerUeberwachungLight
 
             MailMessage E_Mail = new MailMessage();
             // Exchange Server fuer Versand
-            string ExchangeServer = IN_ExchangeServer;
             // Only the host is given, so the SmtpClient's default port is used.
-            SmtpClient Exchange = new SmtpClient(ExchangeServer);
+            SmtpClient Exchange = new SmtpClient(IN_ExchangeServer);
 
             // Inhalt der E_Mail
             try

@@ -244,9 +244,8 @@ namespace ServerUeberwachungLight
             if (sende == true)
             {
                  MailMessage mail = new MailMessage();
-                string mailsender = muster_gui_smtppadresse;
                 // The SMTP host comes from settings slot 55 via muster_gui_smtppadresse.
-                SmtpClient SmtpServer = new SmtpClient(mailsender);
+                SmtpClient SmtpServer = new SmtpClient(muster_gui_smtppadresse);
                 try
                 {
                     // The display name combines the host name and the facility.

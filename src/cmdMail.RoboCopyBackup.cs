@@ -503,9 +503,8 @@ namespace ServerUeberwachungLight
                 MailMessage Message = new MailMessage();
                 // The SMTP server comes from configuration entry 55. MailHost appears only in the
                 // subject, the display name and the body text.
-                string Server = AndererMailServer;
 
-                SmtpClient smtpClient = new SmtpClient(Server);
+                SmtpClient smtpClient = new SmtpClient(AndererMailServer);
                 try
                 {
                     // The sender display name joins the host name and MailHost. The address comes

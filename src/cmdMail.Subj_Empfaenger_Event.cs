@@ -243,8 +243,7 @@ namespace ServerUeberwachungLight
                 if (flag2)
                 {
                     MailMessage message = new MailMessage();
-                    string smtpServer = SMTPServer;
-                    SmtpClient client = new SmtpClient(smtpServer);
+                    SmtpClient client = new SmtpClient(SMTPServer);
                     try
                     {
                         string Username;
@@ -603,8 +602,7 @@ namespace ServerUeberwachungLight
             if (flag2)
             {
                 MailMessage message = new MailMessage();
-                string smtpServer = SMTPServer;
-                SmtpClient client = new SmtpClient(smtpServer);
+                SmtpClient client = new SmtpClient(SMTPServer);
                 try
                 {
                     string Username;

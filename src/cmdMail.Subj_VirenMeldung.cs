@@ -87,10 +87,9 @@ namespace ServerUeberwachungLight
 				
 				MailMessage objMail = new MailMessage();
 				
-				String Host = SMTP;				
 				
 				// The client takes the host from ini index 55 and keeps the default port.
-				SmtpClient objSmtp = new SmtpClient(Host);
+				SmtpClient objSmtp = new SmtpClient(SMTP);
 				
 				// Protokolleintrag: Datum und Uhrzeit, Sender, Empfänger, SMTP-Server, Account, Mailversand OK/FEHLER
 				
@@ -498,9 +497,8 @@ namespace ServerUeberwachungLight
 				
 				MailMessage objMail = new MailMessage();
 				
-				String Host = SMTP;				
 				
-				SmtpClient objSmtp = new SmtpClient(Host);
+				SmtpClient objSmtp = new SmtpClient(SMTP);
 				
 				// Protokolleintrag: Datum und Uhrzeit, Sender, Empfänger, SMTP-Server, Account, Mailversand OK/FEHLER
 				

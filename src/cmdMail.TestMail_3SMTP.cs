@@ -301,10 +301,9 @@ namespace ServerUeberwachungLight
                 // The message and client are created outside the try, so only the steps from the
                 // From assignment onward reach the catches.
                 System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage();
-                string VersandMailSMTPServer = SMTPServer1;
                 // The single-argument constructor sets only the host; the port and all other
                 // settings are the client's defaults.
-                System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient(VersandMailSMTPServer);
+                System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient(SMTPServer1);
                 try
                 {
                     // The sender display name is the full host name, then " an ", then the
@@ -479,8 +478,7 @@ namespace ServerUeberwachungLight
                     // A new message and client are created for each server, so credentials set for
                     // server 1 do not carry over.
                     System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage();
-                    string VersandMailSMTPServer = SMTPServer1_2;
-                    System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient(VersandMailSMTPServer);
+                    System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient(SMTPServer1_2);
                     try
                     {
                         // Server 2 sends from its own address at index 3124 to the same
@@ -632,8 +630,7 @@ namespace ServerUeberwachungLight
                 if (TestmailVersenden)
                 {
                     System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage();
-                    string VersandMailSMTPServer = SMTPServer1_3;
-                    System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient(VersandMailSMTPServer);
+                    System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient(SMTPServer1_3);
                     try
                     {
                         // Server 3 sends from its own address at index 3145.

@@ -239,10 +239,9 @@ namespace ServerUeberwachungLight
 
                 //Kommunikation mit dem Mailserver herstellen
                 //SMTPClient-Infos übermitteln
-                string servername = smtpclient;
                 // The client gets only the host name from slot 3127; no port or encryption is set
                 // here, so SmtpClient uses its own settings for those.
-                SmtpClient serverUnterVerbindung = new SmtpClient(servername);
+                SmtpClient serverUnterVerbindung = new SmtpClient(smtpclient);
 
                 //Versandvorbereitungen
                 try
@@ -577,10 +576,9 @@ namespace ServerUeberwachungLight
 
                 //Kommunikation mit dem Mailserver herstellen
                 //SMTPClient-Infos übermitteln
-                string servername = smtpclient;
                 // Only the host from slot 3148 is given; port and encryption are left to
                 // SmtpClient's own settings.
-                SmtpClient serverUnterVerbindung = new SmtpClient(servername);
+                SmtpClient serverUnterVerbindung = new SmtpClient(smtpclient);
 
                 //Versandvorbereitungen
                 try

@@ -64,8 +64,7 @@ namespace ServerUeberwachungLight
 			{
 				MailMessage Mailnachricht = new MailMessage();
 
-				String cmdMailSMTPServer = MsgSmtpServer;
-				SmtpClient Mailversender = new SmtpClient(cmdMailSMTPServer);
+				SmtpClient Mailversender = new SmtpClient(MsgSmtpServer);
 
 				try
 				{
@@ -455,9 +454,8 @@ namespace ServerUeberwachungLight
 			{
 				MailMessage Mailnachricht = new MailMessage();
 
-				String cmdMailSMTPServer = MsgSmtpServer;
 
-				SmtpClient Mailversender = new SmtpClient(cmdMailSMTPServer);
+				SmtpClient Mailversender = new SmtpClient(MsgSmtpServer);
 
 				try
 				{
